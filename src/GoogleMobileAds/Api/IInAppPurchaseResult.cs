@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace GoogleMobileAds.Api {
+    public interface IInAppPurchaseResult {
+        void FinishPurchase ();
+        string ProductId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IWebViewListener
+{
+	void onPageStarted(string s);
+	void onPageFinished(string s);
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class enamy_zomie1_attack :MonoBehaviour
+{
+	public float damage;
+
+	void Start ()
+	{
+		Destroy(gameObject,0.2f);
+	
+	}
+
+	void Update ()
+	{
+		
+	}
+		
+	void FixedUpdate()
+	{
+		
+	}
+	
+	void OnTriggerEnter2D(Collider2D other) 
+	{
+	 
+		if(other.CompareTag("Player"))
+		{
+			other.SendMessage("taken_damage",(int)damage);
+			Destroy(gameObject);
+		}
+		if(other.CompareTag("heros"))
+		{
+			other.SendMessage("taken_damage",(int)damage);
+			Destroy(gameObject);
+		}
+			
+	}
+}

@@ -1,0 +1,120 @@
+using UnityEngine;
+using System.Collections;
+
+public class giant_zombie_spearman : giant_zombie_format {
+	
+	//기본
+	private bool front_walled;
+	private GameObject temp_hp_bar;
+	private bool die;
+	
+	//기본
+	private float attack_time;
+	private bool attacking;
+	private float groundRadius = 1;
+	
+	void Awake () 
+	{
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+		hp_bar.transform.localScale = new Vector3(0,0,0);
+		temp_hp_bar = (GameObject)Instantiate(hp_bar);
+		temp_hp_bar.GetComponent<giant_zombie_hpbar>().target = this.gameObject;
+		temp_hp_bar.transform.localScale = new Vector3(1,1,1);
+		ice_flag = false;
+		attacking = false;
+		formating();
+	}
+
+	private void formating()
+	{
+		if(gamest.Instance.now_stage<101)
+		{
+			max_hp = now_hp = 5500*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage = (int)(640*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
+			attack_speed = 2f;
+			move_speed = 0.8f;
+		}
+		else if(gamest.Instance.now_stage>120)
+		{
+			max_hp = now_hp = 10000*(gamest.Instance.enamy_strong[120]*gamest.Instance.now_stage*0.01f);
+			attack_damage = (int)(1700*(gamest.Instance.enamy_strong[120]*gamest.Instance.now_stage*0.01f));
+			attack_speed = 1.6f;
+			move_speed = 0.8f*1.2f;
+		}
+		else
+		{
+			max_hp = now_hp = 10000*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage = (int)(1700*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
+			attack_speed = 1.6f;
+			move_speed = 0.8f*1.2f;
+		}
+	}
+	
+	void Update () 
+	{
+
+		ai_timer+=Time.deltaTime;		
+		attack_time+=Time.deltaTime;
+
+
+		if(ai_timer>gamest.Instance.ai_time)
+		{
+			front_walled = (Physics2D.OverlapCircle(front_wallCheck.position, groundRadius, whatIsFront)!=null);
+			ai_timer = 0;
+
+			avata.SetBool("insic", (bool)front_walled);
+		}
+		
+		if(temp_hp_bar != null && temp_hp_bar.activeSelf)
+		{
+			temp_hp_bar.GetComponent<giant_zombie_hpbar>().temp_UIProgressBar.value = now_hp/max_hp;
+		}
+		
+		if(now_hp <= 0)
+		{  
+			if(!die)
+			{
+				Instantiate(coin, transform.position + new Vector3(0,1.5f,0), transform.rotation);
+				StartCoroutine("die_func");
+				die = true;
+			}
+		}
+		
+		if((attack_time > attack_speed && front_walled && !attacking))
+		{
+			StartCoroutine("zombie_attack");
+
+		}
+	}
+
+	
+	void OnDisable()
+	{
+	}
+	
+	void FixedUpdate()
+	{
+		if(!front_walled && !ice_flag && !attacking)
+		{
+			temp_move_power.x = -move_speed*gamest.Instance.move_lock;
+			transform.position += temp_move_power;
+		}
+	}
+	
+	IEnumerator zombie_attack()
+	{
+		attacking = true;
+		avata.Play("attack");
+		yield return new WaitForSeconds(0.4f);
+		attack_obj.GetComponent<giant_zombie2_attack>().damage =  attack_damage;
+		Instantiate(attack_obj, front_wallCheck.transform.position, this.transform.rotation);
+		attack_time = 0;
+		attacking = false;
+		yield return 0;
+	}
+
+}

@@ -1,0 +1,46 @@
+/*
+ * Keeps the UILabel on the same GameObject showing the stored free_magic_get count followed by
+ * "/19" while the object is enabled.
+ */
+using UnityEngine;
+using System.Collections;
+
+public class magic_ad_system : MonoBehaviour {
+
+	UILabel UIlabel_temp;
+	
+
+	void Awake () {
+		UIlabel_temp = GetComponent<UILabel>();
+	}
+
+	void OnEnable() {
+		
+		StartCoroutine("refresh");
+	}
+
+	void Ondisable() {
+		
+		StopCoroutine("refresh");
+	}
+
+	void Update () {
+	
+	}
+
+
+	/// <summary>
+	/// Loops forever, rebuilding the text every 0.3 seconds through a fresh shared gamest
+	/// StringBuilder; a stored count of 7 shows "7/19".
+	/// </summary>
+	IEnumerator refresh() {
+			while(true) {
+			UIlabel_temp.text = string.Empty;
+			gamest.Instance.strb = new System.Text.StringBuilder();
+			gamest.Instance.strb.Append(PlayerPrefs.GetInt("free_magic_get"));
+			gamest.Instance.strb.Append("/19");
+			UIlabel_temp.text = gamest.Instance.strb.ToString();
+			yield return new WaitForSeconds(0.3f);
+			}
+	 }
+}

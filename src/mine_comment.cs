@@ -1,0 +1,95 @@
+using UnityEngine;
+using System.Collections.Generic;
+public class mine_comment : MonoBehaviour {
+	public GameObject hero;
+	public GameObject npc;
+
+	public UILabel npc_label;
+	public UILabel hero_label;
+
+	public Animator npc_mouth;
+	public Animator hero_mouth;
+
+	public GameObject[] pause;
+
+    string[] ttkka =
+        {
+		"hero=에릭: 헉..",
+		"npc=비서: 화면을 마구 터치해주십시오!!"
+	};
+
+	int i=0;
+
+
+	static Dictionary <string ,int>ama;
+
+
+	void Start()
+	{
+		for(int a=0;a<pause.Length;a++)
+		                {
+				                pause[a].SetActive(false);
+		                }
+
+		i=0;
+		dehwa(ttkka[0]);
+		i++;
+
+
+	}
+
+	void Update()
+	{
+	}
+
+    //=========================================================
+
+	public void dehwa(string _talk){
+	    string[] _talk_ = _talk.Split('=');
+		switch(_talk_[0])
+		{
+		case "npc":
+				hero.transform.localScale=new Vector3(-0.7f,0.7f,0);	    	
+				npc.transform.localScale=new Vector3(1.0f,1.0f,0);	 
+						
+				npc_mouth.speed =1;
+				npc_label.text = _talk_[1];
+				hero_mouth.Rebind();
+				hero_mouth.speed =0;
+				break;
+		case "hero":
+				npc.transform.localScale=new Vector3(0.7f,0.7f,0);
+				hero.transform.localScale=new Vector3(-1.0f,1.0f,0);	    						
+				hero_mouth.speed =1;
+				hero_label.text = _talk_[1];
+				npc_mouth.Rebind();
+				npc_mouth.speed =0;
+				break;
+		}
+
+		System.GC.Collect();
+	}
+
+	public void countplus()
+	{
+		i++;
+	}
+
+	void OnClick(){
+		if(i<ttkka.Length)
+		{
+			dehwa(ttkka[i]);
+			i++;
+		}
+
+		else if(i==ttkka.Length)
+		{
+			for(int a=0;a<pause.Length;a++)
+			                {
+					                pause[a].SetActive(true);
+			                }
+			gameObject.SetActive(false);
+		}
+	}
+
+}

@@ -1,0 +1,72 @@
+using System.Collections;
+using UnityEngine;
+
+public class select_pad : MonoBehaviour {
+    private UIToggle selfobj;
+    public GameObject[] pads;
+    void Start () {
+        selfobj = GetComponent<UIToggle>();
+        if (!PlayerPrefs.HasKey("pad"))
+        {
+            PlayerPrefs.SetString("pad", "pad-key");
+            pads[0].SetActive(false);
+            pads[1].SetActive(true);
+            selfobj.value = true;
+        }
+        else
+        {
+		switch(PlayerPrefs.GetString("pad"))
+		{
+
+		case "pad-d":
+			pads[0].SetActive(true);
+			pads[1].SetActive(false);
+			selfobj.value = false;
+			break;
+		case "pad-key" :
+			pads[0].SetActive(false);
+			pads[1].SetActive(true);
+			selfobj.value = true;
+			break;
+
+		}
+        }
+
+	    StartCoroutine("status_save");
+	}
+
+	void Update () {
+	}
+	public void changepad()
+	{
+        bool temp = true;
+		bool currtent_status = selfobj.value;
+		if (currtent_status == false) {
+			pads[0].SetActive(true);
+			pads[1].SetActive(false);
+		} 
+        else if (currtent_status == temp) {
+			pads[0].SetActive(false);
+			pads[1].SetActive(true);
+		}
+	}
+
+
+	IEnumerator status_save()
+	{
+        bool temp=true;
+		while(true)
+		{
+			yield return new WaitForSeconds(1f);
+			bool currtent_status = selfobj.value;
+			if (currtent_status == false)
+			{
+				PlayerPrefs.SetString("pad", "pad-d");
+			}
+			else if(currtent_status == temp)
+			{
+				PlayerPrefs.SetString("pad", "pad-key");
+			}
+		}
+	}
+}

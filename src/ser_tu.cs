@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ser_tu:MonoBehaviour {
+
+	void Start () {
+	}
+
+	void Update () {
+	
+	}
+}

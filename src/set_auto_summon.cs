@@ -1,0 +1,56 @@
+using System.Collections;
+using UnityEngine;
+
+public class set_auto_summon : MonoBehaviour {
+    private UIToggle selfobj;
+    public GameObject pteffect;
+
+	void Start () {
+        pteffect.SetActive(false);
+        selfobj = GetComponent<UIToggle>();
+	    if(!PlayerPrefs.HasKey("auto_mode"))
+	    {
+            PlayerPrefs.SetString("auto_mode", "off");
+	    }
+	    else
+	    {
+            switch (PlayerPrefs.GetString("auto_mode"))
+		    {
+
+                case "on":
+				pteffect.SetActive(true);
+                selfobj.value = true;
+				break;
+			case "off" :
+				pteffect.SetActive(false);
+                selfobj.value = false;
+				break;
+
+		    }
+	    }
+        StartCoroutine("status_save");
+	}
+
+	void Update () {
+	}
+
+    IEnumerator status_save()
+    {
+        bool temp = true;
+        while (true)
+        {
+            yield return new WaitForSeconds(1f);
+            bool currtent_status = selfobj.value;
+            if (currtent_status == false)
+            {
+                pteffect.SetActive(false);
+                PlayerPrefs.SetString("auto_mode", "off");
+            }
+            else if (currtent_status == temp)
+            {
+                pteffect.SetActive(true);
+                PlayerPrefs.SetString("auto_mode", "on");
+            }
+        }
+    }
+}

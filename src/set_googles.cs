@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+using UnityEngine.SocialPlatforms.GameCenter;
+public class set_googles : MonoBehaviour {
+
+    
+	void Start ()
+    {
+        if(!Social.localUser.authenticated)
+        {
+            gameObject.SetActive(false);
+        }
+    }
+
+	void Update () {
+	
+	}
+}

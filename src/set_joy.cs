@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class set_joy:MonoBehaviour {
+
+	void Start () {
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class shop_module:MonoBehaviour {
+
+	void Start () {
+	}
+
+	void Update () {
+	
+	}
+
+
+
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using System.Collections;
+
+public class star_label : MonoBehaviour {
+	private UILabel temp_label;
+
+	void Awake () {
+		temp_label = GetComponent<UILabel>();
+	}
+	
+	void OnEnable(){
+		StopCoroutine("refresh");
+		StartCoroutine("refresh");
+	}
+	void Update () {
+	}
+	IEnumerator refresh () {
+		while(true){
+		temp_label.text = gamest.Instance.star_point.ToString();
+		yield return new WaitForSeconds (0.3f);	
+		}
+	}
+}

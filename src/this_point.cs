@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class this_point : MonoBehaviour
+{
+	public static Vector3 summon_pos;
+	void Start(){
+		summon_pos = this.transform.position;
+	}	
+
+	void Update()
+	{
+		
+	}
+}

@@ -1,0 +1,159 @@
+using UnityEngine;
+using System.Collections;
+
+public class zombie_spearman2 : zombie_format {
+	
+	bool front_walled;
+	float groundRadius = 2f;
+	public LayerMask whatIsFront;
+	
+	GameObject temp_hp_bar = null;
+	
+	GameObject ufo = null;
+	
+	bool die = false;
+	float attack_time = 0f;
+	bool attacking = false;
+	
+	float move_speed;
+	float attack_speed;
+	
+	public int transformation;
+	
+	
+	void Awake() {
+	}
+	
+	
+	void Start () {
+		hp_bar.transform.localScale = new Vector3(0,0,0);
+		
+		temp_hp_bar = (GameObject)Instantiate(hp_bar);
+		
+		temp_hp_bar.GetComponent<hp_bar_script>().target = this.gameObject;
+		
+		temp_hp_bar.transform.localScale = new Vector3(1,1,1);
+		
+		temp_attack_point = new Vector3(-0.5f, 0.5f, 0f);
+		
+		ufo = GameObject.Find("UFOsm(Clone)");
+		
+		ice_flag = false;
+		
+		attacking = false;
+		
+		zombie_formating();
+	}
+	
+	void zombie_formating(){
+		if(gamest.Instance.now_stage<101){
+			
+			max_hp = now_hp = 1800 * gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			
+			attack_damage = (int)(720 * gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
+			
+			attack_speed = 3f;
+			
+			move_speed = 1.2f;
+		}
+		else if(gamest.Instance.now_stage>120){
+			
+			max_hp = now_hp = (3300+battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,1]) * (gamest.Instance.enamy_strong[120] * gamest.Instance.now_stage*0.01f);
+			
+			attack_damage = (1500+battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,0]) * (gamest.Instance.enamy_strong[120] * gamest.Instance.now_stage*0.01f);
+			
+			attack_speed = 1.5f;
+			
+			move_speed = 1.44f;
+		}
+		else{
+			
+			max_hp = now_hp = 3300 * gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			
+			attack_damage = (int)(1500 * gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
+			
+			attack_speed = 2.4f;
+			
+			move_speed = 1.44f;
+		}
+	
+	}
+	
+	
+	
+	void Update () {
+		
+		ai_timer += Time.deltaTime;
+		
+		attack_time += Time.deltaTime;
+		
+		if(this.ai_timer > gamest.Instance.ai_time)
+		{
+			ai_timer = 0;
+			
+			front_walled = Physics2D.OverlapCircle(front_wallCheck.position, groundRadius, whatIsFront);
+			
+			avata.SetBool("insic",front_walled);
+		}
+		
+		if(temp_hp_bar != null && temp_hp_bar.activeSelf)
+		{ // hp바 저장
+			temp_hp_bar.GetComponent<hp_bar_script>().temp_UIProgressBar.value = now_hp/max_hp;
+		}
+		
+		
+		if(now_hp <= 0)
+		{
+			if(!die){
+				Instantiate (coin, transform.position+new Vector3(0f, 1.5f,0f), transform.rotation);
+				
+				if(ufo!=null){
+					
+					ufo.SendMessage("remaining_decrease");
+				}
+				StartCoroutine("die_func"); // die코루틴 시작
+				die = true;
+			}
+		}
+		
+		if(this.attack_time > attack_speed && front_walled && !attacking){
+			StartCoroutine("zombie_attack");
+		}
+		
+	}
+	
+	void OnDisable(){
+	}
+	
+	void FixedUpdate()
+	{
+		
+		if(!front_walled && !ice_flag && !attacking)
+		{ // 앞에 벽이 없으면 오브젝트를 이동시킨다
+			  
+			temp_move_power.x = -move_speed* gamest.Instance.move_lock;
+			
+			transform.position += temp_move_power;
+		}
+	
+	}
+	
+	IEnumerator zombie_attack(){ 
+		
+		attacking = true;
+		
+		avata.Play("attack");
+		
+		yield return new WaitForSeconds( 0.7f );
+		
+		attack_obj.GetComponent<zombie_spearman2_attack>().damage = attack_damage;
+		
+		Instantiate (attack_obj, this.transform.position + temp_attack_point, Quaternion.Euler(0f, 0f, 90f));
+		attack_time = 0f;
+		attacking = false;
+		
+		yield return 0;
+		
+	}
+	
+}
