@@ -238,48 +238,57 @@ public class gamest  {
         }             
     }
 
-    public int gold;
+    public int gold = 5000;
     public int[] cash;
-    public int[] mileage;
-    public int[] cashbyitem;
+    public int[] mileage = {10, 30, 60, 130};
+    public int[] cashbyitem = {5, 10, 10, 5, 5};
 
     public int star_point;
-    public int manapotion;
-    public int crystal;
+    public int manapotion = 100;
+    public int crystal = 500;
     
     public int buy_2x_crystal;
     public int buy_2x_gold;
     
-    public int[] admob;
+    public int[] admob = {1, 2};
  
-    public float[] unit_strong;
-    public float[] enamy_strong;
+    public float[] unit_strong = new float[201];
+    public float[] enamy_strong = new float[121];
 
-    public unit[] unit_list;
-    public bool[] unit_but_list;
-    public int[] hero_equip;
-    public int[] hero_status;
+    public unit[] unit_list = new unit[9];
+    public bool[] unit_but_list = new bool[9];
+    public int[] hero_equip = new int[8];
+    public int[] hero_status = new int[4];
 
-    public float ai_time;
-    public float move_lock;  
+    public float ai_time = 0.1f;
+    public float move_lock = 1;  
     public int now_stage;
     public int max_stage;
     public int stage_page;
  
-    public bool[] mine_floor;
-    public int[] mine_floor_woker;
+    public bool[] mine_floor = new bool[10];
+    public int[] mine_floor_woker = new int[10];
 
     public int now_mine;
     public int mine_max_upgrade;
 
-    public spell_option_level[] spell_list;
-    public bool[] spell_but_list;
+    public spell_option_level[] spell_list = new spell_option_level[8];
+    public bool[] spell_but_list = new bool[8];
      
-    public int[] unit_summon_number;
+    public int[] unit_summon_number = {99, 99, 99, 99, 99};
 
-    public float[] unit_cooltime;
+    public float[] unit_cooltime = {5, 7, 9, 11, 13, 15, 17, 19, 21};
     public StringBuilder strb;
     public int protect_arms;
+
+    public gamest() {
+        for (int i = 0; i < unit_strong.Length; i++) {
+            unit_strong[i] = 1 + i * 0.1f;
+        }
+        for (int i = 0; i < enamy_strong.Length; i++) {
+            enamy_strong[i] = 1 + i * 0.1f;
+        }
+    }
  
     public IEnumerator camera_wave() {
         GameObject tempcamera;

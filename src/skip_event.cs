@@ -13,7 +13,7 @@ public class skip_event : MonoBehaviour {
 		if(Application.loadedLevelName == "castle")
 		{
 			if(gamest.Instance.max_stage<5){
-				gamest.Instance.now_mine = gamest.Instance.max_stage+1;
+				gamest.Instance.now_stage = gamest.Instance.max_stage+1;
 				Application.LoadLevel("battle");
 			}
 			else if(gamest.Instance.max_stage == 5 && gamest.Instance.mine_floor[0] == false){

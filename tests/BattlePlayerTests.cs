@@ -1,0 +1,143 @@
+// J24, J25, J26, J28, J33: the battle's player side (hero, summons, units, spells, battlefield).
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class BattlePlayerTests
+{
+	// A battle after the title's first run, with the game state changed by setup before it loads.
+	static hero_control Battle(Action<gamest> setup)
+	{
+		Play.Fresh();
+		Play.Load("title");
+		gamest.Instance.now_stage = 1;
+		gamest.Instance.move_lock = 0.01f; setup(gamest.Instance);
+		Play.Load("battle");
+		return Scenes.battle_hero;
+	}
+
+	// A zombie from the enemy side's prefabs, standing at x.
+	static GameObject Monster(float x)
+	{
+		GameObject ufo = GameObject.Find("enamys").GetComponent<stage_system>().stage_boss[1];
+		GameObject zombie = ufo.GetComponent<breakon_ufo>().summoner_obj.GetComponent<Object_Summoner>().summonlist[0];
+		return (GameObject)UnityEngine.Object.Instantiate(zombie, new Vector3(x, 0, 0), Quaternion.identity);
+	}
+
+	static float Hp(Component c)
+	{
+		Type t = c.GetType();
+		while (t.GetField("now_hp", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+		return (float)t.GetField("now_hp", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).GetValue(c);
+	}
+
+	static bool RunUntil(Func<bool> done, float seconds)
+	{
+		for (float t = 0; t < seconds && !done(); t += 0.02f) EngineHost.Step();
+		return done();
+	}
+
+	[Fact]
+	public void J24_hero_moves_attacks_and_power_attacks()
+	{
+		hero_control hero = Battle(g => { });
+		float x = hero.transform.position.x;
+		UICamera.Notify(GameObject.Find("right"), "OnPress", true);
+		EngineHost.Run(0.5f);
+		UICamera.Notify(GameObject.Find("right"), "OnPress", false);
+		Assert.True(hero.transform.position.x > x);
+
+		zombie_format monster = Monster(hero.transform.position.x + 1.2f).GetComponent<zombie_format>();
+		EngineHost.Step();
+		float hp = Hp(monster), mx = monster.transform.position.x;
+		GameObject button = GameObject.Find("attack_button");
+		UICamera.Notify(button, "OnPress", true);
+		UICamera.Notify(button, "OnPress", false);
+		UICamera.Notify(button, "OnClick", null);
+		EngineHost.Run(0.1f);
+		float tap = hp - Hp(monster);
+		Assert.True(tap > 0);
+		Assert.Equal(mx, monster.transform.position.x);
+
+		UICamera.Notify(button, "OnPress", true);
+		EngineHost.Run(1.5f);
+		hp = Hp(monster);
+		UICamera.Notify(button, "OnPress", false);
+		EngineHost.Run(0.1f);
+		Assert.True(hp - Hp(monster) > tap);
+		Assert.True(monster.transform.position.x > mx);
+	}
+
+	[Fact]
+	public void J25_slot_summons_its_unit_after_the_cooldown()
+	{
+		Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
+		GameObject slot = GameObject.Find("summon_button1");
+		UICamera.Notify(slot, "OnClick", null);
+		EngineHost.Step();
+		Assert.Equal(1, heros_party.self.transform.childCount);
+		UICamera.Notify(slot, "OnClick", null);
+		EngineHost.Step();
+		Assert.Equal(1, heros_party.self.transform.childCount);
+		EngineHost.Run(gamest.Instance.unit_cooltime[0] + 0.1f);
+		UICamera.Notify(slot, "OnClick", null);
+		EngineHost.Step();
+		Assert.Equal(2, heros_party.self.transform.childCount);
+		Assert.NotNull(heros_party.self.transform.GetChild(1).GetComponent<indian_ai>());
+	}
+
+	[Fact]
+	public void J26_unit_walks_hits_a_monster_and_dies()
+	{
+		Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
+		UICamera.Notify(GameObject.Find("summon_button1"), "OnClick", null);
+		EngineHost.Step();
+		GameObject unit = heros_party.self.transform.GetChild(0).gameObject;
+		float x = unit.transform.position.x;
+		zombie_format monster = Monster(x + 5).GetComponent<zombie_format>();
+		EngineHost.Step();
+		float hp = Hp(monster);
+		Assert.True(RunUntil(() => Hp(monster) < hp, 10));
+		Assert.True(unit.transform.position.x > x);
+
+		unit.SendMessage("taken_damage", 1e9f);
+		EngineHost.Run(1.5f);
+		Assert.True(unit == null);
+		Assert.Equal(0, heros_party.self.transform.childCount);
+	}
+
+	[Fact]
+	public void J28_spell_costs_a_scroll_and_heal_raises_hp()
+	{
+		hero_control hero = Battle(g => { for (int i = 0; i < 8; i++) g.spell_but_list[i] = true; g.manapotion = 1; });
+		hero.SendMessage("taken_damage", hero.max_hp / 2);
+		float hp = hero.now_hp;
+		UICamera.Notify(GameObject.Find("spell7"), "OnClick", null);
+		EngineHost.Step();
+		Assert.Equal(0, gamest.Instance.manapotion);
+		Assert.NotNull(GameObject.Find("heal(Clone)"));
+		EngineHost.Run(3.5f);
+		Assert.True(hero.now_hp > hp);
+
+		UICamera.Notify(GameObject.Find("spell1"), "OnClick", null);
+		EngineHost.Step();
+		Assert.Null(GameObject.Find("test_skill(Clone)"));
+		Assert.Equal(0, gamest.Instance.manapotion);
+	}
+
+	[Fact]
+	public void J33_tiles_by_stage_and_camera_follows_the_hero()
+	{
+		hero_control hero = Battle(g => g.now_stage = 30);
+		set_tile field = GameObject.Find("set_tile").GetComponent<set_tile>();
+		Assert.Equal(8 + 30 / 5, field.transform.childCount);
+		Assert.Equal("grass1", GameObject.Find("grass").renderer.material.mainTexture.name);
+
+		Transform cam = GameObject.Find("Main Camera").transform;
+		float cx = cam.position.x;
+		UICamera.Notify(GameObject.Find("right"), "OnPress", true);
+		EngineHost.Run(1);
+		Assert.True(cam.position.x > cx);
+	}
+}
