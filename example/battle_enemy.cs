@@ -17,7 +17,7 @@ public static partial class Scenes
 		(typeof(stage2_zombie1_ai), typeof(enamy_zomie1_attack), "z1/monster2_0"),   // 5
 		(typeof(stage2_zombie2_ai), typeof(enamy_zomie1_attack), "sz2/body"),
 		(typeof(stage2_zombie4_ai), typeof(enamy_zomie4_attack), null),
-		(typeof(Zombie3_ai), typeof(enamy_zomie1_attack), null),
+		(typeof(zombie_protecter), null, null),
 		(typeof(giant_stage_z1_ai), typeof(giant_zombie2_attack), null),
 		(typeof(giant_stage_z2_ai), typeof(giant_zombie2_attack), null),            // 10
 		(typeof(zombie_swordman), typeof(stage3_attack), null),
@@ -61,7 +61,8 @@ public static partial class Scenes
 
 		battle_system bs = new GameObject("battle_system").AddComponent<battle_system>();
 		bs.zombie_img_list = new Sprite[bs.zombie_status_list.GetLength(0)];
-		bs.zombie_name_list = new string[bs.zombie_img_list.Length];
+		for (int i = 0; i < bs.zombie_img_list.Length; i++)
+			bs.zombie_img_list[i] = new Sprite { name = "zombie_img" + i };
 
 		new GameObject("gotcoin").AddComponent<button_effect>();
 		GameObject coin = EngineHost.Prefab("coin");
@@ -111,7 +112,7 @@ public static partial class Scenes
 				GameObject hit = row.shot.Name.Contains("sheep") ? EnemyChild(shot, "boom") : shot;
 				hit.layer = shot.layer = monster;
 				hit.AddComponent<BoxCollider2D>().isTrigger = true;
-				EnemySet(hit.AddComponent(row.shot), "damage", 100f);
+				hit.AddComponent(row.shot);
 				EnemySet(ai, "attack_obj", shot);
 			}
 			os.summonlist[type] = e;
@@ -127,17 +128,13 @@ public static partial class Scenes
 		boss.summoner_obj = summoner;
 		boss.boom = EngineHost.Prefab("boom");
 		boss.boom.AddComponent<boom_destroy>();
-		boss._damage_view = damage_label;
 
 		GameObject enamys = new GameObject("enamys");
 		stage_system ss = enamys.AddComponent<stage_system>();
 		ss.stage_boss = new GameObject[] { ufo, ufo };
 		ss.summon_points = new GameObject[] { EnemyChild(enamys, "summon_point0"), EnemyChild(enamys, "summon_point1") };
-		ss.summon_points[1].transform.position = new Vector3(enemy_start_x, 0, 0);
+		ss.summon_points[1].transform.position = new Vector3(20, 0, 0);
 	}
-
-	// Where the UFO hovers and the waves start; the enemies walk left from there.
-	public const float enemy_start_x = 20f;
 
 	static GameObject EnemyBar(string name, Type script)
 	{

@@ -4,9 +4,9 @@
 // talk "comment" with comment_system, its portraits and the 21 arrows, the skip button "skip"), camera_zoom and
 // Android_quit_macro on the Main Camera (orthographic size 1), "mine_system" tweening the NGUI camera, the
 // exit popup "popup_exit" and the back key's control windows control_window0..7: each a set_able over the menu
-// bar "castle_menu" whose window "window<k>" is closed and whose set_castle marks the status that closes it
-// ([0] answers "no", [2] holds a window over [1], [6] is mine_system, [7] switches to the mine menu "mine_menu",
-// which marks 7 when shown, and closes every window with exit_button).
+// bar "castle_menu" whose window "window<k>" is closed and whose set_castle marks the status that closes it;
+// [2] holds a window over [1], [6] is mine_system, [7] switches to the mine menu "mine_menu" (it marks 7 when
+// shown) and closes every window with exit_button; the back key's [0] is the stage popup, which answers "no".
 using UnityEngine;
 
 public static partial class Scenes
@@ -68,7 +68,6 @@ public static partial class Scenes
 			if (k == 2) windows[k].AddComponent<change_exit_option>().number = status[k];
 			else if (k < 6) windows[k].AddComponent<set_castle>().castle_option = status[k];
 		}
-		windows[0].AddComponent<stage_select>();
 		windows[3].AddComponent<set_disable>();
 		windows[5].AddComponent<set_disable>();
 		windows[6].name = "mine_system";
@@ -77,6 +76,7 @@ public static partial class Scenes
 		exit_button exit = windows[7].AddComponent<exit_button>();
 		exit.menus = new GameObject[6];
 		for (int k = 0; k < 6; k++) exit.menus[k] = windows[k].GetComponent<set_able>().temp2;
+		windows[0] = castle_ui.transform.Find("stage_select").gameObject;
 	}
 
 	// The music: its AudioSource and the button that turns it on or off.

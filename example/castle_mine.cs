@@ -7,7 +7,7 @@ public static partial class Scenes
 {
 	static partial void CastleMine()
 	{
-		GameObject root = new GameObject("mine_view");
+		GameObject root = MineObject(castle_ui, "mine_view");
 		GameObject scroll = MineObject(root, "mine_scroll_view");
 
 		GameObject gomine = MineObject(root, "mine_window");

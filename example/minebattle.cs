@@ -6,25 +6,31 @@ public static partial class Scenes
 {
 	static partial void MineBattle()
 	{
-		GameObject effect = new GameObject("effect_sound");
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0, 0, -10);
+		camera.AddComponent<Camera>();
+		GameObject ui = UiRoot();
+
+		GameObject effect = MineObject(ui, "effect_sound");
 		effect.AddComponent<AudioSource>();
 		effect.AddComponent<UIButton>();
 		effect.AddComponent<effect_sound>().audio_list = new AudioClip[21];
 
-		GameObject clear = new GameObject("dungeon_claer_window");
+		GameObject clear = MineObject(ui, "dungeon_claer_window");
 		clear.AddComponent<dungeon_claer_window>().reward = MineLabel(clear, "reward");
 		clear.SetActive(false);
 
-		GameObject lose = new GameObject("mine_lose");
+		GameObject lose = MineObject(ui, "mine_lose");
 		lose.AddComponent<mine_lose>();
 		lose.SetActive(false);
 
-		GameObject exit = new GameObject("mine_battle_exit");
+		GameObject exit = MineObject(ui, "mine_battle_exit");
 		exit.AddComponent<mine_battle_exit>();
 		exit.SetActive(false);
-		new GameObject("back_button").AddComponent<battle_back_button>().temp_obj = new GameObject[] { exit, lose, clear };
+		MineObject(ui, "back_button").AddComponent<battle_back_button>().temp_obj = new GameObject[] { exit, lose, clear };
 
-		GameObject timer = new GameObject("boss_time");
+		GameObject timer = MineObject(ui, "boss_time");
 		timer.AddComponent<UILabel>();
 		boss_time t = timer.AddComponent<boss_time>();
 		t.lose_window = lose;
@@ -42,7 +48,7 @@ public static partial class Scenes
 		GameObject hero = new GameObject("hero");
 		hero.AddComponent<Animator>();
 
-		attack_zone zone = new GameObject("attack_zone").AddComponent<attack_zone>();
+		attack_zone zone = MineObject(ui, "attack_zone").AddComponent<attack_zone>();
 		zone.hero = hero;
 		zone.boss = boss;
 		zone.timeboard = MineLabel(zone.gameObject, "timeboard");

@@ -195,6 +195,10 @@ public class breakon_ufo : MonoBehaviour
 		/// Prefab spawned at this object's position once health is gone.
 		/// </summary>
 		public GameObject boom;
+		/// <summary>
+		/// Prefab of the meteor swarm that call_meteor starts (infinity sends it every 30 s).
+		/// </summary>
+		public GameObject meteor_swarm;
 
 		/// <summary>
 		/// The health bar instance made in OnEnable; Start writes its progress value.
@@ -312,6 +316,10 @@ public class breakon_ufo : MonoBehaviour
 				yield return new WaitForSeconds (1.0f);
 				battle_system.battle_obj.SendMessage ("end_stage");
 				yield return 0;
+		}
+		void call_meteor ()
+		{
+				Instantiate (meteor_swarm, transform.position, transform.rotation);
 		}
 		/// <summary>
 		/// Each hit plays clip 12 from the shared effect_sound list and subtracts the amount from

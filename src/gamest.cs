@@ -261,7 +261,7 @@ public class gamest  {
     public int[] hero_status = new int[4];
 
     public float ai_time = 0.1f;
-    public float move_lock = 1;  
+    public float move_lock = 0.01f;  
     public int now_stage;
     public int max_stage;
     public int stage_page;

@@ -34,14 +34,14 @@ public class zombie_sheep_ai : zombie_format {
 	void Start() {
 		ufo = GameObject.Find("UFOsm(Clone)");
 		
-		// Health tiers: below 101, 101 to 120, and above 120. The top tier uses the stage-120
-		// factor without stage scaling, so stage 130 gives 3000*enamy_strong[120].
+		// Health tiers: below 101, 101 to 120, and above 120. The top tier scales the stage-120
+		// factor by now_stage*0.01, so stage 130 gives 3000*enamy_strong[120]*1.3.
 		if(gamest.Instance.now_stage < 101){
 			max_hp = now_hp = 1500*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 
 		}
 		else if(gamest.Instance.now_stage > 120){
-			max_hp = now_hp = 3000*gamest.Instance.enamy_strong[120];
+			max_hp = now_hp = 3000*gamest.Instance.enamy_strong[120]*gamest.Instance.now_stage*0.01f;
 		}
 		else{
 			max_hp = now_hp = 2500*gamest.Instance.enamy_strong[gamest.Instance.now_stage];

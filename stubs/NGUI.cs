@@ -111,11 +111,9 @@ public class UIButton : UIButtonColor
 	}
 }
 
-// Children ordered by name and laid out in cells, a row (or column) of maxPerLine at most (0: one line).
+// Children ordered by name and laid out in cells, in rows of maxPerLine at most (0: one row).
 public class UIGrid : UIWidgetContainer
 {
-	public enum Arrangement { Horizontal, Vertical }
-	public Arrangement arrangement;
 	public int maxPerLine;
 	public float cellWidth = 200f, cellHeight = 200f;
 
@@ -146,10 +144,7 @@ public class UIGrid : UIWidgetContainer
 		for (int i = 0; i < l.Count; i++)
 		{
 			int line = maxPerLine > 0 ? i / maxPerLine : 0, cell = maxPerLine > 0 ? i % maxPerLine : i;
-			float z = l[i].localPosition.z;
-			l[i].localPosition = arrangement == Arrangement.Horizontal
-				? new Vector3(cell * cellWidth, -line * cellHeight, z)
-				: new Vector3(line * cellWidth, -cell * cellHeight, z);
+			l[i].localPosition = new Vector3(cell * cellWidth, -line * cellHeight, l[i].localPosition.z);
 		}
 	}
 }
@@ -172,8 +167,6 @@ public abstract class UITweener : MonoBehaviour
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float mFactor, mStartTime, mLast;
 	bool mStarted, mForward = true;
-
-	public float tweenFactor { get { return mFactor; } }
 
 	protected abstract void OnUpdate(float factor);
 

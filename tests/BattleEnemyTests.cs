@@ -4,16 +4,17 @@ using Xunit;
 
 public class BattleEnemyTests
 {
-	static float Hp(Component c)
+	// A protected stat of an enemy (declared on zombie_format or giant_zombie_format).
+	static float Stat(Component c, string name)
 	{
-		return (float)typeof(zombie_format).GetField("now_hp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c);
+		return (float)c.GetType().BaseType.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c);
 	}
 
 	[Fact]
 	public void Ufo_waves_fight_freeze_die_and_drop_coins()
 	{
 		Play.Fresh();
-		gamest.Instance.move_lock = 0.01f;
+		Play.Load("title");
 		gamest.Instance.now_stage = 1;
 		Play.Load("battle");
 
@@ -30,15 +31,16 @@ public class BattleEnemyTests
 		Assert.InRange(x, 1f, 2f);
 		Assert.True(Scenes.battle_hero.now_hp < Scenes.battle_hero.max_hp);
 
-		// Frozen, it stands still for its time (1 s at spell option 0) and then walks on.
-		EngineHost.Run(1);
+		// With the hero gone it walks on; frozen, it stands still for its time (1 s at spell option 0).
 		Scenes.battle_hero.transform.position = new Vector3(-10, 0, 0);
+		EngineHost.Run(1);
+		Assert.True(zombie.transform.position.x < x);
+		x = zombie.transform.position.x;
 		zombie.SendMessage("debuff", 1);
 		EngineHost.Run(0.9f);
 		Assert.Equal(x, zombie.transform.position.x);
 		Assert.NotNull(GameObject.Find("ice_debuff(Clone)"));
-		for (int i = 0; i < 20; i++) { EngineHost.Step(); System.Console.WriteLine("P: " + zombie.transform.position.x); }
-		foreach (var l in EngineHost.Lines) System.Console.WriteLine("L: " + l);
+		EngineHost.Run(0.3f);
 		Assert.True(zombie.transform.position.x < x);
 		Assert.Null(GameObject.Find("ice_debuff(Clone)"));
 
@@ -46,7 +48,7 @@ public class BattleEnemyTests
 		Scenes.battle_hero.transform.position = zombie.transform.position - new Vector3(1, 0, 0);
 		int gold = gamest.Instance.gold;
 		int kills = PlayerPrefs.GetInt("die_zombie_count", 1);
-		while (Hp(zombie) > 0)
+		while (Stat(zombie, "now_hp") > 0)
 		{
 			Scenes.battle_hero.SendMessage("attack");
 			EngineHost.Run(0.1f);
@@ -56,5 +58,33 @@ public class BattleEnemyTests
 		Assert.Equal(gold + 10, gamest.Instance.gold);
 		Assert.Equal(1, battle_system.collected_coin);
 		Assert.Equal(kills + 1, PlayerPrefs.GetInt("die_zombie_count", 1));
+	}
+
+	// Past stage 120 (infinity) every enemy grows with the stage, and its defence (0.0025 a stage) cuts hits.
+	[Fact]
+	public void Enemies_grow_and_defend_with_the_stage()
+	{
+		Play.Fresh();
+		Play.Load("title");
+		gamest.Instance.now_stage = 1;
+		Play.Load("battle");
+		GameObject[] list = GameObject.Find("Object_Summoner(Clone)").GetComponent<Object_Summoner>().summonlist;
+		EngineHost.Run(2); // the UFO has spawned its rows: it reads the stage table no more
+		for (int type = 0; type < list.Length; type++)
+		{
+			float[] hp = new float[2];
+			for (int i = 0; i < 2; i++)
+			{
+				gamest.Instance.now_stage = 130 + 30 * i;
+				GameObject e = (GameObject)Object.Instantiate(list[type], new Vector3(100, 0, 0), Quaternion.identity);
+				EngineHost.Step();
+				Component ai = (Component)e.GetComponent<zombie_format>() ?? e.GetComponent<giant_zombie_format>();
+				hp[i] = Stat(ai, "max_hp");
+				e.SendMessage("taken_damage", 100f);
+				Assert.Equal(hp[i] - 100 * (1 - 0.0025f * gamest.Instance.now_stage), Stat(ai, "now_hp"), 2);
+				Object.Destroy(e);
+			}
+			Assert.True(hp[1] > hp[0], list[type].name + " at stage 160: " + hp[1] + ", at 130: " + hp[0]);
+		}
 	}
 }

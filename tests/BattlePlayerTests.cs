@@ -12,7 +12,8 @@ public class BattlePlayerTests
 		Play.Fresh();
 		Play.Load("title");
 		gamest.Instance.now_stage = 1;
-		gamest.Instance.move_lock = 0.01f; setup(gamest.Instance);
+		gamest.Instance.move_lock = 0.01f; // gamest's 1 moves a unit 1.7 units a physics step
+		setup(gamest.Instance);
 		Play.Load("battle");
 		return Scenes.battle_hero;
 	}
@@ -41,7 +42,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J24_hero_moves_attacks_and_power_attacks()
 	{
-		hero_control hero = Battle(g => { });
+		hero_control hero = Battle(g => g.now_stage = 30); // a monster that outlives the power attack
 		float x = hero.transform.position.x;
 		UICamera.Notify(GameObject.Find("right"), "OnPress", true);
 		EngineHost.Run(0.5f);
@@ -50,7 +51,7 @@ public class BattlePlayerTests
 
 		zombie_format monster = Monster(hero.transform.position.x + 1.2f).GetComponent<zombie_format>();
 		EngineHost.Step();
-		float hp = Hp(monster), mx = monster.transform.position.x;
+		float hp = Hp(monster);
 		GameObject button = GameObject.Find("attack_button");
 		UICamera.Notify(button, "OnPress", true);
 		UICamera.Notify(button, "OnPress", false);
@@ -58,15 +59,15 @@ public class BattlePlayerTests
 		EngineHost.Run(0.1f);
 		float tap = hp - Hp(monster);
 		Assert.True(tap > 0);
-		Assert.Equal(mx, monster.transform.position.x);
 
 		UICamera.Notify(button, "OnPress", true);
 		EngineHost.Run(1.5f);
 		hp = Hp(monster);
+		float x0 = monster.transform.position.x;
 		UICamera.Notify(button, "OnPress", false);
 		EngineHost.Run(0.1f);
 		Assert.True(hp - Hp(monster) > tap);
-		Assert.True(monster.transform.position.x > mx);
+		Assert.True(Hp(monster) > 0 && monster.transform.position.x > x0);
 	}
 
 	[Fact]

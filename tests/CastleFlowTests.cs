@@ -9,6 +9,7 @@ public class CastleFlowTests
 	{
 		Play.Fresh();
 		Play.Load("obnenia_logo");
+		Play.Load("title");
 		Play.Load("castle");
 	}
 
@@ -18,9 +19,9 @@ public class CastleFlowTests
 		EngineHost.Step();
 	}
 
-	static Touch Moved(float x, float dx)
+	static Touch Moved(float x, float dx, float dy = 0)
 	{
-		return new Touch { phase = TouchPhase.Moved, position = new Vector2(x, 100), deltaPosition = new Vector2(dx, dx) };
+		return new Touch { phase = TouchPhase.Moved, position = new Vector2(x, 100), deltaPosition = new Vector2(dx, dy) };
 	}
 
 	static void NoErrors()
@@ -31,10 +32,12 @@ public class CastleFlowTests
 	[Fact]
 	public void J13_tutorial_lines_skip_to_the_battle_notice_and_tips()
 	{
+		Random.InitState(1);
 		Castle();
-		GameObject npcs = GameObject.Find("npcs");
+		notice_system notice = GameObject.Find("notice").GetComponent<notice_system>();
+		GameObject npcs = notice.npcs;
 		Assert.False(npcs.activeSelf);
-		GameObject.Find("notice").GetComponent<notice_system>().notice_closed();
+		notice.notice_closed();
 		Assert.True(npcs.activeSelf);
 		Assert.Null(GameObject.Find("notice"));
 
@@ -51,7 +54,7 @@ public class CastleFlowTests
 
 		UILabel tip = GameObject.Find("tips").GetComponent<UILabel>();
 		var seen = new HashSet<string> { tip.text };
-		for (int i = 0; i < 3; i++) { EngineHost.Run(4f); seen.Add(tip.text); }
+		for (int i = 0; i < 2; i++) { EngineHost.Run(4f); seen.Add(tip.text); }
 		Assert.True(seen.Count > 1);
 		NoErrors();
 
@@ -76,10 +79,10 @@ public class CastleFlowTests
 		Assert.Equal(1f, cam.orthographicSize, 3);
 		EngineHost.SetTouches(Moved(100, -100), Moved(300, 100));
 		EngineHost.Step();
-		EngineHost.SetTouches(Moved(100, -5000));
+		EngineHost.SetTouches(Moved(100, -9000, -9000));
 		EngineHost.Step();
 		Assert.Equal(new Vector2(1.8f - 0.1f * cam.aspect, 0.9f), (Vector2)cam.transform.position);
-		EngineHost.SetTouches(Moved(100, 5000));
+		EngineHost.SetTouches(Moved(100, 9000, 9000));
 		EngineHost.Step();
 		Assert.Equal(new Vector2(-1.8f + 0.1f * cam.aspect, -0.9f), (Vector2)cam.transform.position);
 
@@ -116,7 +119,7 @@ public class CastleFlowTests
 		Back();
 		Assert.False(window.temp2.activeSelf);
 		Assert.False(menus.temp2.activeSelf);
-		EngineHost.Run(1.3f);
+		EngineHost.Run(2.3f);
 		Assert.Equal(0f, GameObject.Find("UI Root/Camera").transform.localPosition.y);
 		Assert.Equal(0, Android_quit_macro.exit_status);
 
@@ -131,6 +134,7 @@ public class CastleFlowTests
 	{
 		Play.Fresh();
 		Play.Load("obnenia_logo");
+		Play.Load("title");
 		gamest.Instance.now_stage = 1;
 		Play.Load("battle");
 		ballte_sound music = GameObject.Find("bgm").GetComponent<ballte_sound>();

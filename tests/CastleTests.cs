@@ -212,7 +212,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J12_stage_choice_page_view()
+	public void J12_stage_choice_starts_the_battle()
 	{
 		Title();
 		G.max_stage = 12;
@@ -234,15 +234,11 @@ public class CastleTests
 		EngineHost.Step();
 		Assert.Equal("battle", Application.loadedLevelName);
 		Assert.Equal(11, G.now_stage);
-	}
 
-	[Fact]
-	public void J12_stage_choice_world_map()
-	{
-		Title();
+		// The world map: worlds of 20 stages, shown up to max_stage / 20, with stages up to max_stage + 1.
 		G.max_stage = 25;
 		Play.Load("castle");
-		GameObject w = Open("world_map");
+		w = Open("world_map");
 		Assert.False(w.transform.Find("world2").gameObject.activeSelf);
 		In<call_map_detail>(w, "world1").send_world_type();
 		EngineHost.Step();

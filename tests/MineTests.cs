@@ -18,7 +18,7 @@ public class MineTests
 	// The castle, whose auto_mine is the first of this run.
 	static void Castle()
 	{
-		typeof(auto_mine).GetField("COUNT", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
+		Play.SetStatic(typeof(auto_mine), "COUNT", 0);
 		Play.Load("castle");
 	}
 

@@ -21,8 +21,15 @@ public static class Play
 	public static void NewRun()
 	{
 		EngineHost.DataFolder = EngineHost.DataFolder;
-		typeof(gamest).GetField("s_Instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-		typeof(langyage_box).GetField("count_obj", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
+		SetStatic(typeof(gamest), "s_Instance", null);
+		SetStatic(typeof(langyage_box), "count_obj", 0);
+		SetStatic(typeof(auto_mine), "COUNT", 0);
+		SetStatic(typeof(shop_listener), "COUNT", 0);
+	}
+
+	public static void SetStatic(Type type, string field, object value)
+	{
+		type.GetField(field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, value);
 	}
 
 	public static void Load(string scene)

@@ -13,8 +13,6 @@ public class ShopTests
 	static void Castle()
 	{
 		Play.Fresh();
-		// The billing listener keeps its first copy across scenes; each test is a new run of the game.
-		typeof(shop_listener).GetField("COUNT", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
 		Play.Load("obnenia_logo");
 		Play.Load("title");
 		Play.Load("castle");

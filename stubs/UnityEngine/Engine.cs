@@ -31,7 +31,14 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string), MethodInfo[]> methodCache = new Dictionary<(Type, string), MethodInfo[]>();
 
 		internal static void Register(GameObject go) { go.order = ++counter; objects.Add(go); }
-		internal static void AddBehaviour(MonoBehaviour b) { b.order = ++counter; behaviours.Add(b); }
+		internal static void AddBehaviour(MonoBehaviour b)
+		{
+			b.order = ++counter;
+			behaviours.Add(b);
+			Type t = b.GetType();
+			if (!callbackCache.TryGetValue(t, out b.callbacks))
+				callbackCache[t] = b.callbacks = new Callbacks { fixedUpdate = FindCallback(t, "FixedUpdate"), update = FindCallback(t, "Update"), lateUpdate = FindCallback(t, "LateUpdate") };
+		}
 
 		// Objects in the scene (not prefab parts, not destroyed), in creation order.
 		internal static IEnumerable<GameObject> SceneObjects()
@@ -192,12 +199,16 @@ namespace UnityEngine
 			}
 		}
 
-		static void CallAll(string name)
+		// The per-frame callbacks of a script type, looked up once.
+		internal sealed class Callbacks { public MethodInfo fixedUpdate, update, lateUpdate; }
+		static readonly Dictionary<Type, Callbacks> callbackCache = new Dictionary<Type, Callbacks>();
+
+		static void CallAll(Func<Callbacks, MethodInfo> pick)
 		{
 			foreach (MonoBehaviour b in behaviours.ToArray())
 			{
 				if (!b.live || !b.started || b.destroyed) continue;
-				MethodInfo m = FindCallback(b.GetType(), name);
+				MethodInfo m = pick(b.callbacks);
 				if (m != null) Call(b, m, null);
 			}
 		}
@@ -403,20 +414,20 @@ namespace UnityEngine
 			if (Time.timeScale > 0)
 			{
 				phase = Phase.Fixed;
-				CallAll("FixedUpdate");
+				CallAll(k => k.fixedUpdate);
 				Resume(c => c.wait == Wait.Fixed);
 				phase = Phase.Triggers;
 				Physics2D.StepTriggers();
 			}
 			phase = Phase.Update;
-			CallAll("Update");
+			CallAll(k => k.update);
 			phase = Phase.Coroutines;
 			Resume(c => c.wait == Wait.Frame || (c.wait == Wait.Seconds && Time.timeD + 1e-5 >= c.readyTime)
 				|| (c.wait == Wait.Async && ((AsyncOperation)c.waitFor).isDone));
 			phase = Phase.Invokes;
 			RunInvokes();
 			phase = Phase.Late;
-			CallAll("LateUpdate");
+			CallAll(k => k.lateUpdate);
 			phase = Phase.EndOfFrame;
 			Resume(c => c.wait == Wait.EndOfFrame);
 			phase = Phase.Destroy;
@@ -433,12 +444,13 @@ namespace UnityEngine
 			phase = Phase.Outside;
 		}
 
-		// Forgets every object (no callbacks), coroutine, invoke and pending destroy or load.
+		// Destroys every object (OnDisable runs, as when the player quits), then forgets coroutines, invokes and
+		// pending destroys or loads.
 		internal static void Reset()
 		{
+			foreach (GameObject go in objects.ToArray()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
 			foreach (GameObject go in objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 			objects.Clear(); behaviours.Clear(); coroutines.Clear(); startQueue.Clear(); invokes.Clear(); doomed.Clear();
-			methodCache.Clear();
 			pendingLevel = null; pendingOp = null; hold = false; frame = 0; phase = Phase.Outside;
 		}
 	}

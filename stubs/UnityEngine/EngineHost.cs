@@ -26,7 +26,8 @@ namespace UnityEngine
 		// The folder PlayerPrefs keeps its file in; setting it (re)loads the prefs from there.
 		public static string DataFolder { get { return PlayerPrefs.folder; } set { PlayerPrefs.Load(value); } }
 
-		// Destroys every object and prefab, clears time, input, coroutines, the collision matrix and Lines.
+		// Destroys every object and prefab, clears time, input, coroutines, the collision matrix and Lines;
+		// reseeds Random (seed 0) so that runs repeat.
 		public static void Reset()
 		{
 			Engine.Reset();
@@ -35,6 +36,7 @@ namespace UnityEngine
 			Screen.Reset();
 			Physics2D.Reset();
 			Social.Reset();
+			Random.InitState(0);
 			Application.loadedLevelNameRaw = "";
 			Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			Language = SystemLanguage.English;

@@ -176,7 +176,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		// Seedable: tests may set Random.Source = new System.Random(seed) (EngineHost.Reset leaves it as it is).
+		// Seedable (InitState); EngineHost.Reset seeds it with 0.
 		public static System.Random Source = new System.Random();
 		public static void InitState(int seed) { Source = new System.Random(seed); }
 		public static int Range(int min, int max) { return max <= min ? min : Source.Next(min, max); }

@@ -12,6 +12,7 @@ namespace UnityEngine
 		// Life-cycle state kept by the engine.
 		internal bool awoken, live, started;
 		internal long order;
+		internal Engine.Callbacks callbacks;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

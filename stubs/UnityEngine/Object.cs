@@ -148,14 +148,24 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
+					if (f.IsInitOnly) continue;
 					if (t.Assembly == stubs) { list.Add(f); continue; }
-					if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute), false) || !Serializable(f.FieldType)) continue;
 					if (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) list.Add(f);
 				}
 			}
 			r = list.ToArray();
 			fieldCache[type] = r;
 			return r;
+		}
+
+		// The kinds of field the engine serializes: values, strings, engine objects, [Serializable] classes, and
+		// arrays or Lists of those.
+		static bool Serializable(Type t)
+		{
+			if (t.IsArray) return Serializable(t.GetElementType());
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Serializable(t.GetGenericArguments()[0]);
+			return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsSerializable && !t.IsGenericType && t != typeof(object));
 		}
 
 		static void CopyFields(Component src, Component dst, Dictionary<object, object> map)

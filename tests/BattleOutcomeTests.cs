@@ -1,0 +1,121 @@
+// J29, J30, J31, J32, J34: win, lose, pause, infinity and the bonus after a victory.
+using UnityEngine;
+using Xunit;
+
+public class BattleOutcomeTests
+{
+	static void Battle(int stage)
+	{
+		Play.Fresh();
+		Play.Load("title");
+		gamest.Instance.now_stage = stage;
+		gamest.Instance.manapotion = 3;
+		Play.Load("battle");
+	}
+
+	// The UFO's HP to 0: after its rows are spawned it falls and the stage ends.
+	static victory_system Win()
+	{
+		GameObject.Find("UFOsm(Clone)").GetComponent<breakon_ufo>().taken_damage(1e9f);
+		EngineHost.Run(4);
+		return battle_system.battle_obj.GetComponent<battle_system>().victory_pop.GetComponent<victory_system>();
+	}
+
+	[Fact]
+	public void J29_ufo_down_pays_the_stage_and_next_stage_loads()
+	{
+		Battle(2);
+		int gold = gamest.Instance.gold;
+		victory_system victory = Win();
+		Assert.True(victory.gameObject.activeSelf);
+		Assert.Equal(gold + 2 * 50 + battle_system.collected_coin, gamest.Instance.gold);
+		Assert.Equal(2, gamest.Instance.max_stage);
+		Assert.Equal(5, gamest.Instance.manapotion);
+
+		victory.next_stage();
+		EngineHost.Step();
+		Assert.Equal("battle", Application.loadedLevelName);
+		Assert.Equal(3, gamest.Instance.now_stage);
+		Assert.Equal(2, PlayerPrefs.GetInt("max_stage"));
+		Assert.Equal(gamest.Instance.gold, PlayerPrefs.GetInt("gold"));
+	}
+
+	[Fact]
+	public void J30_hero_down_opens_lose_and_leaving_pays_the_coins()
+	{
+		Battle(1);
+		Assert.False(GameObject.Find("lose"));
+		Scenes.battle_hero.now_hp = 0;
+		EngineHost.Step();
+		lose popup = GameObject.Find("lose").GetComponent<lose>();
+		battle_system.collected_coin = 7;
+		int gold = gamest.Instance.gold;
+		popup.gocastlefunc();
+		EngineHost.Step();
+		Assert.Equal(gold + 7, gamest.Instance.gold);
+		Assert.Equal("castle", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J31_escape_pauses_no_resumes_yes_goes_to_castle()
+	{
+		Battle(1);
+		EngineHost.PressKey(KeyCode.Escape);
+		EngineHost.Step();
+		battle_exit pause = GameObject.Find("pause").GetComponent<battle_exit>();
+		Assert.Equal(0, Time.timeScale);
+		pause.no();
+		Assert.False(pause.gameObject.activeSelf);
+		Assert.Equal(1, Time.timeScale);
+		EngineHost.PressKey(KeyCode.Escape);
+		EngineHost.Step();
+		pause.yes();
+		EngineHost.Step();
+		Assert.Equal("castle", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J32_infinity_rises_every_10_s_sends_meteors_at_30_s_and_pays_crystals()
+	{
+		Play.Fresh();
+		Play.Load("title");
+		Play.Load("castle");
+		gamest.Instance.now_stage = 7;
+		GameObject.Find("control_window0").GetComponent<set_able>().infinitygo();
+		EngineHost.Step();
+		Assert.Equal("infinity", Application.loadedLevelName);
+		Assert.Equal(1, gamest.Instance.now_stage);
+
+		hero_control hero = Scenes.battle_hero;
+		hero.transform.position = new Vector3(-30, 0, 0);
+		EngineHost.Run(4 + 10.5f);
+		Assert.Equal(2, gamest.Instance.now_stage);
+		EngineHost.Run(20);
+		Assert.Equal(4, gamest.Instance.now_stage);
+		Assert.NotNull(GameObject.Find("Meteor_Swarm_system(Clone)"));
+		EngineHost.Run(1.6f);
+		Assert.NotNull(GameObject.Find("Meteor_Swarm_attacker(Clone)"));
+		Assert.Contains(GameObject.Find("warning_poss").GetComponent<warning_system>().pos_list, m => m.activeSelf);
+
+		int crystal = gamest.Instance.crystal;
+		hero.now_hp = 0;
+		EngineHost.Step();
+		Assert.True(GameObject.Find("victory"));
+		Assert.Equal(crystal + (int)(0.1f * Mathf.Pow(infinty_remainingtime.time, 1.5f)), gamest.Instance.crystal);
+	}
+
+	[Fact]
+	public void J34_victory_ad_pays_nothing_more_and_the_video_adds_10_stars()
+	{
+		Battle(1);
+		victory_system victory = Win();
+		int gold = gamest.Instance.gold, stars = gamest.Instance.star_point;
+		victory.victory_get_ad_reward();
+		EngineHost.Run(1);
+		Assert.Contains(EngineHost.Lines, l => l.StartsWith("interstitial ad shown"));
+		Assert.Equal(gold, gamest.Instance.gold);
+
+		victory.victory_get_ad_reward2();
+		Assert.Equal(stars + 10, gamest.Instance.star_point);
+	}
+}
