@@ -12,7 +12,7 @@ public static partial class Scenes
 			case "title": Title(); break;
 			case "castle": CastleBase(); CastleUnits(); CastleFlow(); CastleShop(); CastleMine(); break;
 			case "battle":
-			case "infinity": BattlePlayer(); BattleEnemy(); BattleOutcomes(); BattleFlow(); break;
+			case "infinity": BattlePlayer(); BattleEnemy(); BattleFlow(); BattleOutcomes(); break;
 			case "minebattle": MineBattle(); break;
 		}
 	}

@@ -33,8 +33,7 @@ public static partial class Scenes
 		fail.hero = OutcomeChild(defeat, "hero").AddComponent<Animator>();
 		defeat.AddComponent<set_disable>();
 		battle_hero.lose_pop = defeat;
-		// The music ("bgm") is made by a later part: the popups get it when the scene wakes.
-		new GameObject("outcome_music").AddComponent<wake_wiring>().wire = () => win.soundbg = fail.soundbg = GameObject.Find("bgm");
+		win.soundbg = fail.soundbg = GameObject.Find("bgm");
 
 		GameObject pause = new GameObject("pause");
 		pause.AddComponent<battle_exit>();
@@ -85,12 +84,4 @@ public static partial class Scenes
 		child.transform.parent = parent.transform;
 		return child;
 	}
-}
-
-// The host's wiring of a reference to an object that a later part of the scene builder makes.
-public class wake_wiring : MonoBehaviour
-{
-	public Action wire;
-
-	void Awake() { wire(); }
 }

@@ -12,7 +12,6 @@ public class BattlePlayerTests
 		Play.Fresh();
 		Play.Load("title");
 		gamest.Instance.now_stage = 1;
-		gamest.Instance.move_lock = 0.01f; // gamest's 1 moves a unit 1.7 units a physics step
 		setup(gamest.Instance);
 		Play.Load("battle");
 		return Scenes.battle_hero;
