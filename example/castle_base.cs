@@ -1,48 +1,31 @@
 // The castle's shared objects: the Main Camera, the NGUI root "UI Root" with its event camera, the effect
-// sound player (effect_sound, whose object the castle scripts play clips on) and the gold and crystal labels
-// (gold, crystal, each with its hidden x2 badge). Other castle parts add their objects beside these.
+// sound player (effect_sound, whose object the castle scripts play clips on), the gold and crystal labels
+// (gold, crystal, each with its hidden x2 badge) and the NPCs under "npcs" (npc0..npc5 pace with npc_move; their
+// speech labels npc_talk0..5 carry npc_commant_system 0..5, and the castle windows talk through them). Other
+// castle parts add their objects beside these.
 using UnityEngine;
 
 public static partial class Scenes
 {
-	// For the other castle parts: the Main Camera and the NGUI root.
-	public static GameObject castle_camera, castle_ui;
+	// For the other castle parts: the Main Camera, the NGUI root and the NPCs.
+	public static GameObject castle_camera, castle_ui, castle_npcs;
 
 	static partial void CastleBase()
 	{
-		castle_camera = new GameObject("Main Camera");
-		castle_camera.tag = "MainCamera";
-		castle_camera.transform.position = new Vector3(0, 0, -10);
-		castle_camera.AddComponent<Camera>();
+		castle_camera = MainCamera();
 		castle_ui = UiRoot();
+		EffectSound(castle_ui);
+		GameObject gold_label = Label(castle_ui, "gold").gameObject;
+		gold_label.AddComponent<gold>().ex = Child(gold_label, "x2");
+		GameObject crystal_label = Label(castle_ui, "crystal").gameObject;
+		crystal_label.AddComponent<crystal>().ex = Child(crystal_label, "x2");
 
-		GameObject effect = StartObject(castle_ui, "effect_sound");
-		effect.AddComponent<AudioSource>();
-		effect.AddComponent<UIButton>();
-		effect.AddComponent<effect_sound>().audio_list = new AudioClip[21];
-
-		GameObject gold_label = StartObject(castle_ui, "gold");
-		gold_label.AddComponent<UILabel>();
-		gold_label.AddComponent<gold>().ex = StartObject(gold_label, "x2");
-		GameObject crystal_label = StartObject(castle_ui, "crystal");
-		crystal_label.AddComponent<UILabel>();
-		crystal_label.AddComponent<crystal>().ex = StartObject(crystal_label, "x2");
-	}
-
-	// "UI Root" with its event camera "Camera".
-	static GameObject UiRoot()
-	{
-		GameObject ui = new GameObject("UI Root");
-		GameObject cam = StartObject(ui, "Camera");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		return ui;
-	}
-
-	static GameObject StartObject(GameObject parent, string name)
-	{
-		GameObject obj = new GameObject(name);
-		obj.transform.parent = parent.transform;
-		return obj;
+		castle_npcs = new GameObject("npcs");
+		for (int i = 0; i < 6; i++)
+		{
+			GameObject npc = Child(castle_npcs, "npc" + i);
+			npc.AddComponent<npc_move>().max_move = 0.01f;
+			Label(npc, "npc_talk" + i).gameObject.AddComponent<npc_commant_system>().number = i;
+		}
 	}
 }

@@ -1,12 +1,14 @@
-// The castle's tutorial and talk, camera, back key and toggles: the music button "bgm" (ballte_sound), the NPCs
-// under "npcs" (npc0..npc5 pace with npc_move; their talk labels npc_talk0..5 carry npc_commant_system 0..5),
-// "tips", the patch notice "notice", the tutorial root "event_list" (closed until event_system opens it: the
-// talk "comment" with comment_system, its portraits and the 21 arrows, the skip button "skip"), camera_zoom and
-// Android_quit_macro on the Main Camera (orthographic size 1), "mine_system" tweening the NGUI camera, the
-// exit popup "popup_exit" and the back key's control windows control_window0..7: each a set_able over the menu
-// bar "castle_menu" whose window "window<k>" is closed and whose set_castle marks the status that closes it;
-// [2] holds a window over [1], [6] is mine_system, [7] switches to the mine menu "mine_menu" (it marks 7 when
-// shown) and closes every window with exit_button; the back key's [0] is the stage popup, which answers "no".
+// The castle's tutorial and talk, camera, back key and toggles: the music button "bgm" (ballte_sound), "tips", the
+// patch notice "notice" (it hides the NPCs until closed), the tutorial root "event_list" (closed until event_system
+// opens it: the talk "comment" with comment_system, its portraits and the 21 arrows, the skip button "skip"),
+// camera_zoom and Android_quit_macro on the Main Camera (orthographic size 1), "mine_system" tweening the NGUI
+// camera, the exit popup "popup_exit" and the menu bar "castle_menu". Built after the other castle parts, since the
+// back key's control windows are their windows, each given what Android_quit_macro calls on it and the exit status
+// its menu button marks: [0] the stage popup stage_select (1: "no"), [1] unit_window (2), [2] the party unit_add
+// over it (3, then 2), [3] smithy_window (6; set_disable), [4] hero_window, from which the smithy opens (4: both
+// close), [5] shop_window (5; set_disable), [6] mine_system, [7] control_window7, which switches the menu bar to
+// the mine menu "mine_menu" (marking 7 when shown) and closes every window with exit_button. Its mine is mine_view.
+// "control_window0" is the infinity button (set_able.infinitygo).
 using UnityEngine;
 
 public static partial class Scenes
@@ -14,72 +16,67 @@ public static partial class Scenes
 	static partial void CastleFlow()
 	{
 		FlowMusic();
-		GameObject npcs = new GameObject("npcs");
-		for (int i = 0; i < 6; i++)
-		{
-			GameObject npc = FlowChild(npcs, "npc" + i);
-			npc.AddComponent<npc_move>().max_move = 0.01f;
-			GameObject talk = FlowChild(npc, "npc_talk" + i);
-			talk.AddComponent<UILabel>();
-			talk.AddComponent<npc_commant_system>().number = i;
-		}
 		new GameObject("tips").AddComponent<UILabel>().gameObject.AddComponent<tips>();
 		GameObject notice = new GameObject("notice");
 		notice_system ns = notice.AddComponent<notice_system>();
-		ns.version = FlowChild(notice, "version").AddComponent<UILabel>();
-		ns.notice_sub = FlowChild(notice, "notice_sub").AddComponent<UILabel>();
-		ns.npcs = npcs;
+		ns.version = Label(notice, "version");
+		ns.notice_sub = Label(notice, "notice_sub");
+		ns.npcs = castle_npcs;
 
 		GameObject root = new GameObject("event_list");
-		GameObject panel = FlowChild(root, "event_panel");
-		comment_system talk_system = FlowChild(panel, "comment").AddComponent<comment_system>();
-		talk_system.npcs = npcs;
-		talk_system.npc = FlowChild(panel, "secretary");
-		talk_system.hero = FlowChild(panel, "hero");
-		talk_system.npc_label = FlowChild(talk_system.npc, "npc_label").AddComponent<UILabel>();
-		talk_system.hero_label = FlowChild(talk_system.hero, "hero_label").AddComponent<UILabel>();
+		GameObject panel = Child(root, "event_panel");
+		comment_system talk_system = Child(panel, "comment").AddComponent<comment_system>();
+		talk_system.npcs = castle_npcs;
+		talk_system.npc = Child(panel, "secretary");
+		talk_system.hero = Child(panel, "hero");
+		talk_system.npc_label = Label(talk_system.npc, "npc_label");
+		talk_system.hero_label = Label(talk_system.hero, "hero_label");
 		talk_system.npc_mouth = talk_system.npc.AddComponent<Animator>();
 		talk_system.hero_mouth = talk_system.hero.AddComponent<Animator>();
-		talk_system.arrow_list = FlowArrows(root, 21);
-		FlowChild(panel, "skip").AddComponent<skip_event>();
+		talk_system.arrow_list = new GameObject[21];
+		for (int i = 0; i < 21; i++) (talk_system.arrow_list[i] = Child(root, "arrow" + i)).SetActive(false);
+		Child(panel, "skip").AddComponent<skip_event>();
 		root.SetActive(false);
 		new GameObject("event_system").AddComponent<event_system>().envent_list = root;
 
 		castle_camera.GetComponent<Camera>().orthographicSize = 1;
 		castle_camera.AddComponent<camera_zoom>();
 		Android_quit_macro quit = castle_camera.AddComponent<Android_quit_macro>();
-		quit.npcs = npcs;
-		quit.popup_exit = FlowChild(castle_ui, "popup_exit");
+		quit.npcs = castle_npcs;
+		quit.mine = castle_ui.transform.Find("mine_view").gameObject;
+		quit.popup_exit = Child(castle_ui, "popup_exit");
 		quit.popup_exit.SetActive(false);
 
 		GameObject ui_camera = castle_ui.transform.Find("Camera").gameObject;
 		ui_camera.AddComponent<TweenPosition>().enabled = false;
-		GameObject bar = FlowChild(castle_ui, "castle_menu");
-		GameObject[] windows = quit.control_windows = new GameObject[8];
+		GameObject bar = Child(castle_ui, "castle_menu");
+		Transform ui = castle_ui.transform, mine = quit.mine.transform;
+		GameObject[] windows = quit.control_windows = new[] { ui.Find("stage_select").gameObject, ui.Find("unit_window").gameObject,
+			ui.Find("unit_add").gameObject, ui.Find("smithy_window").gameObject, ui.Find("hero_window").gameObject,
+			GameObject.Find("shop/shop_window"), Child(castle_ui, "mine_system"), Child(castle_ui, "control_window7") };
 		int[] status = { 1, 2, 3, 6, 4, 5 };
-		for (int k = 0; k < 8; k++)
+		for (int k = 0; k < 6; k++)
 		{
-			windows[k] = FlowChild(castle_ui, "control_window" + k);
-			if (k == 6) continue;
-			set_able able = windows[k].AddComponent<set_able>();
-			able.temp = able.temp3 = bar;
-			able.temp2 = FlowChild(windows[k], k == 7 ? "mine_menu" : "window" + k);
-			able.temp2.SetActive(false);
 			if (k == 2) windows[k].AddComponent<change_exit_option>().number = status[k];
-			else if (k < 6) windows[k].AddComponent<set_castle>().castle_option = status[k];
+			else windows[k].AddComponent<set_castle>().castle_option = status[k];
+			if (k == 0 || k == 5) continue;
+			set_able able = windows[k].AddComponent<set_able>();
+			able.temp = k == 2 ? windows[1] : bar;
+			able.temp2 = windows[k];
+			able.temp3 = bar;
 		}
-		windows[3].AddComponent<set_disable>();
-		windows[5].AddComponent<set_disable>();
-		windows[6].name = "mine_system";
 		windows[6].AddComponent<mine_system>().nguicamera_obj = ui_camera;
-		windows[7].GetComponent<set_able>().temp2.AddComponent<set_exit_number>().ex_number = 7;
-		exit_button exit = windows[7].AddComponent<exit_button>();
-		exit.menus = new GameObject[6];
-		for (int k = 0; k < 6; k++) exit.menus[k] = windows[k].GetComponent<set_able>().temp2;
-		windows[0] = castle_ui.transform.Find("stage_select").gameObject;
+		Child(castle_ui, "control_window0").AddComponent<set_able>();
+		set_able menus = windows[7].AddComponent<set_able>();
+		menus.temp = menus.temp3 = bar;
+		menus.temp2 = Child(windows[7], "mine_menu");
+		menus.temp2.SetActive(false);
+		menus.temp2.AddComponent<set_exit_number>().ex_number = 7;
+		windows[7].AddComponent<exit_button>().menus = new[] { windows[0], windows[1], windows[2], windows[3], windows[4], windows[5],
+			mine.Find("mine_window").gameObject, mine.Find("mine_upgrade_window").gameObject, mine.Find("mine_status_window").gameObject };
 	}
 
-	// The music: its AudioSource and the button that turns it on or off.
+	// The music: its AudioSource and the button that turns it on or off (the battle's too).
 	static void FlowMusic()
 	{
 		GameObject music = new GameObject("bgm");
@@ -88,21 +85,6 @@ public static partial class Scenes
 		music.AddComponent<ballte_sound>();
 	}
 
-	static GameObject[] FlowArrows(GameObject parent, int n)
-	{
-		GameObject[] arrows = new GameObject[n];
-		for (int i = 0; i < n; i++)
-		{
-			arrows[i] = FlowChild(parent, "arrow" + i);
-			arrows[i].SetActive(false);
-		}
-		return arrows;
-	}
-
-	static GameObject FlowChild(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child;
-	}
+	// battle_flow.cs's name for Child, until it calls Child.
+	static GameObject FlowChild(GameObject parent, string name) { return Child(parent, name); }
 }

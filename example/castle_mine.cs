@@ -7,18 +7,18 @@ public static partial class Scenes
 {
 	static partial void CastleMine()
 	{
-		GameObject root = MineObject(castle_ui, "mine_view");
-		GameObject scroll = MineObject(root, "mine_scroll_view");
+		GameObject root = Child(castle_ui, "mine_view");
+		GameObject scroll = Child(root, "mine_scroll_view");
 
-		GameObject gomine = MineObject(root, "mine_window");
+		GameObject gomine = Child(root, "mine_window");
 		gomine.AddComponent<mine_window>();
 		gomine.SetActive(false);
 
-		GameObject upgrade = MineObject(root, "mine_upgrade_window");
+		GameObject upgrade = Child(root, "mine_upgrade_window");
 		mine_upgrade_window up = upgrade.AddComponent<mine_upgrade_window>();
-		up.minecost = MineLabel(upgrade, "minecost");
-		up.minecomment = MineLabel(upgrade, "minecomment");
-		up.miner_ea = MineLabel(upgrade, "miner_ea");
+		up.minecost = Label(upgrade, "minecost");
+		up.minecomment = Label(upgrade, "minecomment");
+		up.miner_ea = Label(upgrade, "miner_ea");
 		upgrade.SetActive(false);
 
 		GameObject miner = EngineHost.Prefab("miner");
@@ -26,43 +26,31 @@ public static partial class Scenes
 
 		for (int i = 0; i < 10; i++)
 		{
-			GameObject floor = MineObject(scroll, "mine_floor" + i);
+			GameObject floor = Child(scroll, "mine_floor" + i);
 			floor.AddComponent<UISprite>();
 			go_dungeon d = floor.AddComponent<go_dungeon>();
 			d.scroll_view = scroll;
 			d.worker_updrade_window = upgrade;
 			d.gomine_window = gomine;
-			d.taiho = MineObject(floor, "taiho");
+			d.taiho = Child(floor, "taiho");
 			d.taiho.AddComponent<UISprite>();
-			d.miners_grid = MineObject(floor, "miners");
+			d.miners_grid = Child(floor, "miners");
 			d.miners_grid.AddComponent<UIGrid>();
 			d.miner = miner;
 		}
 
-		GameObject status = MineObject(root, "mine_status_window");
+		GameObject status = Child(root, "mine_status_window");
 		mine_status_window st = status.AddComponent<mine_status_window>();
-		st.collected_crystal = MineLabel(status, "collected_crystal");
-		st.creating_crystal = MineLabel(status, "creating_crystal");
-		st.collected_gold = MineLabel(status, "collected_gold");
-		st.creating_gold = MineLabel(status, "creating_gold");
-		st.cost = MineLabel(status, "cost");
-		GameObject max_button = MineObject(status, "mine_max_button");
+		st.collected_crystal = Label(status, "collected_crystal");
+		st.creating_crystal = Label(status, "creating_crystal");
+		st.collected_gold = Label(status, "collected_gold");
+		st.creating_gold = Label(status, "creating_gold");
+		st.cost = Label(status, "cost");
+		GameObject max_button = Child(status, "mine_max_button");
 		max_button.AddComponent<UISprite>();
 		max_button.AddComponent<self_remax>();
 		status.SetActive(false);
 
 		new GameObject("auto_mine").AddComponent<auto_mine>();
-	}
-
-	static GameObject MineObject(GameObject parent, string name)
-	{
-		GameObject obj = new GameObject(name);
-		obj.transform.parent = parent.transform;
-		return obj;
-	}
-
-	static UILabel MineLabel(GameObject parent, string name)
-	{
-		return MineObject(parent, name).AddComponent<UILabel>();
 	}
 }

@@ -16,17 +16,16 @@ public static partial class Scenes
 	static partial void Title()
 	{
 		GameObject ui = UiRoot();
-		GameObject title = StartObject(ui, "title");
-		title.AddComponent<UILabel>();
+		GameObject title = Label(ui, "title").gameObject;
 		GameObject system = new GameObject("title_system");
 		system.AddComponent<AudioSource>();
 		system.AddComponent<title_system>().tempani = title.AddComponent<Animator>();
 		new GameObject("title_summon").AddComponent<title_summon_system>().title = title;
 
-		GameObject box = StartObject(ui, "language_box");
+		GameObject box = Child(ui, "language_box");
 		langyage_box chooser = box.AddComponent<langyage_box>();
-		chooser.templabel = StartObject(box, "language").AddComponent<UILabel>();
-		chooser.tempcommantlabel = StartObject(box, "comment").AddComponent<UILabel>();
+		chooser.templabel = Label(box, "language");
+		chooser.tempcommantlabel = Label(box, "comment");
 		box.AddComponent<set_disable>();
 
 		new GameObject("login").AddComponent<login>();

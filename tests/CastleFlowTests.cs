@@ -102,7 +102,7 @@ public class CastleFlowTests
 	public void J15_back_key_closes_the_open_window_else_shows_the_exit_popup()
 	{
 		Castle();
-		GameObject control = GameObject.Find("control_window1");
+		GameObject control = Camera.main.GetComponent<Android_quit_macro>().control_windows[1];
 		set_able window = control.GetComponent<set_able>();
 		window.object_off();
 		control.GetComponent<set_castle>().castle_option_set();

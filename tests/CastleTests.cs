@@ -24,6 +24,12 @@ public class CastleTests
 		return w;
 	}
 
+	// The units' NPC bubble: npc0's talk (the NPCs show once the notice is closed).
+	static UILabel Npc()
+	{
+		return GameObject.Find("npcs/npc0/npc_talk0").GetComponent<UILabel>();
+	}
+
 	static T In<T>(GameObject window, string path)
 	{
 		return window.transform.Find(path).GetComponent<T>();
@@ -60,6 +66,7 @@ public class CastleTests
 		G.gold = 1000;
 		G.crystal = 600;
 		Play.Load("castle");
+		GameObject.Find("notice").GetComponent<notice_system>().notice_closed();
 		GameObject w = Open("unit_window");
 		In<character_list>(w, "character_list").right();
 		support_status grade = In<support_status>(w, "unit_status/support_status0");
@@ -77,7 +84,7 @@ public class CastleTests
 
 		cool.status_up();
 		Assert.Equal(1, G.unit_list[1].reduce_time);
-		Assert.Equal(G.lan_list_text_word(10096), w.transform.Find("npc_unit_comment").GetComponent<UILabel>().text);
+		Assert.Equal(G.lan_list_text_word(10096), Npc().text);
 
 		G.unit_list[1].unit_grade = 200;
 		G.unit_list[1].skill_level = 40;
@@ -89,7 +96,7 @@ public class CastleTests
 		Assert.Equal(960, G.gold);
 		Assert.Equal(10000, G.crystal);
 		Assert.Equal(new[] { 200, 40, 10 }, new[] { G.unit_list[1].unit_grade, G.unit_list[1].skill_level, G.unit_list[1].reduce_time });
-		Assert.Equal(G.lan_list_text_word(10098), w.transform.Find("npc_unit_comment").GetComponent<UILabel>().text);
+		Assert.Equal(G.lan_list_text_word(10098), Npc().text);
 	}
 
 	[Fact]
@@ -193,6 +200,7 @@ public class CastleTests
 		G.hero_equip[0] = 10;
 		G.unit_list[1].unit_grade = 4;
 		Play.Load("castle");
+		GameObject.Find("notice").GetComponent<notice_system>().notice_closed();
 		GameObject hero = Open("hero_window");
 		Assert.Equal("STR : 3", In<UILabel>(hero, "str").text);
 		Assert.Equal("VIT : 4", In<UILabel>(hero, "vit").text);
@@ -208,7 +216,7 @@ public class CastleTests
 		Assert.False(w.transform.Find("character_form/form0").gameObject.activeSelf);
 		UICamera.Notify(w.transform.Find("info").gameObject, "OnPress", true);
 		EngineHost.Step();
-		Assert.Equal(G.lan_list_text_word(10328), In<UILabel>(w, "npc_unit_comment").text);
+		Assert.Equal(G.lan_list_text_word(10328), Npc().text);
 	}
 
 	[Fact]
