@@ -94,7 +94,7 @@ public static partial class Scenes
 			e.AddComponent<button_effect>();
 			e.AddComponent<SpriteRenderer>();
 			Component ai = e.AddComponent(row.ai);
-			GameObject check = EnemyChild(e, "front_wallCheck");
+			GameObject check = Child(e, "front_wallCheck");
 			check.transform.localPosition = new Vector3(giant ? -1.5f : -0.7f, 0, 0);
 			EnemySet(ai, "front_wallCheck", check.transform);
 			EnemySet(ai, "whatIsFront", front);
@@ -104,12 +104,12 @@ public static partial class Scenes
 			EnemySet(ai, "debuff_object", new GameObject[] { ice });
 			EnemySet(ai, "damage_view", damage_label);
 			if (row.sprite != null)
-				EnemyChild(EnemyChild(e, row.sprite.Split('/')[0]), row.sprite.Split('/')[1]).AddComponent<SpriteRenderer>();
+				Child(Child(e, row.sprite.Split('/')[0]), row.sprite.Split('/')[1]).AddComponent<SpriteRenderer>();
 			if (row.shot != null)
 			{
 				// A sheep's blast is a child that removes its parent; every other attack is the object itself.
 				GameObject shot = EngineHost.Prefab(row.shot.Name);
-				GameObject hit = row.shot.Name.Contains("sheep") ? EnemyChild(shot, "boom") : shot;
+				GameObject hit = row.shot.Name.Contains("sheep") ? Child(shot, "boom") : shot;
 				hit.layer = shot.layer = monster;
 				hit.AddComponent<BoxCollider2D>().isTrigger = true;
 				hit.AddComponent(row.shot);
@@ -132,7 +132,7 @@ public static partial class Scenes
 		GameObject enamys = new GameObject("enamys");
 		stage_system ss = enamys.AddComponent<stage_system>();
 		ss.stage_boss = new GameObject[] { ufo, ufo };
-		ss.summon_points = new GameObject[] { EnemyChild(enamys, "summon_point0"), EnemyChild(enamys, "summon_point1") };
+		ss.summon_points = new GameObject[] { Child(enamys, "summon_point0"), Child(enamys, "summon_point1") };
 		ss.summon_points[1].transform.position = new Vector3(20, 0, 0);
 	}
 
@@ -142,15 +142,6 @@ public static partial class Scenes
 		UIProgressBar progress = bar.AddComponent<UIProgressBar>();
 		EnemySet(bar.AddComponent(script), "temp_UIProgressBar", progress);
 		return bar;
-	}
-
-	static GameObject EnemyChild(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		child.transform.localPosition = Vector3.zero;
-		child.layer = parent.layer;
-		return child;
 	}
 
 	// Sets a public field of the component by name, on its class and on a base class that declares it too.

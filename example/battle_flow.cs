@@ -10,17 +10,17 @@ public static partial class Scenes
 	static partial void BattleFlow()
 	{
 		GameObject root = new GameObject("battle_event_list");
-		GameObject panel = FlowChild(root, "event_panel");
-		battle_comment talk = FlowChild(panel, "comment").AddComponent<battle_comment>();
-		talk.npc = FlowChild(panel, "secretary");
-		talk.hero = FlowChild(panel, "hero");
-		talk.npc_label = FlowChild(talk.npc, "npc_label").AddComponent<UILabel>();
-		talk.hero_label = FlowChild(talk.hero, "hero_label").AddComponent<UILabel>();
+		GameObject panel = Child(root, "event_panel");
+		battle_comment talk = Child(panel, "comment").AddComponent<battle_comment>();
+		talk.npc = Child(panel, "secretary");
+		talk.hero = Child(panel, "hero");
+		talk.npc_label = Label(talk.npc, "npc_label");
+		talk.hero_label = Label(talk.hero, "hero_label");
 		talk.npc_mouth = talk.npc.AddComponent<Animator>();
 		talk.hero_mouth = talk.hero.AddComponent<Animator>();
 		talk.destory = new GameObject("destroyall");
 		talk.destory.SetActive(false);
-		FlowChild(panel, "skip").AddComponent<skip_event>().destroyall = talk.destory;
+		Child(panel, "skip").AddComponent<skip_event>().destroyall = talk.destory;
 		root.SetActive(false);
 		new GameObject("battle_event").AddComponent<battle_event>().event_list = root;
 
@@ -32,6 +32,6 @@ public static partial class Scenes
 		pad_toggle.AddComponent<select_pad>().pads = new[] { dpad, battle_pad };
 		GameObject joy_toggle = new GameObject("arrow_option");
 		joy_toggle.AddComponent<UIToggle>();
-		joy_toggle.AddComponent<arrow_option>().joys = new[] { FlowChild(dpad, "joy1"), FlowChild(dpad, "joy2") };
+		joy_toggle.AddComponent<arrow_option>().joys = new[] { Child(dpad, "joy1"), Child(dpad, "joy2") };
 	}
 }

@@ -17,20 +17,20 @@ public static partial class Scenes
 
 		GameObject victory = new GameObject("victory");
 		victory_system win = victory.AddComponent<victory_system>();
-		win.adfree_bt = OutcomeChild(victory, "adfree_bt");
-		win.adfree_star = OutcomeChild(victory, "adfree_star");
-		win.reward_gold_text = OutcomeChild(victory, "reward").AddComponent<UILabel>();
-		win.hero = OutcomeChild(victory, "hero").AddComponent<Animator>();
-		win.magicscroll = OutcomeChild(victory, "magicscroll");
-		win.magicscroll_label = OutcomeChild(win.magicscroll, "count").AddComponent<UILabel>();
+		win.adfree_bt = Child(victory, "adfree_bt");
+		win.adfree_star = Child(victory, "adfree_star");
+		win.reward_gold_text = Label(victory, "reward");
+		win.hero = Child(victory, "hero").AddComponent<Animator>();
+		win.magicscroll = Child(victory, "magicscroll");
+		win.magicscroll_label = Label(win.magicscroll, "count");
 		win.adobj = battle;
 		victory.AddComponent<set_disable>();
 		battle.GetComponent<battle_system>().victory_pop = victory;
 
 		GameObject defeat = new GameObject("lose");
 		lose fail = defeat.AddComponent<lose>();
-		fail.temp_label = OutcomeChild(defeat, "coins").AddComponent<UILabel>();
-		fail.hero = OutcomeChild(defeat, "hero").AddComponent<Animator>();
+		fail.temp_label = Label(defeat, "coins");
+		fail.hero = Child(defeat, "hero").AddComponent<Animator>();
 		defeat.AddComponent<set_disable>();
 		battle_hero.lose_pop = defeat;
 		win.soundbg = fail.soundbg = GameObject.Find("bgm");
@@ -57,13 +57,13 @@ public static partial class Scenes
 		GameObject[] markers = warnings.AddComponent<warning_system>().pos_list = new GameObject[5];
 		for (int i = 0; i < 5; i++)
 		{
-			(markers[i] = OutcomeChild(warnings, "warning_pos" + i)).AddComponent<warning_pos>();
+			(markers[i] = Child(warnings, "warning_pos" + i)).AddComponent<warning_pos>();
 			markers[i].SetActive(false);
 		}
 
 		// A meteor (scaled up ten times by its script) falls to the land; its impact hurts the hero and units.
 		GameObject impact = EngineHost.Prefab("meteor_impact");
-		GameObject blast = OutcomeChild(impact, "boom");
+		GameObject blast = Child(impact, "boom");
 		blast.AddComponent<SpriteRenderer>();
 		blast.AddComponent<BoxCollider2D>().isTrigger = true;
 		blast.GetComponent<BoxCollider2D>().size = new Vector2(2, 2);
@@ -76,12 +76,5 @@ public static partial class Scenes
 		GameObject swarm = EngineHost.Prefab("Meteor_Swarm_system");
 		swarm.AddComponent<Meteor_Swarm_system>().attack = meteor;
 		GameObject.Find("enamys").GetComponent<stage_system>().stage_boss[0].GetComponent<breakon_ufo>().meteor_swarm = swarm;
-	}
-
-	static GameObject OutcomeChild(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child;
 	}
 }

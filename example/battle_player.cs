@@ -1,8 +1,8 @@
 // The battle's player side, shared by battle and infinity: the Main Camera (camera_move), effect_sound, the
 // battlefield (set_tile and its tiles, the walls a_tile_wall / z_tile_wall, the land), the hero "hero_prent"
-// (hero_control, its swing, power swing and red hp bar, the key pad left/right/attack_button), heros_party,
-// this_point, the summon bar (summon_list with the nine unit prefabs and models, summon_button1..5, the auto
-// toggle) and the spell bar (spell1..8 with their spell prefabs, magic_ea).
+// (hero_control, its swing, power swing and red hp bar, the key pad left/right/attack_button, the auto attack
+// freeauto), heros_party, this_point, the summon bar (summon_list with the nine unit prefabs and models,
+// summon_button1..5, the auto toggle) and the spell bar (spell1..8 with their spell prefabs, magic_ea).
 using System;
 using UnityEngine;
 
@@ -31,19 +31,12 @@ public static partial class Scenes
 	{
 		int attack = LayerMask.NameToLayer("attack"), magic = LayerMask.NameToLayer("magic"), mercenary = LayerMask.NameToLayer("Mercenary");
 
-		GameObject effect = new GameObject("effect_sound");
-		effect.AddComponent<AudioSource>();
-		effect.AddComponent<UIButton>();
-		effect.AddComponent<effect_sound>().audio_list = new AudioClip[21];
-
-		GameObject cam = new GameObject("Main Camera");
-		cam.tag = "MainCamera";
-		cam.transform.position = new Vector3(0, 0, -10);
-		cam.AddComponent<Camera>();
+		GameObject cam = MainCamera();
+		EffectSound(cam);
 		camera_move follow = cam.AddComponent<camera_move>();
 		follow.bglist = new GameObject[3];
 		for (int i = 0; i < 3; i++)
-			(follow.bglist[i] = PlayerChild(cam, "bg" + i)).AddComponent<SpriteRenderer>();
+			(follow.bglist[i] = Child(cam, "bg" + i)).AddComponent<SpriteRenderer>();
 
 		// The field: tiles laid by set_tile, a wall at each end, the land the falling shots stop on.
 		GameObject field = new GameObject("set_tile");
@@ -74,16 +67,16 @@ public static partial class Scenes
 		GameObject bar = EngineHost.Prefab("hp_bar_red");
 		bar.AddComponent<UISlider>();
 		bar.AddComponent<hp_bar_red>();
-		PlayerChild(bar, "Foreground").AddComponent<UISprite>();
+		Child(bar, "Foreground").AddComponent<UISprite>();
 
 		GameObject hero = new GameObject("hero_prent");
 		hero.tag = "Player";
 		hero.layer = LayerMask.NameToLayer("hero");
 		hero.AddComponent<BoxCollider2D>().size = new Vector2(1, 2);
 		battle_hero = hero.AddComponent<hero_control>();
-		GameObject body = PlayerChild(hero, "hero");
+		GameObject body = Child(hero, "hero");
 		battle_hero.avata = body.AddComponent<Animator>();
-		PlayerChild(PlayerChild(PlayerChild(body, "king"), "ath"), "hammer").AddComponent<SpriteRenderer>();
+		Child(Child(Child(body, "king"), "ath"), "hammer").AddComponent<SpriteRenderer>();
 		battle_hero.attack_obj = PlayerShot("hero_attack_type01", typeof(hero_attack_type01), attack);
 		battle_hero.attack_obj.GetComponent<hero_attack_type01>().papyun = hit;
 		battle_hero.power_attack_obj = PlayerShot("heros_power_attack", typeof(heros_power_attack), attack);
@@ -93,11 +86,18 @@ public static partial class Scenes
 		battle_pad = new GameObject("pad");
 		foreach (string key in new[] { "left", "right", "attack_button" })
 		{
-			GameObject button = PlayerChild(battle_pad, key);
+			GameObject button = Child(battle_pad, key);
 			button.AddComponent<UISprite>();
 			button.AddComponent<BoxCollider>();
 			button.AddComponent<joystic>().temp_obj = hero;
 		}
+
+		// The auto attack: for 2 stars the hero swings by himself while the attack button rests.
+		freeauto auto_attack = new GameObject("freeauto").AddComponent<freeauto>();
+		auto_attack.joystick_attack = battle_pad.transform.Find("attack_button").gameObject;
+		(auto_attack.star_effect = new GameObject("star_effect")).AddComponent<button_effect>();
+		auto_attack.player = hero;
+		Child(auto_attack.gameObject, "bg");
 
 		new GameObject("heros_party").AddComponent<heros_party>();
 		new GameObject("this_point").AddComponent<this_point>().transform.position = new Vector3(-1, 0, 0);
@@ -120,7 +120,7 @@ public static partial class Scenes
 			u.AddComponent<Rigidbody2D>();
 			u.AddComponent<SpriteRenderer>();
 			heros_format ai = (heros_format)u.AddComponent(row.ai);
-			GameObject check = PlayerChild(u, "front_wallCheck");
+			GameObject check = Child(u, "front_wallCheck");
 			check.transform.localPosition = new Vector3(0.7f, 0, 0);
 			ai.front_wallCheck = check.transform;
 			ai.whatIsFront = LayerMask.GetMask("monster", "UFO");
@@ -131,7 +131,7 @@ public static partial class Scenes
 			{
 				ai.attack_obj = EngineHost.Prefab("sheep_blast");
 				ai.attack_obj.AddComponent<boom_destroy>();
-				PlayerHitBox(PlayerChild(ai.attack_obj, "boom"), row.shot, attack).GetComponent<BoxCollider2D>().size = new Vector2(3, 2);
+				PlayerHitBox(Child(ai.attack_obj, "boom"), row.shot, attack).GetComponent<BoxCollider2D>().size = new Vector2(3, 2);
 			}
 			else
 				ai.attack_obj = PlayerShot(row.name + "_attack", row.shot, attack);
@@ -154,17 +154,17 @@ public static partial class Scenes
 		list.summon_unit_list_model = models;
 		GameObject auto = new GameObject("auto_summon");
 		UIToggle toggle = auto.AddComponent<UIToggle>();
-		auto.AddComponent<set_auto_summon>().pteffect = PlayerChild(auto, "pteffect");
+		auto.AddComponent<set_auto_summon>().pteffect = Child(auto, "pteffect");
 		for (int i = 1; i <= 5; i++)
 		{
-			GameObject slot = PlayerChild(summon_bar, "summon_button" + i);
+			GameObject slot = Child(summon_bar, "summon_button" + i);
 			slot.AddComponent<UISprite>();
 			slot.AddComponent<BoxCollider>();
 			summon_system s = slot.AddComponent<summon_system>();
 			s.hero_velue = battle_hero;
 			s.autosummon = toggle;
-			PlayerChild(slot, "model_pos");
-			PlayerChild(slot, "cooltime").AddComponent<UIProgressBar>();
+			Child(slot, "model_pos");
+			Child(slot, "cooltime").AddComponent<UIProgressBar>();
 		}
 
 		// The spells by number: 0, 3 and 4 rain shots, 1 the stone wall, 2 the wind shield, 5 ice shards,
@@ -178,7 +178,7 @@ public static partial class Scenes
 		GameObject wall = PlayerSpell("earth_element_spell01", typeof(earth_element_spell01), mercenary);
 		wall.GetComponent<earth_element_spell01>().hp_bar = bar;
 		GameObject wind = PlayerSpell("wind_element_spell01", typeof(wind_element_spell01), -1);
-		GameObject wind_body = PlayerChild(wind, "wind_body");
+		GameObject wind_body = Child(wind, "wind_body");
 		wind_body.tag = "Player";
 		wind_body.layer = mercenary;
 		wind_body.AddComponent<BoxCollider2D>();
@@ -192,7 +192,7 @@ public static partial class Scenes
 		spell_bar.AddComponent<UIGrid>();
 		for (int i = 0; i < spells.Length; i++)
 		{
-			GameObject button = PlayerChild(spell_bar, "spell" + (i + 1));
+			GameObject button = Child(spell_bar, "spell" + (i + 1));
 			button.AddComponent<UISprite>();
 			button.AddComponent<BoxCollider>();
 			button.AddComponent<spell_system>().spell = spells[i];
@@ -200,14 +200,6 @@ public static partial class Scenes
 		GameObject scrolls = new GameObject("magic_ea");
 		scrolls.AddComponent<UILabel>();
 		scrolls.AddComponent<magic_ea>();
-	}
-
-	static GameObject PlayerChild(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		child.transform.localPosition = Vector3.zero;
-		return child;
 	}
 
 	// A shot or hit box prefab: the script, a trigger box and a sprite, on the given layer.

@@ -8,7 +8,7 @@
 // over it (3, then 2), [3] smithy_window (6; set_disable), [4] hero_window, from which the smithy opens (4: both
 // close), [5] shop_window (5; set_disable), [6] mine_system, [7] control_window7, which switches the menu bar to
 // the mine menu "mine_menu" (marking 7 when shown) and closes every window with exit_button. Its mine is mine_view.
-// "control_window0" is the infinity button (set_able.infinitygo).
+// "infinity" is the infinity button (set_able.infinitygo).
 using UnityEngine;
 
 public static partial class Scenes
@@ -66,7 +66,7 @@ public static partial class Scenes
 			able.temp3 = bar;
 		}
 		windows[6].AddComponent<mine_system>().nguicamera_obj = ui_camera;
-		Child(castle_ui, "control_window0").AddComponent<set_able>();
+		Child(castle_ui, "infinity").AddComponent<set_able>();
 		set_able menus = windows[7].AddComponent<set_able>();
 		menus.temp = menus.temp3 = bar;
 		menus.temp2 = Child(windows[7], "mine_menu");
@@ -84,7 +84,4 @@ public static partial class Scenes
 		music.AddComponent<UIButton>();
 		music.AddComponent<ballte_sound>();
 	}
-
-	// battle_flow.cs's name for Child, until it calls Child.
-	static GameObject FlowChild(GameObject parent, string name) { return Child(parent, name); }
 }

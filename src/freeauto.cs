@@ -27,7 +27,7 @@ public class freeauto : MonoBehaviour {
 	}
 
 	public void free_attack_onoff(){
-		if(attack_onoff==false&&gamest.Instance.star_point>=0){
+		if(attack_onoff==false&&gamest.Instance.star_point>=2){
             TapjoyUnity.Tapjoy.SpendCurrency(2);
             attack_onoff = true;
             gamest.Instance.star_point-=0;

@@ -81,7 +81,7 @@ public class BattleOutcomeTests
 		Play.Load("title");
 		Play.Load("castle");
 		gamest.Instance.now_stage = 7;
-		GameObject.Find("control_window0").GetComponent<set_able>().infinitygo();
+		GameObject.Find("infinity").GetComponent<set_able>().infinitygo();
 		EngineHost.Step();
 		Assert.Equal("infinity", Application.loadedLevelName);
 		Assert.Equal(1, gamest.Instance.now_stage);

@@ -1,4 +1,4 @@
-// J24, J25, J26, J28, J33: the battle's player side (hero, summons, units, spells, battlefield).
+// J19 (auto attack), J24, J25, J26, J28, J33: the battle's player side (hero, summons, units, spells, battlefield).
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -67,6 +67,24 @@ public class BattlePlayerTests
 		EngineHost.Run(0.1f);
 		Assert.True(hp - Hp(monster) > tap);
 		Assert.True(Hp(monster) > 0 && monster.transform.position.x > x0);
+	}
+
+	[Fact]
+	public void J19_auto_attack_costs_2_stars_and_swings_by_itself()
+	{
+		hero_control hero = Battle(g => { });
+		freeauto auto = GameObject.Find("freeauto").GetComponent<freeauto>();
+		auto.free_attack_onoff();
+		Assert.False(freeauto.attack_onoff);
+
+		TapjoyUnity.Tapjoy.AwardCurrency(3);
+		zombie_format monster = Monster(hero.transform.position.x + 1.2f).GetComponent<zombie_format>();
+		EngineHost.Step();
+		float hp = Hp(monster);
+		auto.free_attack_onoff();
+		Assert.True(freeauto.attack_onoff);
+		Assert.Equal(1, gamest.Instance.star_point);
+		Assert.True(RunUntil(() => Hp(monster) < hp, 1));
 	}
 
 	[Fact]
