@@ -1,5 +1,5 @@
 // The scene builders of the example host: the objects of each scene that its scripts find or are wired to.
-// One part per area, in the files beside this one; a part not yet written is left out by the compiler.
+// One part per area, in the files beside this one.
 using UnityEngine;
 
 public static partial class Scenes

@@ -4,7 +4,6 @@
 // interstitial (google_admob); tapad_battle on battle_system. Battle only: the 300 s timer "remain_time".
 // Infinity only: the time and crystal labels, "warning_poss" (warning_system) with its five markers, and the
 // UFO's meteor swarm (Meteor_Swarm_system → Meteor_Swarm_attacker → the impact whose child has Meteor_Swarm_boom).
-using System;
 using UnityEngine;
 
 public static partial class Scenes

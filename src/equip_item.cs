@@ -20,7 +20,11 @@ public class equip_item : MonoBehaviour {
 
 	void Update () {
 		chance_label.text = chance + "%";
-		cost_label.text = (100 + gamest.Instance.hero_equip[select_number] * 100).ToString();
+		cost_label.text = cost().ToString();
+	}
+
+	int cost(){
+		return 100 + gamest.Instance.hero_equip[select_number] * 100;
 	}
 
 	public void change_up(int _number){
@@ -34,11 +38,10 @@ public class equip_item : MonoBehaviour {
 	}
 
 	public void equip_up(){
-		int cost = 100 + gamest.Instance.hero_equip[select_number] * 100;
 		if(PlayerPrefs.GetInt("free_upgrade") > 0){
 			PlayerPrefs.SetInt("free_upgrade", PlayerPrefs.GetInt("free_upgrade") - 1);
-		}else if(gamest.Instance.crystal >= cost){
-			gamest.Instance.crystal -= cost;
+		}else if(gamest.Instance.crystal >= cost()){
+			gamest.Instance.crystal -= cost();
 		}else{
 			return;
 		}

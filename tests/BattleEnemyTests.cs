@@ -4,19 +4,10 @@ using Xunit;
 
 public class BattleEnemyTests
 {
-	// A protected stat of an enemy (declared on zombie_format or giant_zombie_format).
-	static float Stat(Component c, string name)
-	{
-		return (float)c.GetType().BaseType.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c);
-	}
-
 	[Fact]
 	public void Ufo_waves_fight_freeze_die_and_drop_coins()
 	{
-		Play.Fresh();
-		Play.Load("title");
-		gamest.Instance.now_stage = 1;
-		Play.Load("battle");
+		Play.Battle(g => { });
 
 		// Stage 1's first row {0, 0, 10}: a type-0 summoner that spawns zombie1 with unit name 0 at once.
 		Object_Summoner row = GameObject.Find("Object_Summoner(Clone)").GetComponent<Object_Summoner>();
@@ -48,7 +39,7 @@ public class BattleEnemyTests
 		Scenes.battle_hero.transform.position = zombie.transform.position - new Vector3(1, 0, 0);
 		int gold = gamest.Instance.gold;
 		int kills = PlayerPrefs.GetInt("die_zombie_count", 1);
-		while (Stat(zombie, "now_hp") > 0)
+		while (Play.Field(zombie, "now_hp") > 0)
 		{
 			Scenes.battle_hero.SendMessage("attack");
 			EngineHost.Run(0.1f);
@@ -64,10 +55,7 @@ public class BattleEnemyTests
 	[Fact]
 	public void Enemies_grow_and_defend_with_the_stage()
 	{
-		Play.Fresh();
-		Play.Load("title");
-		gamest.Instance.now_stage = 1;
-		Play.Load("battle");
+		Play.Battle(g => { });
 		GameObject[] list = GameObject.Find("Object_Summoner(Clone)").GetComponent<Object_Summoner>().summonlist;
 		EngineHost.Run(2); // the UFO has spawned its rows: it reads the stage table no more
 		for (int type = 0; type < list.Length; type++)
@@ -79,9 +67,9 @@ public class BattleEnemyTests
 				GameObject e = (GameObject)Object.Instantiate(list[type], new Vector3(100, 0, 0), Quaternion.identity);
 				EngineHost.Step();
 				Component ai = (Component)e.GetComponent<zombie_format>() ?? e.GetComponent<giant_zombie_format>();
-				hp[i] = Stat(ai, "max_hp");
+				hp[i] = Play.Field(ai, "max_hp");
 				e.SendMessage("taken_damage", 100f);
-				Assert.Equal(hp[i] - 100 * (1 - 0.0025f * gamest.Instance.now_stage), Stat(ai, "now_hp"), 2);
+				Assert.Equal(hp[i] - 100 * (1 - 0.0025f * gamest.Instance.now_stage), Play.Field(ai, "now_hp"), 2);
 				Object.Destroy(e);
 			}
 			Assert.True(hp[1] > hp[0], list[type].name + " at stage 160: " + hp[1] + ", at 130: " + hp[0]);

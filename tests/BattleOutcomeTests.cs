@@ -6,11 +6,7 @@ public class BattleOutcomeTests
 {
 	static void Battle(int stage)
 	{
-		Play.Fresh();
-		Play.Load("title");
-		gamest.Instance.now_stage = stage;
-		gamest.Instance.manapotion = 3;
-		Play.Load("battle");
+		Play.Battle(g => { g.now_stage = stage; g.manapotion = 3; });
 	}
 
 	// The UFO's HP to 0: after its rows are spawned it falls and the stage ends.
@@ -77,9 +73,7 @@ public class BattleOutcomeTests
 	[Fact]
 	public void J32_infinity_rises_every_10_s_sends_meteors_at_30_s_and_pays_crystals()
 	{
-		Play.Fresh();
-		Play.Load("title");
-		Play.Load("castle");
+		Play.Castle();
 		gamest.Instance.now_stage = 7;
 		GameObject.Find("infinity").GetComponent<set_able>().infinitygo();
 		EngineHost.Step();

@@ -1,22 +1,10 @@
 // J19 (auto attack), J24, J25, J26, J28, J33: the battle's player side (hero, summons, units, spells, battlefield).
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class BattlePlayerTests
 {
-	// A battle after the title's first run, with the game state changed by setup before it loads.
-	static hero_control Battle(Action<gamest> setup)
-	{
-		Play.Fresh();
-		Play.Load("title");
-		gamest.Instance.now_stage = 1;
-		setup(gamest.Instance);
-		Play.Load("battle");
-		return Scenes.battle_hero;
-	}
-
 	// A zombie from the enemy side's prefabs, standing at x.
 	static GameObject Monster(float x)
 	{
@@ -27,9 +15,7 @@ public class BattlePlayerTests
 
 	static float Hp(Component c)
 	{
-		Type t = c.GetType();
-		while (t.GetField("now_hp", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
-		return (float)t.GetField("now_hp", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).GetValue(c);
+		return Play.Field(c, "now_hp");
 	}
 
 	static bool RunUntil(Func<bool> done, float seconds)
@@ -41,7 +27,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J24_hero_moves_attacks_and_power_attacks()
 	{
-		hero_control hero = Battle(g => g.now_stage = 30); // a monster that outlives the power attack
+		hero_control hero = Play.Battle(g => g.now_stage = 30); // a monster that outlives the power attack
 		float x = hero.transform.position.x;
 		UICamera.Notify(GameObject.Find("right"), "OnPress", true);
 		EngineHost.Run(0.5f);
@@ -72,7 +58,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J19_auto_attack_costs_2_stars_and_swings_by_itself()
 	{
-		hero_control hero = Battle(g => { });
+		hero_control hero = Play.Battle(g => { });
 		freeauto auto = GameObject.Find("freeauto").GetComponent<freeauto>();
 		auto.free_attack_onoff();
 		Assert.False(freeauto.attack_onoff);
@@ -90,7 +76,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J25_slot_summons_its_unit_after_the_cooldown()
 	{
-		Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
+		Play.Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
 		GameObject slot = GameObject.Find("summon_button1");
 		UICamera.Notify(slot, "OnClick", null);
 		EngineHost.Step();
@@ -108,7 +94,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J26_unit_walks_hits_a_monster_and_dies()
 	{
-		Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
+		Play.Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
 		UICamera.Notify(GameObject.Find("summon_button1"), "OnClick", null);
 		EngineHost.Step();
 		GameObject unit = heros_party.self.transform.GetChild(0).gameObject;
@@ -128,7 +114,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J28_spell_costs_a_scroll_and_heal_raises_hp()
 	{
-		hero_control hero = Battle(g => { for (int i = 0; i < 8; i++) g.spell_but_list[i] = true; g.manapotion = 1; });
+		hero_control hero = Play.Battle(g => { for (int i = 0; i < 8; i++) g.spell_but_list[i] = true; g.manapotion = 1; });
 		hero.SendMessage("taken_damage", hero.max_hp / 2);
 		float hp = hero.now_hp;
 		UICamera.Notify(GameObject.Find("spell7"), "OnClick", null);
@@ -147,7 +133,7 @@ public class BattlePlayerTests
 	[Fact]
 	public void J33_tiles_by_stage_and_camera_follows_the_hero()
 	{
-		hero_control hero = Battle(g => g.now_stage = 30);
+		hero_control hero = Play.Battle(g => g.now_stage = 30);
 		set_tile field = GameObject.Find("set_tile").GetComponent<set_tile>();
 		Assert.Equal(8 + 30 / 5, field.transform.childCount);
 		Assert.Equal("grass1", GameObject.Find("grass").renderer.material.mainTexture.name);

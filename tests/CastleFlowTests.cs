@@ -5,14 +5,6 @@ using Xunit;
 
 public class CastleFlowTests
 {
-	static void Castle()
-	{
-		Play.Fresh();
-		Play.Load("obnenia_logo");
-		Play.Load("title");
-		Play.Load("castle");
-	}
-
 	static void Back()
 	{
 		EngineHost.PressKey(KeyCode.Escape);
@@ -24,16 +16,11 @@ public class CastleFlowTests
 		return new Touch { phase = TouchPhase.Moved, position = new Vector2(x, 100), deltaPosition = new Vector2(dx, dy) };
 	}
 
-	static void NoErrors()
-	{
-		Assert.DoesNotContain(EngineHost.Lines, l => l.Contains("Exception"));
-	}
-
 	[Fact]
 	public void J13_tutorial_lines_skip_to_the_battle_notice_and_tips()
 	{
 		Random.InitState(1);
-		Castle();
+		Play.Castle();
 		notice_system notice = GameObject.Find("notice").GetComponent<notice_system>();
 		GameObject npcs = notice.npcs;
 		Assert.False(npcs.activeSelf);
@@ -56,20 +43,20 @@ public class CastleFlowTests
 		var seen = new HashSet<string> { tip.text };
 		for (int i = 0; i < 2; i++) { EngineHost.Run(4f); seen.Add(tip.text); }
 		Assert.True(seen.Count > 1);
-		NoErrors();
+		Play.NoErrors();
 
 		GameObject.Find("skip").GetComponent<skip_event>().eventskip();
 		EngineHost.Run(0.5f);
 		Assert.Equal("battle", Application.loadedLevelName);
 		Assert.Equal(1, gamest.Instance.now_stage);
 		Assert.NotEqual("", GameObject.Find("battle_event_list").GetComponentInChildren<battle_comment>().npc_label.text);
-		NoErrors();
+		Play.NoErrors();
 	}
 
 	[Fact]
 	public void J14_drag_and_pinch_move_the_camera_within_bounds_and_the_mine_view()
 	{
-		Castle();
+		Play.Castle();
 		Camera cam = Camera.main;
 		EngineHost.SetTouches(Moved(100, -100), Moved(300, 100));
 		EngineHost.Step();
@@ -95,13 +82,13 @@ public class CastleFlowTests
 		mine.gocastle();
 		EngineHost.Run(1.1f);
 		Assert.Equal(0f, ui_camera.localPosition.y);
-		NoErrors();
+		Play.NoErrors();
 	}
 
 	[Fact]
 	public void J15_back_key_closes_the_open_window_else_shows_the_exit_popup()
 	{
-		Castle();
+		Play.Castle();
 		GameObject control = Camera.main.GetComponent<Android_quit_macro>().control_windows[1];
 		set_able window = control.GetComponent<set_able>();
 		window.object_off();
@@ -126,7 +113,7 @@ public class CastleFlowTests
 		Back();
 		Assert.NotNull(GameObject.Find("popup_exit"));
 		Assert.Null(GameObject.Find("npcs"));
-		NoErrors();
+		Play.NoErrors();
 	}
 
 	[Fact]
@@ -156,6 +143,6 @@ public class CastleFlowTests
 		Assert.False(Scenes.battle_pad.activeSelf);
 		Assert.False(GameObject.Find("arrow_option").GetComponent<UIToggle>().value);
 		Assert.True(GameObject.Find("auto_summon").GetComponent<UIToggle>().value);
-		NoErrors();
+		Play.NoErrors();
 	}
 }

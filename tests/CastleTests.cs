@@ -7,14 +7,6 @@ public class CastleTests
 {
 	static gamest G { get { return gamest.Instance; } }
 
-	// A new run up to the title (language and saved progress loaded); the test then sets values and loads the castle.
-	static void Title()
-	{
-		Play.Fresh();
-		Play.Load("obnenia_logo");
-		Play.Load("title");
-	}
-
 	// Opens a castle window as its menu button would.
 	static GameObject Open(string name)
 	{
@@ -38,7 +30,7 @@ public class CastleTests
 	[Fact]
 	public void J6_hire_a_unit_with_gold()
 	{
-		Title();
+		Play.Title();
 		G.gold = 700;
 		G.unit_but_list[5] = true;
 		G.unit_summon_number = new[] { 5, 99, 99, 99, 99 };
@@ -62,7 +54,7 @@ public class CastleTests
 	[Fact]
 	public void J7_unit_upgrades_cost_gold_or_crystal_up_to_their_caps()
 	{
-		Title();
+		Play.Title();
 		G.gold = 1000;
 		G.crystal = 600;
 		Play.Load("castle");
@@ -102,7 +94,7 @@ public class CastleTests
 	[Fact]
 	public void J8_party_slots()
 	{
-		Title();
+		Play.Title();
 		G.unit_but_list[0] = G.unit_but_list[1] = true;
 		G.unit_summon_number = new[] { 0, 1, 99, 99, 99 };
 		Play.Load("castle");
@@ -121,7 +113,7 @@ public class CastleTests
 	[Fact]
 	public void J9_buy_a_spell_and_upgrade_its_options()
 	{
-		Title();
+		Play.Title();
 		G.gold = 150;
 		G.crystal = 250;
 		Play.Load("castle");
@@ -152,7 +144,7 @@ public class CastleTests
 	[Fact]
 	public void J10_smithy_upgrade()
 	{
-		Title();
+		Play.Title();
 		PlayerPrefs.SetInt("free_upgrade", 1);
 		G.crystal = 100000;
 		G.hero_equip[2] = 5;
@@ -195,7 +187,7 @@ public class CastleTests
 	[Fact]
 	public void J11_information_labels()
 	{
-		Title();
+		Play.Title();
 		G.hero_status = new[] { 2, 1, 0, 3 };
 		G.hero_equip[0] = 10;
 		G.unit_list[1].unit_grade = 4;
@@ -222,7 +214,7 @@ public class CastleTests
 	[Fact]
 	public void J12_stage_choice_starts_the_battle()
 	{
-		Title();
+		Play.Title();
 		G.max_stage = 12;
 		Play.Load("castle");
 		GameObject w = Open("stage_window");

@@ -7,27 +7,12 @@ public class MineTests
 {
 	static gamest G { get { return gamest.Instance; } }
 
-	// A new run up to the title: language loaded, progress loaded.
-	static void Begin()
-	{
-		Play.Fresh();
-		Play.Load("obnenia_logo");
-		Play.Load("title");
-	}
-
-	// The castle, whose auto_mine is the first of this run.
-	static void Castle()
-	{
-		Play.SetStatic(typeof(auto_mine), "COUNT", 0);
-		Play.Load("castle");
-	}
-
 	[Fact]
 	public void J21_mine_battle_opens_a_floor()
 	{
-		Begin();
+		Play.Title();
 		G.max_stage = 10;
-		Castle();
+		Play.Load("castle");
 		UICamera.Notify(GameObject.Find("mine_floor1"), "OnClick", null);
 		GameObject.Find("mine_window").GetComponent<mine_window>().gomime();
 		EngineHost.Step();
@@ -55,10 +40,10 @@ public class MineTests
 	[Fact]
 	public void J22_hiring_miners_costs_gold_up_to_five()
 	{
-		Begin();
+		Play.Title();
 		G.mine_floor[2] = true;
 		G.gold = 19100;
-		Castle();
+		Play.Load("castle");
 		UICamera.Notify(GameObject.Find("mine_floor2"), "OnClick", null);
 		mine_upgrade_window w = GameObject.Find("mine_upgrade_window").GetComponent<mine_upgrade_window>();
 		for (int i = 0; i < 6; i++)
@@ -72,12 +57,12 @@ public class MineTests
 	[Fact]
 	public void J23_mine_fills_to_its_cap_and_is_collected()
 	{
-		Begin();
+		Play.Title();
 		G.mine_floor_woker[0] = 5;
 		G.save();
 		DateTime away = DateTime.Now.AddMinutes(-99);
 		PlayerPrefs.SetString("savetime", away.Year + "," + away.Month + "," + away.Day + "," + away.Hour + "," + away.Minute + "," + away.Second);
-		Castle();
+		Play.Load("castle");
 		auto_mine store = auto_mine.auto_crystal.GetComponent<auto_mine>();
 		Assert.Equal(495, store.total_cristal);
 		EngineHost.Run(125f, 1f);

@@ -37,4 +37,44 @@ public static class Play
 		EngineHost.LoadScene(scene);
 		EngineHost.Step();
 	}
+
+	// A new run up to the title: the language and the saved progress loaded.
+	public static void Title()
+	{
+		Fresh();
+		Load("obnenia_logo");
+		Load("title");
+	}
+
+	public static void Castle()
+	{
+		Title();
+		Load("castle");
+	}
+
+	// A battle after the title's first run, with the game state set up before it loads.
+	public static hero_control Battle(Action<gamest> setup)
+	{
+		Fresh();
+		Load("title");
+		gamest.Instance.now_stage = 1;
+		setup(gamest.Instance);
+		Load("battle");
+		return Scenes.battle_hero;
+	}
+
+	// A float field of a script, public or not, declared on its class or a base class.
+	public static float Field(Component c, string name)
+	{
+		for (Type t = c.GetType(); ; t = t.BaseType)
+		{
+			System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+			if (f != null) return (float)f.GetValue(c);
+		}
+	}
+
+	public static void NoErrors()
+	{
+		Assert.DoesNotContain(EngineHost.Lines, l => l.Contains("Exception"));
+	}
 }

@@ -10,14 +10,6 @@ public class ShopTests
 {
 	static gamest G { get { return gamest.Instance; } }
 
-	static void Castle()
-	{
-		Play.Fresh();
-		Play.Load("obnenia_logo");
-		Play.Load("title");
-		Play.Load("castle");
-	}
-
 	static shop_option OpenShop()
 	{
 		GameObject.Find("shop").transform.Find("shop_window").gameObject.SetActive(true);
@@ -25,15 +17,10 @@ public class ShopTests
 		return GameObject.Find("shop_window").GetComponent<shop_option>();
 	}
 
-	static void NoErrors()
-	{
-		Assert.DoesNotContain(EngineHost.Lines, l => l.Contains("Exception"));
-	}
-
 	[Fact]
 	public void J5_sign_in_at_the_title_reports_and_shows_google_buttons()
 	{
-		Castle();
+		Play.Castle();
 		Assert.True(Social.localUser.authenticated);
 		GameObject button = GameObject.Find("google_button");
 		button.GetComponent<gccopen>().view();
@@ -56,13 +43,13 @@ public class ShopTests
 	[Fact]
 	public void J17_star_pack_stays_unpaid_and_only_a_success_awards_its_stars()
 	{
-		Castle();
+		Play.Castle();
 		shop_option shop = OpenShop();
 		EngineHost.Lines.Clear();
 		shop.star_buy01();
 		EngineHost.Run(0.1f);
 		Assert.Equal(0, G.star_point);
-		NoErrors();
+		Play.NoErrors();
 
 		string consumed = null;
 		Action<string> answer = e => consumed = e;
@@ -81,7 +68,7 @@ public class ShopTests
 	[Fact]
 	public void J18_castle_interstitial_and_offerwall_reach_star_point()
 	{
-		Castle();
+		Play.Castle();
 		GameObject.Find("mine").SendMessage("adon", "castle");
 		Assert.Equal(G.admob[0], G.star_point);
 		EngineHost.Run(2.1f);
@@ -95,7 +82,7 @@ public class ShopTests
 	[Fact]
 	public void J19_star_items_are_given_only_for_enough_stars()
 	{
-		Castle();
+		Play.Castle();
 		shop_option shop = OpenShop();
 		int[] price = G.cashbyitem;
 		Tapjoy.AwardCurrency(price[0] + price[1] + price[2] + price[3] + price[4]);
@@ -124,7 +111,7 @@ public class ShopTests
 	[Fact]
 	public void J20_free_scroll_and_protection_through_an_ad_while_the_day_allows()
 	{
-		Castle();
+		Play.Castle();
 		magic_scroll_system scrolls = GameObject.Find("magic_scroll").GetComponent<magic_scroll_system>();
 		PlayerPrefs.SetInt("free_magic_get", 1);
 		int potions = G.manapotion;
