@@ -1,6 +1,6 @@
 // Stand-in for the Google Play Games plugin (namespace GooglePlayGames): PlayGamesPlatform, which Activate makes
-// Social.Active. Sign-in succeeds for a local player; scores and achievement progress of a signed-in player are
-// kept and answered true; the leaderboard and achievement screens are written to the host's output.
+// Social.Active. Sign-in succeeds for a local player; a signed-in player's scores are answered true and achievement
+// progress is kept and answered true; the leaderboard and achievement screens are written to the host's output.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,14 +14,12 @@ namespace GooglePlayGames
 		{
 			public bool signedIn;
 			public string userName { get { return signedIn ? "Player" : ""; } }
-			public string id { get { return signedIn ? "1" : "0"; } }
 			public Texture2D image { get { return null; } }
 			public bool authenticated { get { return signedIn; } }
 			public void Authenticate(Action<bool> callback) { signedIn = true; if (callback != null) callback(true); }
 		}
 
 		readonly Player player = new Player();
-		public readonly Dictionary<string, long> scores = new Dictionary<string, long>();
 		public readonly Dictionary<string, double> achievements = new Dictionary<string, double>();
 
 		PlayGamesPlatform() { }
@@ -39,7 +37,6 @@ namespace GooglePlayGames
 
 		public void ReportScore(long score, string board, Action<bool> callback)
 		{
-			if (player.signedIn) scores[board] = score;
 			if (callback != null) callback(player.signedIn);
 		}
 

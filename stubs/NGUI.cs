@@ -7,20 +7,14 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public abstract class UIRect : MonoBehaviour
-{
-	public abstract float alpha { get; set; }
-}
-
-public class UIWidget : UIRect
+public class UIWidget : MonoBehaviour
 {
 	public Color color = new Color(1f, 1f, 1f, 1f);
-	public int depth;
 	int mWidth = 100, mHeight = 100;
 
-	public override float alpha { get { return color.a; } set { color.a = value; } }
-	public int width { get { return mWidth; } set { mWidth = value; } }
-	public int height { get { return mHeight; } set { mHeight = value; } }
+	public float alpha { get { return color.a; } set { color.a = value; } }
+	public int width { get { return mWidth; } }
+	public int height { get { return mHeight; } }
 	public void SetDimensions(int w, int h) { mWidth = w; mHeight = h; }
 	// The size would come from the atlas or font, which the stand-in does not have: the size stays as set.
 	public virtual void MakePixelPerfect() { }
@@ -45,10 +39,10 @@ public class UILabel : UIWidget
 	public Font trueTypeFont;
 }
 
-public class UIPanel : UIRect
+public class UIPanel : MonoBehaviour
 {
 	float mAlpha = 1f;
-	public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
+	public float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 }
 
 public static class NGUIText

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-	// One line per key: key, tab, type letter (i, f, s), tab, value with \\, \n, \t escaped.
+	// One line per key: key, tab, type letter (i, s), tab, value with \\, \n, \t escaped.
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -30,7 +30,6 @@ namespace UnityEngine
 				if (p.Length != 3) continue;
 				string key = Unescape(p[0]), v = Unescape(p[2]);
 				if (p[1] == "i") values[key] = int.Parse(v, CultureInfo.InvariantCulture);
-				else if (p[1] == "f") values[key] = float.Parse(v, CultureInfo.InvariantCulture);
 				else values[key] = v;
 			}
 		}
@@ -42,8 +41,8 @@ namespace UnityEngine
 			var sb = new StringBuilder();
 			foreach (var kv in values)
 			{
-				string t = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-				string v = kv.Value is float ? ((float)kv.Value).ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+				string t = kv.Value is int ? "i" : "s";
+				string v = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
 				sb.Append(Escape(kv.Key)).Append('\t').Append(t).Append('\t').Append(Escape(v)).Append('\n');
 			}
 			File.WriteAllText(Path.Combine(folder, FileName), sb.ToString(), Encoding.UTF8);
@@ -64,24 +63,17 @@ namespace UnityEngine
 
 		static void Set(string key, object v) { values[key] = v; Save(); }
 		public static void SetInt(string key, int value) { Set(key, value); }
-		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (values.Remove(key)) Save(); }
-		public static void DeleteAll() { values.Clear(); Save(); }
 	}
 
 	public class TextAsset : Object
 	{
 		public string text { get; internal set; }
-		public byte[] bytes { get { return Encoding.UTF8.GetBytes(text ?? ""); } }
-		public TextAsset() { text = ""; }
 		internal TextAsset(string text) { this.text = text; }
 	}
 
@@ -102,18 +94,12 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum RuntimePlatform { Android = 11 }
 
-	public enum SystemLanguage
-	{
-		Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
-		Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean,
-		Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian,
-		Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
-	}
+	// The languages whose names the game looks for.
+	public enum SystemLanguage { Chinese, English, Korean }
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
@@ -121,13 +107,9 @@ namespace UnityEngine
 	{
 		internal static string loadedLevelNameRaw = "";
 		public static string loadedLevelName { get { return loadedLevelNameRaw; } }
-		public static bool isPlaying { get { return true; } }
-		public static bool isLoadingLevel { get { return Engine.pendingLevel != null; } }
 		public static RuntimePlatform platform { get { return EngineHost.Platform; } }
 		public static SystemLanguage systemLanguage { get { return EngineHost.Language; } }
 		public static NetworkReachability internetReachability { get { return EngineHost.Reachability; } }
-		public static string persistentDataPath { get { return PlayerPrefs.folder ?? AppContext.BaseDirectory; } }
-		public static int targetFrameRate { get; set; }
 
 		// Loaded at the end of this frame (or of the next one, when called outside a frame).
 		public static void LoadLevel(string name) { Engine.pendingLevel = name; Engine.pendingOp = null; }
@@ -138,7 +120,6 @@ namespace UnityEngine
 			return Engine.pendingOp;
 		}
 
-		public static void Quit() { EngineHost.Print("Application.Quit"); EngineHost.QuitRequested = true; }
-		public static void OpenURL(string url) { EngineHost.Print("OpenURL " + url); }
+		public static void Quit() { EngineHost.Print("Application.Quit"); }
 	}
 }

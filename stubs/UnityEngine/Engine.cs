@@ -10,12 +10,11 @@ namespace UnityEngine
 	internal static class Engine
 	{
 		internal enum Wait { Frame, Seconds, Fixed, EndOfFrame, Async, Inner }
-		internal enum Phase { Outside, Start, Fixed, Triggers, Update, Coroutines, Invokes, Late, EndOfFrame, Destroy, Load }
+		internal enum Phase { Outside, Start, Fixed, Triggers, Update, Coroutines, Invokes, EndOfFrame, Destroy, Load }
 
-		class Invocation { public MonoBehaviour owner; public string name; public double due; public float repeat; public long readyFrame; public bool cancelled; }
+		class Invocation { public MonoBehaviour owner; public string name; public double due; public long readyFrame; public bool cancelled; }
 		struct Doomed { public Object obj; public double due; }
 
-		static long counter;
 		internal static long frame;
 		internal static Phase phase = Phase.Outside;
 		internal static bool hold;
@@ -30,14 +29,13 @@ namespace UnityEngine
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 		static readonly Dictionary<(Type, string), MethodInfo[]> methodCache = new Dictionary<(Type, string), MethodInfo[]>();
 
-		internal static void Register(GameObject go) { go.order = ++counter; objects.Add(go); }
+		internal static void Register(GameObject go) { objects.Add(go); }
 		internal static void AddBehaviour(MonoBehaviour b)
 		{
-			b.order = ++counter;
 			behaviours.Add(b);
 			Type t = b.GetType();
 			if (!callbackCache.TryGetValue(t, out b.callbacks))
-				callbackCache[t] = b.callbacks = new Callbacks { fixedUpdate = FindCallback(t, "FixedUpdate"), update = FindCallback(t, "Update"), lateUpdate = FindCallback(t, "LateUpdate") };
+				callbackCache[t] = b.callbacks = new Callbacks { fixedUpdate = FindCallback(t, "FixedUpdate"), update = FindCallback(t, "Update") };
 		}
 
 		// Objects in the scene (not prefab parts, not destroyed), in creation order.
@@ -169,7 +167,7 @@ namespace UnityEngine
 				b.live = false;
 				Callback(b, "OnDisable");
 			}
-			if (!active) StopCoroutines(b, null, null);
+			if (!active) StopCoroutines(b, null);
 		}
 
 		internal static void SyncTree(GameObject go)
@@ -178,8 +176,6 @@ namespace UnityEngine
 			foreach (Component c in go.components.ToArray()) if (c is MonoBehaviour) Sync((MonoBehaviour)c);
 			foreach (Transform ch in go.transform.children.ToArray()) SyncTree(ch.gameObject);
 		}
-
-		internal static void Activate(GameObject root) { SyncTree(root); }
 
 		static void RunStarts()
 		{
@@ -200,7 +196,7 @@ namespace UnityEngine
 		}
 
 		// The per-frame callbacks of a script type, looked up once.
-		internal sealed class Callbacks { public MethodInfo fixedUpdate, update, lateUpdate; }
+		internal sealed class Callbacks { public MethodInfo fixedUpdate, update; }
 		static readonly Dictionary<Type, Callbacks> callbackCache = new Dictionary<Type, Callbacks>();
 
 		static void CallAll(Func<Callbacks, MethodInfo> pick)
@@ -279,42 +275,31 @@ namespace UnityEngine
 				if (!c.finished && c.readyFrame <= frame && due(c)) Advance(c);
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string name, IEnumerator routine)
+		internal static void StopCoroutines(MonoBehaviour owner, string name)
 		{
 			for (int i = coroutines.Count - 1; i >= 0; i--)
 			{
 				if (i >= coroutines.Count) continue;
 				Coroutine c = coroutines[i];
-				if (c.owner == (object)owner && (name == null || c.methodName == name) && (routine == null || c.routine == routine))
+				if (c.owner == (object)owner && (name == null || c.methodName == name))
 					Finish(c, false);
 			}
 		}
 
 		// ---- Invoke ----
 
-		internal static void Invoke(MonoBehaviour owner, string name, float time, float repeat)
+		internal static void Invoke(MonoBehaviour owner, string name, float time)
 		{
-			invokes.Add(new Invocation { owner = owner, name = name, due = Time.timeD + time, repeat = repeat, readyFrame = frame + 1 });
-		}
-
-		internal static void CancelInvoke(MonoBehaviour owner, string name)
-		{
-			foreach (Invocation i in invokes) if (i.owner == (object)owner && (name == null || i.name == name)) i.cancelled = true;
-			invokes.RemoveAll(i => i.cancelled);
-		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string name)
-		{
-			return invokes.Exists(i => !i.cancelled && i.owner == (object)owner && i.name == name);
+			invokes.Add(new Invocation { owner = owner, name = name, due = Time.timeD + time, readyFrame = frame + 1 });
 		}
 
 		static void RunInvokes()
 		{
 			foreach (Invocation i in invokes.ToArray())
 			{
-				if (i.cancelled || i.owner.destroyed) { i.cancelled = true; continue; }
+				if (i.owner.destroyed) { i.cancelled = true; continue; }
 				if (i.readyFrame > frame || Time.timeD + 1e-5 < i.due) continue;
-				if (i.repeat > 0) i.due += i.repeat; else i.cancelled = true;
+				i.cancelled = true;
 				MethodInfo m = FindCallback(i.owner.GetType(), i.name);
 				if (m == null) EngineHost.Print("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.name + " couldn't be called.");
 				else Call(i.owner, m, null);
@@ -334,7 +319,7 @@ namespace UnityEngine
 				Object o = doomed[i].obj;
 				doomed.RemoveAt(i);
 				if (!o.destroyed) DestroyNow(o);
-				i = -1; // OnDestroy may have queued more
+				i = -1; // OnDisable may have queued more
 			}
 			objects.RemoveAll(g => g.destroyed);
 			behaviours.RemoveAll(b => b.destroyed);
@@ -376,8 +361,7 @@ namespace UnityEngine
 		{
 			if (b.destroyed) return;
 			if (b.live) { b.live = false; Callback(b, "OnDisable"); }
-			if (b.awoken) Callback(b, "OnDestroy");
-			StopCoroutines(b, null, null);
+			StopCoroutines(b, null);
 			b.destroyed = true;
 		}
 
@@ -426,8 +410,6 @@ namespace UnityEngine
 				|| (c.wait == Wait.Async && ((AsyncOperation)c.waitFor).isDone));
 			phase = Phase.Invokes;
 			RunInvokes();
-			phase = Phase.Late;
-			CallAll(k => k.lateUpdate);
 			phase = Phase.EndOfFrame;
 			Resume(c => c.wait == Wait.EndOfFrame);
 			phase = Phase.Destroy;

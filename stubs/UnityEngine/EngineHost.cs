@@ -20,8 +20,6 @@ namespace UnityEngine
 		public static NetworkReachability Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static SystemLanguage Language = SystemLanguage.English;
 		public static RuntimePlatform Platform = RuntimePlatform.Android;
-		// Set by Application.Quit.
-		public static bool QuitRequested;
 
 		// The folder PlayerPrefs keeps its file in; setting it (re)loads the prefs from there.
 		public static string DataFolder { get { return PlayerPrefs.folder; } set { PlayerPrefs.Load(value); } }
@@ -41,7 +39,6 @@ namespace UnityEngine
 			Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			Language = SystemLanguage.English;
 			Platform = RuntimePlatform.Android;
-			QuitRequested = false;
 			Lines.Clear();
 		}
 

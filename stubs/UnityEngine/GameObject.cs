@@ -13,13 +13,11 @@ namespace UnityEngine
 		internal bool activeSelfRaw = true;
 		internal bool keep;     // DontDestroyOnLoad (on a root)
 		internal bool prefab;   // a root kept out of the scene by EngineHost.Prefab
-		internal long order;    // creation order
 		Transform m_Transform;
 
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -29,7 +27,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return m_Transform; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelfRaw; } }
 		public bool activeInHierarchy
 		{
@@ -40,7 +37,6 @@ namespace UnityEngine
 				return p == null || p.gameObject.activeInHierarchy;
 			}
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		internal bool IsPrefabPart
 		{
 			get { for (Transform t = m_Transform; t != null; t = t.parent) if (t.gameObject.prefab) return true; return false; }
@@ -52,8 +48,6 @@ namespace UnityEngine
 			activeSelfRaw = value;
 			Engine.SyncTree(this);
 		}
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		internal void AttachRaw(Component c)
 		{
@@ -79,24 +73,12 @@ namespace UnityEngine
 			return null;
 		}
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
-		public T[] GetComponents<T>()
-		{
-			var r = new List<T>();
-			foreach (Component c in components) if (!c.destroyed && c is T) r.Add((T)(object)c);
-			return r.ToArray();
-		}
 		public T GetComponentInChildren<T>()
 		{
 			if (!activeInHierarchy) return default(T);
 			T[] all = GetComponentsInChildren<T>(false);
 			return all.Length > 0 ? all[0] : default(T);
 		}
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			var r = new List<T>();
@@ -111,9 +93,6 @@ namespace UnityEngine
 		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
-		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true, SendMessageOptions.RequireReceiver); }
@@ -135,11 +114,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject go in Engine.SceneObjects()) if (go.tag == tag && go.activeInHierarchy) return go;
-			return null;
-		}
 	}
 
 	public class Component : Object
@@ -148,27 +122,22 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return m_GameObject != null ? m_GameObject.transform : null; } }
-		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
+		public string tag { get { return m_GameObject.tag; } }
 		public bool CompareTag(string t) { return m_GameObject.tag == t; }
 
 		// Called on each copy Instantiate makes, after its fields are set.
 		internal virtual void AfterCopy() { }
 
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -185,6 +154,5 @@ namespace UnityEngine
 				if (b != null) Engine.Sync(b);
 			}
 		}
-		public bool isActiveAndEnabled { get { return m_Enabled && gameObject != null && gameObject.activeInHierarchy; } }
 	}
 }

@@ -1,27 +1,17 @@
 // Stand-in for UnityEngine.Debug, GUI (immediate-mode calls that draw nothing), Gizmos (state only), and
 // AndroidJavaObject/AndroidJavaClass (no Android here: each call is printed and does nothing).
-using System;
-
 namespace UnityEngine
 {
 	public static class Debug
 	{
 		public static void Log(object message) { EngineHost.Print(message == null ? "Null" : message.ToString()); }
-		public static void Log(object message, Object context) { Log(message); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
-		public static void LogException(Exception e) { Engine.Report(e); }
 	}
 
 	// Nothing is drawn and nothing is pressed.
 	public static class GUI
 	{
-		public static Color color = Color.white;
-		public static int depth;
 		public static bool Button(Rect position, string text) { return false; }
 		public static void Label(Rect position, string text) { }
-		public static void Box(Rect position, string text) { }
-		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
 	public static class Gizmos
@@ -29,18 +19,13 @@ namespace UnityEngine
 		public static Color color = Color.white;
 		public static void DrawCube(Vector3 center, Vector3 size) { }
 		public static void DrawSphere(Vector3 center, float radius) { }
-		public static void DrawWireSphere(Vector3 center, float radius) { }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { }
 	}
 
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		protected readonly string className;
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; EngineHost.Print("AndroidJavaObject " + className); }
 		public void Call(string methodName, params object[] args) { EngineHost.Print("AndroidJava call " + className + "." + methodName); }
-		public T Call<T>(string methodName, params object[] args) { Call(methodName, args); return default(T); }
-		public void CallStatic(string methodName, params object[] args) { Call(methodName, args); }
-		public T CallStatic<T>(string methodName, params object[] args) { Call(methodName, args); return default(T); }
 		// A static field of a Java class: another (inert) Java object, or the type's default.
 		public T GetStatic<T>(string fieldName)
 		{
@@ -48,7 +33,6 @@ namespace UnityEngine
 			if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(className + "." + fieldName);
 			return default(T);
 		}
-		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine.MonoBehaviour and its coroutines: StartCoroutine (by IEnumerator or by method name),
-// StopCoroutine, StopAllCoroutines, Invoke; YieldInstruction, WaitForSeconds, WaitForFixedUpdate,
+// StopCoroutine (by method name), Invoke; YieldInstruction, WaitForSeconds, WaitForFixedUpdate,
 // WaitForEndOfFrame, Coroutine, AsyncOperation.
-using System;
 using System.Collections;
 using System.Reflection;
 
@@ -11,7 +10,6 @@ namespace UnityEngine
 	{
 		// Life-cycle state kept by the engine.
 		internal bool awoken, live, started;
-		internal long order;
 		internal Engine.Callbacks callbacks;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
@@ -30,20 +28,10 @@ namespace UnityEngine
 			catch (TargetInvocationException ex) { Engine.Report(ex.InnerException); return null; }
 			return Engine.StartCoroutine(this, e, methodName);
 		}
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName, null); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null); }
+		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
 
-		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time, -1); }
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Invoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
+		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 	}
 
 	public class YieldInstruction { }
@@ -61,9 +49,6 @@ namespace UnityEngine
 	{
 		internal bool done;
 		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1f : 0.9f; } }
-		public bool allowSceneActivation = true;
-		public int priority;
 	}
 
 	// A running coroutine: its owner, the routine, the name it was started by, and what it waits for.
@@ -78,7 +63,5 @@ namespace UnityEngine
 		internal double readyTime;
 		internal long readyFrame;
 		internal object waitFor;       // AsyncOperation or inner Coroutine
-
-		internal void Stop() { Engine.Finish(this, false); }
 	}
 }

@@ -31,11 +31,9 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && !Alive(this); }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
-		public int GetInstanceID() { return GetHashCode(); }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (Alive(obj)) Engine.QueueDestroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (Alive(obj)) Engine.DestroyNow(obj); }
 
 		public static void DontDestroyOnLoad(Object target)
 		{
@@ -55,8 +53,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-
 		public static Object Instantiate(Object original)
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -74,7 +70,7 @@ namespace UnityEngine
 			GameObject copy = Copier.CloneTree(src, map);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			Engine.Activate(copy);
+			Engine.SyncTree(copy);
 			return (Object)map[original];
 		}
 
@@ -87,8 +83,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
-		public Type m_Type0;
-		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+		public RequireComponent(Type requiredComponent) { }
 	}
 
 	// The copy that Instantiate makes: objects, components, and their fields with references into the tree remapped.

@@ -7,11 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public class Collider : Component
-	{
-		public bool enabled = true;
-		public bool isTrigger;
-	}
+	public class Collider : Component { }
 
 	public class BoxCollider : Collider
 	{
@@ -70,14 +66,10 @@ namespace UnityEngine
 	// AddForce moves the body straight away (force taken as an impulse on a unit mass, over one step).
 	public class Rigidbody2D : Component
 	{
-		public Vector2 velocity;
-		public float gravityScale = 1f;
 		public float mass = 1f;
-		public bool isKinematic;
 		public void AddForce(Vector2 force)
 		{
 			Vector2 dv = force / (mass > 0 ? mass : 1f) * 0.02f;
-			velocity += dv;
 			transform.position = transform.position + (Vector3)(dv * 0.02f);
 		}
 	}
@@ -93,7 +85,6 @@ namespace UnityEngine
 			if (layer1 < 0 || layer1 > 31 || layer2 < 0 || layer2 > 31) { EngineHost.Print("IgnoreLayerCollision: layer numbers must be between 0 and 31."); return; }
 			ignored[layer1, layer2] = ignored[layer2, layer1] = ignore;
 		}
-		public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return ignored[layer1, layer2]; }
 
 		internal static readonly List<Collider2D> colliders = new List<Collider2D>();   // every 2D collider made
 
@@ -116,18 +107,6 @@ namespace UnityEngine
 				if (d < bestD) { best = c; bestD = d; }
 			}
 			return best;
-		}
-
-		public static Collider2D[] OverlapCircleAll(Vector2 point, float radius, int layerMask = -1)
-		{
-			var r = new List<Collider2D>();
-			foreach (Collider2D c in Colliders())
-			{
-				if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
-				c.Measure();
-				if (c.Distance(point) <= radius) r.Add(c);
-			}
-			return r.ToArray();
 		}
 
 		// After FixedUpdate: OnTriggerEnter2D to both sides of each pair that began to overlap.

@@ -7,7 +7,6 @@ namespace UnityEngine.SocialPlatforms
 	public interface IUserProfile
 	{
 		string userName { get; }
-		string id { get; }
 		Texture2D image { get; }
 	}
 
@@ -32,7 +31,6 @@ namespace UnityEngine.SocialPlatforms
 		class User : ILocalUser
 		{
 			public string userName { get { return ""; } }
-			public string id { get { return "0"; } }
 			public Texture2D image { get { return null; } }
 			public bool authenticated { get { return false; } }
 			public void Authenticate(Action<bool> callback) { if (callback != null) callback(false); }

@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.Transform: local position/scale/rotation, parent and children, world position
 // (parent's world position + parent's world scale * local position; rotation is not composed into positions).
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -17,22 +16,19 @@ namespace UnityEngine
 		public Transform parent
 		{
 			get { return m_Parent; }
-			set { SetParent(value, true); }
+			set { SetParent(value); }
 		}
 
-		public void SetParent(Transform p) { SetParent(p, true); }
-		public void SetParent(Transform p, bool worldPositionStays)
+		// Keeps the world position, rotation and scale.
+		void SetParent(Transform p)
 		{
 			if (ReferenceEquals(p, m_Parent)) return;
 			Vector3 pos = position, scale = lossyScale; Quaternion rot = rotation;
 			AttachRaw(p);
-			if (worldPositionStays)
-			{
-				position = pos;
-				rotation = rot;
-				Vector3 ps = m_Parent != null ? m_Parent.lossyScale : Vector3.one;
-				localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
-			}
+			position = pos;
+			rotation = rot;
+			Vector3 ps = m_Parent != null ? m_Parent.lossyScale : Vector3.one;
+			localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			Engine.SyncTree(gameObject);
 		}
 		static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
@@ -68,11 +64,8 @@ namespace UnityEngine
 			get { return m_Parent == null ? localRotation : m_Parent.rotation * localRotation; }
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
 		public void Translate(Vector3 translation) { position = position + translation; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
@@ -91,8 +84,6 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string name) { return Find(name); }
-
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_Parent) if (t == p) return true; return false; }
 
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
