@@ -66,7 +66,6 @@ public static partial class Scenes
 
 		new GameObject("gotcoin").AddComponent<button_effect>();
 		GameObject coin = EngineHost.Prefab("coin");
-		coin.AddComponent<coin>();
 		coin.AddComponent<coin_system>().avata = coin.AddComponent<Animator>();
 
 		GameObject bar = EnemyBar("hp_bar", typeof(hp_bar_script));
@@ -111,7 +110,10 @@ public static partial class Scenes
 				GameObject shot = EngineHost.Prefab(row.shot.Name);
 				GameObject hit = row.shot.Name.Contains("sheep") ? Child(shot, "boom") : shot;
 				hit.layer = shot.layer = monster;
-				hit.AddComponent<BoxCollider2D>().isTrigger = true;
+				BoxCollider2D box = hit.AddComponent<BoxCollider2D>();
+				box.isTrigger = true;
+				// A giant's swing covers the circle (radius 1) in which its front check found the target.
+				if (giant) box.size = new Vector2(2, 2);
 				hit.AddComponent(row.shot);
 				EnemySet(ai, "attack_obj", shot);
 			}

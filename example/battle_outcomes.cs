@@ -1,5 +1,5 @@
-// The battle's outcomes and modes: the popups "victory" (victory_system, battle_system's victory_pop) and "lose"
-// (lose, the hero's lose_pop), active at load and hidden by set_disable after their load pass; the pause popup
+// The battle's outcomes and modes: the popups "victory" ("reward" in infinity, where the ad bonus is sent to it by
+// that name; victory_system, battle_system's victory_pop) and "lose" (lose, the hero's lose_pop), active at load and hidden by set_disable after their load pass; the pause popup
 // "pause" (battle_exit, closed) and "back_button" (battle_back_button over pause, victory, lose); "mine" with the
 // interstitial (google_admob); tapad_battle on battle_system. Battle only: the 300 s timer "remain_time".
 // Infinity only: the time and crystal labels, "warning_poss" (warning_system) with its five markers, and the
@@ -14,11 +14,11 @@ public static partial class Scenes
 		battle.AddComponent<tapad_battle>();
 		new GameObject("mine").AddComponent<google_admob>();
 
-		GameObject victory = new GameObject("victory");
+		GameObject victory = new GameObject(Application.loadedLevelName == "battle" ? "victory" : "reward");
 		victory_system win = victory.AddComponent<victory_system>();
 		win.adfree_bt = Child(victory, "adfree_bt");
 		win.adfree_star = Child(victory, "adfree_star");
-		win.reward_gold_text = Label(victory, "reward");
+		win.reward_gold_text = Label(victory, "reward_gold");
 		win.hero = Child(victory, "hero").AddComponent<Animator>();
 		win.magicscroll = Child(victory, "magicscroll");
 		win.magicscroll_label = Label(win.magicscroll, "count");

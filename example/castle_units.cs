@@ -1,11 +1,12 @@
 // The castle's units, party, spells, smithy, information and stage choice, under "UI Root", each window closed
 // until a menu opens it (the smithy at Start, by its set_disable): unit_window (character_list, unit_has, three
-// support_status bars, info, character_name, character_form, unit_party), unit_add (summon_add, set_arrow, nine
-// add_popup, five add_button slots), magic_window (spell_icon_system, spell_has, three magic_system bars),
-// smithy_window (equip_item, eight smithy_system buttons with item_level, the blacksmith with set_blacksmith_motion),
-// hero_window (office_script, jero_infomation), stage_window (info_table, ten stage_select_button, start_stage, the
-// stage_select popup) and world_map (six call_map_detail, the stage board with stage_select_window and its
-// stage_temp seed). The units' NPC bubble is npcs/npc0/npc_talk0 (npc_commant_system 0), the spells' npc4's.
+// support_status bars, info, character_name, character_form, unit_party), unit_add (summon_add, nine add_popup,
+// five add_button slots; set_arrow, which hides the slot arrows at load, is on party_arrow beside it), magic_window
+// (spell_icon_system, spell_has, three magic_system bars), smithy_window (equip_item, eight smithy_system buttons
+// with item_level, the blacksmith with set_blacksmith_motion), hero_window (office_script, jero_infomation),
+// stage_window (info_table, ten stage_select_button, start_stage, the stage_select popup) and world_map (six
+// call_map_detail, the stage board with stage_select_window and its stage_temp seed). The units' NPC bubble is
+// npcs/npc0/npc_talk0 (npc_commant_system 0), the spells' npc4's.
 using UnityEngine;
 
 public static partial class Scenes
@@ -51,7 +52,7 @@ public static partial class Scenes
 		for (int i = 0; i < 9; i++) add.summon_unit_list_model[i] = EngineHost.Prefab("unit_model" + i);
 		add.magic = Child(ui, "magic");
 		add.temptext = Label(party, "temptext");
-		add.arrow = Child(party, "arrow");
+		add.arrow = Child(ui, "party_arrow");
 		set_arrow arrows = add.arrow.AddComponent<set_arrow>();
 		arrows.npcs = castle_npcs;
 		GameObject slots = Child(party, "party_slots");

@@ -44,6 +44,7 @@ public class battle_exit : MonoBehaviour {
 	public void tryagain(){
 		if (keystone == false) {
 				effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
+			gamest.Instance.now_stage = 1;
 			Application.LoadLevelAsync ("infinity");
 			keystone = true;
 		}

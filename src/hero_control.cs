@@ -1,9 +1,10 @@
 /*
  * The player's hero on "hero_prent". Its stats come from hero_status and hero_equip as the hero
- * information window shows them. joystic, attack_button and freeauto send the moves and attacks:
- * a tap spawns a hero_attack_type01 swing, a held charge a heros_power_attack. Enemy attacks send
- * taken_damage, the heal spell heal, heal_unit_ai healing and the meteor swarm ufo_boom. At 0 HP,
- * the lose popup opens; in infinity the run ends through battle_system instead.
+ * information window shows them. joystic, attack_button and freeauto send the moves and attacks (the
+ * d-pad's knob steers through self_joystick.pos): a tap spawns a hero_attack_type01 swing, a held
+ * charge a heros_power_attack. Enemy attacks send taken_damage, the heal spell heal, heal_unit_ai
+ * healing and the meteor swarm ufo_boom. At 0 HP, the lose popup opens; in infinity the run ends
+ * through battle_system instead.
  */
 using UnityEngine;
 
@@ -52,8 +53,11 @@ public class hero_control : MonoBehaviour {
 		}
 	}
 
+	// The key pad sends move_right/move_left/move_none; the d-pad's knob (self_joystick.pos) steers otherwise.
 	void FixedUpdate(){
-		temp_move_power.x = move_direction*move_speed*gamest.Instance.move_lock;
+		float direction = move_direction != 0 ? move_direction : self_joystick.pos.x;
+		if(move_direction == 0 && !die) avata.SetBool("move", direction != 0);
+		temp_move_power.x = direction*move_speed*gamest.Instance.move_lock;
 		transform.position += temp_move_power;
 	}
 

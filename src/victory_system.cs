@@ -143,6 +143,7 @@ public class victory_system : MonoBehaviour
 						} else if (Application.loadedLevelName == "infinity") {
 								effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 
+								gamest.Instance.now_stage = 1;
 								Application.LoadLevelAsync ("infinity");
 						}
 						keystone = true;
@@ -189,6 +190,7 @@ public class victory_system : MonoBehaviour
 						} else if (Application.loadedLevelName == "infinity") {
 								effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 				
+								gamest.Instance.now_stage = 1;
 								Application.LoadLevelAsync ("infinity");
 						}
 
@@ -250,6 +252,7 @@ public class victory_system : MonoBehaviour
 			
 				}	
 				reward_gold_text.text = gamest.Instance.strb.ToString ();
+				gamest.Instance.save ();
 
 				yield return 0;
 		}

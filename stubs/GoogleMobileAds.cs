@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads (AdMob) plugin's API that src lacks (the plugin files already in
 // src/GoogleMobileAds stay as they are): an interstitial loads at once; Show raises AdOpened, AdClosing and
-// AdClosed. Nobody clicks an ad here, so AdLeftApplication never comes, and no load fails.
+// AdClosed, with AdLeftApplication after AdOpened when the host says the player taps it (EngineHost.AdTapped).
+// No load fails.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -41,13 +42,14 @@ namespace GoogleMobileAds.Api
 
 		public bool IsLoaded() { return loaded; }
 
-		// The ad is seen and closed at once; a new one must be loaded before the next Show.
+		// The ad is seen (and tapped, if the host says so) and closed at once; a new one must be loaded before the next Show.
 		public void Show()
 		{
 			if (!loaded) return;
 			loaded = false;
 			UnityEngine.EngineHost.Print("interstitial ad shown: " + adUnitId);
 			if (AdOpened != null) AdOpened(this, EventArgs.Empty);
+			if (UnityEngine.EngineHost.AdTapped && AdLeftApplication != null) AdLeftApplication(this, EventArgs.Empty);
 			if (AdClosing != null) AdClosing(this, EventArgs.Empty);
 			if (AdClosed != null) AdClosed(this, EventArgs.Empty);
 		}

@@ -65,6 +65,8 @@ public class UIToggle : UIWidgetContainer
 {
 	static readonly List<UIToggle> list = new List<UIToggle>();
 	public int group;
+	// Run when the value changes, and once when the toggle starts.
+	public List<EventDelegate> onChange = new List<EventDelegate>();
 	bool mValue;
 
 	public bool value
@@ -72,10 +74,12 @@ public class UIToggle : UIWidgetContainer
 		get { return mValue; }
 		set
 		{
+			bool changed = mValue != value;
 			mValue = value;
 			if (value && group != 0)
 				foreach (UIToggle t in list.ToArray())
 					if (t != this && t != null && t.group == group) t.mValue = false;
+			if (changed) EventDelegate.Execute(onChange);
 		}
 	}
 
@@ -87,6 +91,7 @@ public class UIToggle : UIWidgetContainer
 		return null;
 	}
 
+	void Start() { EventDelegate.Execute(onChange); }
 	void OnEnable() { list.Add(this); }
 	void OnDisable() { list.Remove(this); }
 	void OnClick() { if (group == 0 || !mValue) value = !mValue; }

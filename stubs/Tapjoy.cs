@@ -1,8 +1,9 @@
-// Stand-in for the Tapjoy SDK (namespace TapjoyUnity): a currency account kept in memory for this install
-// (its data folder), where award, spend (refused when short) and balance are each answered through their
+// Stand-in for the Tapjoy SDK (namespace TapjoyUnity): a currency account kept for this install in its data
+// folder (tapjoy_balance.txt, beside the PlayerPrefs file), where award, spend (refused when short) and balance are each answered through their
 // event; placements that are ready as soon as requested and show and dismiss; an offerwall and videos that
 // are completed at once and credit the account as the service would.
 using System;
+using System.IO;
 using UnityEngine;
 
 namespace TapjoyUnity
@@ -28,12 +29,23 @@ namespace TapjoyUnity
 		public static event Action<string> OnVideoError;
 		public static event Action OnVideoComplete;
 
-		// The account of this install: a new data folder starts a new one.
+		// The account of this install: read from its data folder when the install changes (a new one starts at 0).
 		static void Account()
 		{
 			if (install == EngineHost.DataFolder) return;
 			install = EngineHost.DataFolder;
 			balance = 0;
+			if (install != null && File.Exists(AccountFile())) balance = int.Parse(File.ReadAllText(AccountFile()));
+		}
+
+		static string AccountFile() { return Path.Combine(install, "tapjoy_balance.txt"); }
+
+		// Written after every change of the balance.
+		static void Keep()
+		{
+			if (install == null) return;
+			Directory.CreateDirectory(install);
+			File.WriteAllText(AccountFile(), balance.ToString());
 		}
 
 		public static void AwardCurrency(int amount)
@@ -45,6 +57,7 @@ namespace TapjoyUnity
 				return;
 			}
 			balance += amount;
+			Keep();
 			if (OnAwardCurrencyResponse != null) OnAwardCurrencyResponse(currencyName, balance);
 		}
 
@@ -57,6 +70,7 @@ namespace TapjoyUnity
 				return;
 			}
 			balance -= amount;
+			Keep();
 			if (OnSpendCurrencyResponse != null) OnSpendCurrencyResponse(currencyName, balance);
 		}
 
@@ -72,6 +86,7 @@ namespace TapjoyUnity
 			EngineHost.Print("offerwall shown");
 			if (OnOffersResponse != null) OnOffersResponse();
 			balance += offerReward;
+			Keep();
 			if (OnEarnedCurrency != null) OnEarnedCurrency(currencyName, offerReward);
 		}
 
@@ -83,6 +98,7 @@ namespace TapjoyUnity
 			Account();
 			if (OnVideoStart != null) OnVideoStart();
 			balance += videoReward;
+			Keep();
 			if (OnVideoComplete != null) OnVideoComplete();
 		}
 	}

@@ -1,4 +1,5 @@
-// J27: the UFO's waves through Object_Summoner; a zombie walks, fights, freezes, dies and drops a coin.
+// J27: the UFO's waves through Object_Summoner; a zombie walks, fights, freezes, dies and drops a coin; a giant's
+// swing reaches the hero it stopped at.
 using UnityEngine;
 using Xunit;
 
@@ -35,7 +36,7 @@ public class BattleEnemyTests
 		Assert.True(zombie.transform.position.x < x);
 		Assert.Null(GameObject.Find("ice_debuff(Clone)"));
 
-		// The hero's swings kill it: a coin, gold, the battle's coin count and the kill count rise.
+		// The hero's swings kill it: a coin, the battle's coin count (paid on leaving) and the kill count rise.
 		Scenes.battle_hero.transform.position = zombie.transform.position - new Vector3(1, 0, 0);
 		int gold = gamest.Instance.gold;
 		int kills = PlayerPrefs.GetInt("die_zombie_count", 1);
@@ -46,9 +47,18 @@ public class BattleEnemyTests
 		}
 		EngineHost.Step();
 		Assert.NotNull(GameObject.Find("coin(Clone)"));
-		Assert.Equal(gold + 10, gamest.Instance.gold);
+		Assert.Equal(gold, gamest.Instance.gold);
 		Assert.Equal(1, battle_system.collected_coin);
 		Assert.Equal(kills + 1, PlayerPrefs.GetInt("die_zombie_count", 1));
+
+		// A giant (type 3) stops short of the hero and still hits him.
+		hero_control hero = Scenes.battle_hero;
+		hero.transform.position = new Vector3(-20, 0, 0);
+		float hp = hero.now_hp;
+		GameObject giant = (GameObject)Object.Instantiate(row.summonlist[3], new Vector3(-17.1f, 0, 0), Quaternion.identity);
+		EngineHost.Run(4);
+		Assert.InRange(giant.transform.position.x, -17.5f, -17.1f);
+		Assert.True(hero.now_hp < hp);
 	}
 
 	// Past stage 120 (infinity) every enemy grows with the stage, and its defence (0.0025 a stage) cuts hits.

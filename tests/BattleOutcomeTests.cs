@@ -27,13 +27,13 @@ public class BattleOutcomeTests
 		Assert.Equal(gold + 2 * 50 + battle_system.collected_coin, gamest.Instance.gold);
 		Assert.Equal(2, gamest.Instance.max_stage);
 		Assert.Equal(5, gamest.Instance.manapotion);
+		Assert.Equal(2, PlayerPrefs.GetInt("max_stage"));
+		Assert.Equal(gamest.Instance.gold, PlayerPrefs.GetInt("gold"));
 
 		victory.next_stage();
 		EngineHost.Step();
 		Assert.Equal("battle", Application.loadedLevelName);
 		Assert.Equal(3, gamest.Instance.now_stage);
-		Assert.Equal(2, PlayerPrefs.GetInt("max_stage"));
-		Assert.Equal(gamest.Instance.gold, PlayerPrefs.GetInt("gold"));
 	}
 
 	[Fact]
@@ -71,7 +71,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J32_infinity_rises_every_10_s_sends_meteors_at_30_s_and_pays_crystals()
+	public void J32_infinity_rises_every_10_s_sends_meteors_at_30_s_pays_crystals_and_retries_at_1()
 	{
 		Play.Castle();
 		gamest.Instance.now_stage = 7;
@@ -94,20 +94,29 @@ public class BattleOutcomeTests
 		int crystal = gamest.Instance.crystal;
 		hero.now_hp = 0;
 		EngineHost.Step();
-		Assert.True(GameObject.Find("victory"));
-		Assert.Equal(crystal + (int)(0.1f * Mathf.Pow(infinty_remainingtime.time, 1.5f)), gamest.Instance.crystal);
+		int pay = (int)(0.1f * Mathf.Pow(infinty_remainingtime.time, 1.5f));
+		Assert.Equal(crystal + pay, gamest.Instance.crystal);
+
+		// A tapped ad pays the crystals again; a retry starts at stage 1.
+		victory_system popup = GameObject.Find("reward").GetComponent<victory_system>();
+		EngineHost.AdTapped = true;
+		popup.victory_get_ad_infinity_reward();
+		Assert.Equal(crystal + 2 * pay, gamest.Instance.crystal);
+		popup.try_stage();
+		EngineHost.Step();
+		Assert.Equal(1, gamest.Instance.now_stage);
 	}
 
 	[Fact]
-	public void J34_victory_ad_pays_nothing_more_and_the_video_adds_10_stars()
+	public void J34_tapped_victory_ad_pays_the_bonus_and_the_video_adds_10_stars()
 	{
 		Battle(1);
 		victory_system victory = Win();
 		int gold = gamest.Instance.gold, stars = gamest.Instance.star_point;
+		EngineHost.AdTapped = true;
 		victory.victory_get_ad_reward();
-		EngineHost.Run(1);
 		Assert.Contains(EngineHost.Lines, l => l.StartsWith("interstitial ad shown"));
-		Assert.Equal(gold, gamest.Instance.gold);
+		Assert.Equal(gold + 100 + battle_system.collected_coin, gamest.Instance.gold);
 
 		victory.victory_get_ad_reward2();
 		Assert.Equal(stars + 10, gamest.Instance.star_point);

@@ -24,20 +24,34 @@ public class BattlePlayerTests
 		return done();
 	}
 
-	[Fact]
-	public void J24_hero_moves_attacks_and_power_attacks()
+	// The key pad (right, attack_button) and the d-pad (a knob dragged to the right, its attack button).
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void J24_hero_moves_attacks_and_power_attacks(bool dpad)
 	{
 		hero_control hero = Play.Battle(g => g.now_stage = 30); // a monster that outlives the power attack
 		float x = hero.transform.position.x;
-		UICamera.Notify(GameObject.Find("right"), "OnPress", true);
+		GameObject move = GameObject.Find("right"), button = GameObject.Find("attack_button");
+		if (dpad)
+		{
+			UICamera.Notify(GameObject.Find("select_pad"), "OnClick", null);
+			move = GameObject.Find("knob");
+			button = GameObject.Find("dpad").transform.Find("attack").gameObject;
+			UICamera.lastTouchPosition = new Vector2(Screen.width, Screen.height / 2);
+			UICamera.Notify(move, "OnDrag", new Vector2());
+		}
+		else UICamera.Notify(move, "OnPress", true);
 		EngineHost.Run(0.5f);
-		UICamera.Notify(GameObject.Find("right"), "OnPress", false);
+		UICamera.Notify(move, "OnPress", false);
 		Assert.True(hero.transform.position.x > x);
+		x = hero.transform.position.x;
+		EngineHost.Step();
+		Assert.Equal(x, hero.transform.position.x);
 
 		zombie_format monster = Monster(hero.transform.position.x + 1.2f).GetComponent<zombie_format>();
 		EngineHost.Step();
 		float hp = Hp(monster);
-		GameObject button = GameObject.Find("attack_button");
 		UICamera.Notify(button, "OnPress", true);
 		UICamera.Notify(button, "OnPress", false);
 		UICamera.Notify(button, "OnClick", null);

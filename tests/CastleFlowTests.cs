@@ -129,11 +129,16 @@ public class CastleFlowTests
 		Assert.Equal("off", PlayerPrefs.GetString("bgsound"));
 		Assert.Equal("soundx", music.GetComponent<UIButton>().normalSprite);
 		GameObject.Find("effect_sound").GetComponent<effect_sound>().sound_onoff();
+		Transform dpad = GameObject.Find("Main Camera").transform.Find("dpad");
+		Assert.True(dpad.Find("joy1").gameObject.activeSelf && !dpad.Find("joy2").gameObject.activeSelf);
 		foreach (string name in new[] { "select_pad", "arrow_option", "auto_summon" })
 			UICamera.Notify(GameObject.Find(name), "OnClick", null);
-		GameObject.Find("select_pad").GetComponent<select_pad>().changepad();
 		EngineHost.Run(1.1f);
 
+		Play.NewRun();
+		Play.Load("obnenia_logo");
+		Play.Load("title");
+		gamest.Instance.now_stage = 1;
 		Play.Load("battle");
 		Assert.Equal(0f, GameObject.Find("bgm").GetComponent<AudioSource>().volume);
 		Assert.Equal("soundx", GameObject.Find("bgm").GetComponent<UIButton>().normalSprite);
@@ -142,6 +147,8 @@ public class CastleFlowTests
 		Assert.NotNull(GameObject.Find("dpad"));
 		Assert.False(Scenes.battle_pad.activeSelf);
 		Assert.False(GameObject.Find("arrow_option").GetComponent<UIToggle>().value);
+		Assert.False(GameObject.Find("joy1"));
+		Assert.True(GameObject.Find("joy2"));
 		Assert.True(GameObject.Find("auto_summon").GetComponent<UIToggle>().value);
 		Play.NoErrors();
 	}

@@ -101,6 +101,7 @@ public class CastleTests
 		GameObject.Find("unit_party").GetComponent<unit_party>().addon();
 		EngineHost.Step();
 		GameObject w = GameObject.Find("unit_add");
+		Assert.True(w.transform.Find("party_slots/slot0/arrow").gameObject.activeSelf);
 		In<add_popup>(w, "choice1").add_on();
 		In<add_button>(w, "party_slots/slot3").in_value(0);
 		Assert.Equal(new[] { 0, 99, 99, 1, 99 }, G.unit_summon_number);
@@ -196,6 +197,7 @@ public class CastleTests
 		GameObject hero = Open("hero_window");
 		Assert.Equal("STR : 3", In<UILabel>(hero, "str").text);
 		Assert.Equal("VIT : 4", In<UILabel>(hero, "vit").text);
+		Assert.Equal("Defence 0%", In<UILabel>(hero, "defance").text);
 		Assert.Equal(string.Format(G.lan_list_text_word(10075), (int)(80 * G.unit_strong[1] * (1 + 10 * 0.01f))), In<UILabel>(hero, "attack").text);
 
 		GameObject w = Open("unit_window");

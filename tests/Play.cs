@@ -17,7 +17,8 @@ public static class Play
 		NewRun();
 	}
 
-	// A new run of the app on the same data folder: a new gamest, the app session's statics cleared.
+	// A new run of the app on the same data folder: a new gamest, the app session's statics cleared, the
+	// star account read again.
 	public static void NewRun()
 	{
 		EngineHost.DataFolder = EngineHost.DataFolder;
@@ -25,6 +26,7 @@ public static class Play
 		SetStatic(typeof(langyage_box), "count_obj", 0);
 		SetStatic(typeof(auto_mine), "COUNT", 0);
 		SetStatic(typeof(shop_listener), "COUNT", 0);
+		SetStatic(typeof(TapjoyUnity.Tapjoy), "install", null);
 	}
 
 	public static void SetStatic(Type type, string field, object value)

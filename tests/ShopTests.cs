@@ -66,7 +66,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J18_castle_interstitial_and_offerwall_reach_star_point()
+	public void J18_castle_interstitial_and_offerwall_reach_star_point_and_are_kept()
 	{
 		Play.Castle();
 		GameObject.Find("mine").SendMessage("adon", "castle");
@@ -75,6 +75,13 @@ public class ShopTests
 		Assert.Contains("toast: + " + G.admob[0] + " ☆", EngineHost.Lines);
 
 		OpenShop().adfree_fectory();
+		EngineHost.Run(1.1f);
+		Assert.Equal(G.admob[0] + Tapjoy.offerReward, G.star_point);
+
+		// The next start keeps them through the autosave's balance poll.
+		Play.NewRun();
+		Play.Load("title");
+		Play.Load("castle");
 		EngineHost.Run(1.1f);
 		Assert.Equal(G.admob[0] + Tapjoy.offerReward, G.star_point);
 	}

@@ -20,6 +20,8 @@ namespace UnityEngine
 		public static NetworkReachability Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static SystemLanguage Language = SystemLanguage.English;
 		public static RuntimePlatform Platform = RuntimePlatform.Android;
+		// Whether the player taps the next ads shown (AdMob's AdLeftApplication).
+		public static bool AdTapped;
 
 		// The folder PlayerPrefs keeps its file in; setting it (re)loads the prefs from there.
 		public static string DataFolder { get { return PlayerPrefs.folder; } set { PlayerPrefs.Load(value); } }
@@ -39,6 +41,7 @@ namespace UnityEngine
 			Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			Language = SystemLanguage.English;
 			Platform = RuntimePlatform.Android;
+			AdTapped = false;
 			Lines.Clear();
 		}
 
