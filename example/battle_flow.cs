@@ -2,7 +2,8 @@
 // the talk "comment" with battle_comment and its portraits, the skip button "skip", and "destroyall"
 // that both close), the stage story "sinario", the music button "bgm" (ballte_sound), the pad layout toggle
 // "select_pad" (pads: the d-pad "dpad", the key pad of the player side) and the joystick layout toggle
-// "arrow_option" (joys: dpad's joy1, joy2, each with a knob), both calling their script on change. The effect sound and the auto summon toggle are the player side's.
+// "arrow_option" (joys: dpad's joy1, joy2, each with a knob), both calling their script on change. The effect
+// sound and the auto summon toggle are the player side's.
 using UnityEngine;
 
 public static partial class Scenes

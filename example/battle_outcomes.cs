@@ -1,7 +1,8 @@
 // The battle's outcomes and modes: the popups "victory" ("reward" in infinity, where the ad bonus is sent to it by
-// that name; victory_system, battle_system's victory_pop) and "lose" (lose, the hero's lose_pop), active at load and hidden by set_disable after their load pass; the pause popup
-// "pause" (battle_exit, closed) and "back_button" (battle_back_button over pause, victory, lose); "mine" with the
-// interstitial (google_admob); tapad_battle on battle_system. Battle only: the 300 s timer "remain_time".
+// that name; victory_system, battle_system's victory_pop) and "lose" (lose, the hero's lose_pop), active at load
+// and hidden by set_disable after their load pass; the pause popup "pause" (battle_exit, closed) and "back_button"
+// (battle_back_button over pause, victory, lose); "mine" with the interstitial (google_admob); tapad_battle on
+// battle_system. Battle only: the 300 s timer "remain_time".
 // Infinity only: the time and crystal labels, "warning_poss" (warning_system) with its five markers, and the
 // UFO's meteor swarm (Meteor_Swarm_system → Meteor_Swarm_attacker → the impact whose child has Meteor_Swarm_boom).
 using UnityEngine;

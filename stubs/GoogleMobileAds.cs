@@ -42,7 +42,8 @@ namespace GoogleMobileAds.Api
 
 		public bool IsLoaded() { return loaded; }
 
-		// The ad is seen (and tapped, if the host says so) and closed at once; a new one must be loaded before the next Show.
+		// The ad is seen (and tapped, if the host says so) and closed at once; a new one must be loaded before
+		// the next Show.
 		public void Show()
 		{
 			if (!loaded) return;

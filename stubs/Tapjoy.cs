@@ -1,7 +1,7 @@
 // Stand-in for the Tapjoy SDK (namespace TapjoyUnity): a currency account kept for this install in its data
-// folder (tapjoy_balance.txt, beside the PlayerPrefs file), where award, spend (refused when short) and balance are each answered through their
-// event; placements that are ready as soon as requested and show and dismiss; an offerwall and videos that
-// are completed at once and credit the account as the service would.
+// folder (tapjoy_balance.txt, beside the PlayerPrefs file), where award, spend (refused when short) and balance
+// are each answered through their event; placements that are ready as soon as requested and show and dismiss;
+// an offerwall and videos that are completed at once and credit the account as the service would.
 using System;
 using System.IO;
 using UnityEngine;
@@ -44,7 +44,6 @@ namespace TapjoyUnity
 		static void Keep()
 		{
 			if (install == null) return;
-			Directory.CreateDirectory(install);
 			File.WriteAllText(AccountFile(), balance.ToString());
 		}
 
