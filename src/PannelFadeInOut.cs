@@ -24,15 +24,18 @@ public void StartFade()
 public void StopFade()
  {
 	 StopCoroutine("fadeCoroutine");
+	 Time.timeScale = 1.0f;
+	 mPannel.alpha = 0f;
+	 on = false;
  
  }
 
  IEnumerator fadeCoroutine()
  {
+ on = true;
  mPannel.enabled = true;
  float startTime = RealTime.time; //시작시간
- // timeScale returns to 1 only at the end of this coroutine, so stopping it early keeps the
- // slowdown.
+ // timeScale returns to 1 at the end of this coroutine, or when StopFade ends it early.
  Time.timeScale = 0.2f;
  while((RealTime.time - startTime) < mFadeTime) {
  // Alpha rises linearly from 0.1 to 0.95 over mFadeTime; halfway, at 0.5 seconds, it is 0.525.
@@ -47,7 +50,8 @@ public void StopFade()
  // The fade-out runs from 0.95 down to 0 over the same mFadeTime, after a hold of mWaitTime.
  mPannel.alpha = Mathf.Lerp(0.95f, 0f, (RealTime.time - startTime) / mFadeTime );
  yield return null; } Time.timeScale = 1.0f;
- mPannel.alpha =  0f; }
+ mPannel.alpha =  0f;
+ on = false; }
  void OnGUI()
  {
  if(GUI.Button(new Rect(0, 0, 100, 100), "asdsadsdsad"))

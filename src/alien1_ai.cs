@@ -46,9 +46,9 @@ public class alien1_ai : MonoBehaviour {
 		temp_hp_bar.GetComponent<hp_bar_script>().target=gameObject;
 		// Health is 10 plus twice the stage, so stage 5 gives 20.
 		max_hp=now_hp=10+2*gamest.Instance.now_stage;
-		// Defence comes from hero_status[2] modulo 30; a value of 1 gives 0.5, which halves
-		// incoming damage in taken_damage.
-		defence=0+0.5f*(gamest.Instance.hero_status[2]%30);
+		// Defence comes from hero_status[2] modulo 30, as a share of 30; a value of 15 gives 0.25,
+		// which cuts incoming damage by a quarter in taken_damage.
+		defence=0+0.5f*(gamest.Instance.hero_status[2]%30)/30;
 		attack_speed=1;
 		move_speed=1.5f;
 		ice_flag=false;

@@ -1,7 +1,8 @@
 /*
  * Attack button that tells temp_obj to attack on a click and builds a charge at 0.8 per second
  * while held. Past 1 it sends power_charge every frame, and past 5 it tints the hammer red. On
- * release above 1 it restores the hammer colour and sends power_attack with the charge.
+ * release above 1 it restores the hammer colour and sends power_attack with the charge, and the
+ * click of that release sends no normal attack.
  */
 using UnityEngine;
 
@@ -63,8 +64,10 @@ public class attack_button : MonoBehaviour
 
                 temp_obj.SendMessage("power_attack",attacking);
             }
-            // Reset on every release so a later press starts charging from zero.
-            attacking = 0;
+            // Reset on a release below the charge; after a power attack the click that follows
+            // reads the charge, skips the normal attack and resets it.
+            else
+                attacking = 0;
             GetComponent<UISprite>().spriteName = "atk_bt";
         }
     }
@@ -72,7 +75,8 @@ public class attack_button : MonoBehaviour
     void OnClick()
     {
         //일반 공격부
-        temp_obj.SendMessage("attack");
+        if (attacking <= 1f)
+            temp_obj.SendMessage("attack");
         attacking = 0;
         
 

@@ -10,7 +10,7 @@ public class character_form : MonoBehaviour
 	
 	void OnEnable ()
 	{
-		for(int a=1; a<character_form_list.Length; a++)
+		for(int a=0; a<character_form_list.Length; a++)
 		{
 			character_form_list[a].SetActive(false);
 		}

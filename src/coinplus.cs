@@ -13,7 +13,6 @@ public class coinplus : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		Instantiate(coins, transform.position, transform.rotation);
 	}
 	
 	IEnumerator plus()

@@ -81,7 +81,7 @@ public class comment_system : MonoBehaviour {
             }
         } else if (gamest.Instance.max_stage == 120 && PlayerPrefs.GetString("tutorial") != "last") {
             dehwa(ttkka[8][0]);
-        } else if(PlayerPrefs.GetString("tutorial") == "end")
+        } else if(PlayerPrefs.GetString("tutorial") == "end" || PlayerPrefs.GetString("tutorial") == "last")
         {
             base.gameObject.transform.parent.parent.gameObject.SetActive(false);
         }

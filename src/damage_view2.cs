@@ -47,7 +47,7 @@ public class damage_view2 : MonoBehaviour
 				transform.localScale -= temp_size;
 	
 				temp_pos.x += -0.005f*gogo;
-				temp_pos.y = 0.008f*gogo;
+				temp_pos.y += 0.008f*gogo;
 				transform.position = pos+temp_pos+temp_point;
 			}
 			else

@@ -293,7 +293,7 @@ public class gamest  {
     public IEnumerator camera_wave() {
         GameObject tempcamera;
         tempcamera = GameObject.Find("Main Camera");
-        tempcamera.transform.position += new Vector3(0,0.06f,0);
+        tempcamera.transform.position += new Vector3(0,0.05f,0);
         
         yield return new WaitForSeconds(0.1f);
         

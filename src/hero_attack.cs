@@ -22,7 +22,7 @@ public class hero_attack : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter2D(Collider2D other){
-		if(other.tag == "monster"){
+		if(other.tag == "monster" && GetComponent<Renderer>().enabled){
 			
 			Instantiate (papyun, transform.position, transform.rotation);
 			

@@ -31,7 +31,9 @@ public class infinty_remainingtime : MonoBehaviour
 				}
 				if(time%30==0)
 				{
-					GameObject.Find("UFOsm(Clone)").SendMessage("call_meteor");
+					GameObject ufo = GameObject.Find("UFOsm(Clone)");
+					if(ufo!=null)
+						ufo.SendMessage("call_meteor");
 				}
 			}
 		}

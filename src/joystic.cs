@@ -102,7 +102,8 @@ public class joystic : MonoBehaviour {
 					temp_obj.SendMessage("power_attack",attacking);
 					soundcount=0;
 				}
-				attacking=0;
+				else
+					attacking=0;
 				temp_obj.GetComponent<hero_control>().move_speed=2;
 				GetComponent<UISprite>().spriteName="atk_bt";
 			}
@@ -114,7 +115,8 @@ public class joystic : MonoBehaviour {
 		
 		if(this.gameObject.name=="attack_button")
 		{
-			temp_obj.SendMessage("attack");
+			if(attacking<=1)
+				temp_obj.SendMessage("attack");
 			attacking=0;
 			temp_obj.GetComponent<hero_control>().move_speed=2;
 			temp_obj.SendMessage("power_uncharge");

@@ -27,9 +27,11 @@ public class language : MonoBehaviour {
 					slanguage = "ENGLISH";
 					break;
 				case "Chinese":
+				case "ChineseSimplified":
 					slanguage = "SIMPLIFIED CHINESE";
 					break;
 				case "Taiwan":
+				case "ChineseTraditional":
 					slanguage = "TRADITIONAL CHINESE";
 					break;
 				default:

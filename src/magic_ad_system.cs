@@ -19,7 +19,7 @@ public class magic_ad_system : MonoBehaviour {
 		StartCoroutine("refresh");
 	}
 
-	void Ondisable() {
+	void OnDisable() {
 		
 		StopCoroutine("refresh");
 	}

@@ -14,7 +14,7 @@ public class mine_system : MonoBehaviour
         nguicamera_obj.GetComponent<TweenPosition>().from = camera_start;
         nguicamera_obj.GetComponent<TweenPosition>().to = camera_end;
         nguicamera_obj.GetComponent<TweenPosition>().duration = 1f;
-        nguicamera_obj.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(this, "time_go"));
+        EventDelegate.Add(nguicamera_obj.GetComponent<TweenPosition>().onFinished, new EventDelegate(this, "time_go"));
         nguicamera_obj.GetComponent<TweenPosition>().Play(true);
 
         GameObject.Find("Main Camera").SendMessage("menu_key", false);
@@ -28,7 +28,7 @@ public class mine_system : MonoBehaviour
         nguicamera_obj.GetComponent<TweenPosition>().from = camera_end;
         nguicamera_obj.GetComponent<TweenPosition>().to = camera_start;
         nguicamera_obj.GetComponent<TweenPosition>().duration = 1f;
-        nguicamera_obj.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(this, "time_go"));
+        EventDelegate.Add(nguicamera_obj.GetComponent<TweenPosition>().onFinished, new EventDelegate(this, "time_go"));
         nguicamera_obj.GetComponent<TweenPosition>().Play(true);
 
         GameObject.Find("Main Camera").SendMessage("menu_key", true);

@@ -17,7 +17,7 @@ public class remain_time : MonoBehaviour {
 	}
 	
 	void Update () {
-        if (hero.GetComponent<hero_control>().now_hp > 0f)
+        if (hero != null && hero.GetComponent<hero_control>().now_hp > 0f)
         {
             if (max_time > 0f)
             {

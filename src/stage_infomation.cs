@@ -36,13 +36,13 @@ public class stage_infomation:MonoBehaviour {
 		if(gamest.Instance.max_stage==0){
 			gamest.Instance.strb.Append((1).ToString("000"));
 		}
-		else if(gamest.Instance.max_stage<=60)
+		else if(gamest.Instance.max_stage<60)
 		{
-			gamest.Instance.strb.Append((gamest.Instance.max_stage%61).ToString("000"));
+			gamest.Instance.strb.Append(((gamest.Instance.max_stage+1)%61).ToString("000"));
 		}
-		else if(gamest.Instance.max_stage>60 && gamest.Instance.max_stage < 120)
+		else if(gamest.Instance.max_stage>=60 && gamest.Instance.max_stage < 120)
 		{
-			gamest.Instance.strb.Append((gamest.Instance.max_stage%61+1).ToString("000"));
+			gamest.Instance.strb.Append(((gamest.Instance.max_stage+1)%61+1).ToString("000"));
 		}
 		else if(gamest.Instance.max_stage ==120)
 		{

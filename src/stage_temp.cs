@@ -26,6 +26,8 @@ public class stage_temp : MonoBehaviour {
 	void Update () {
 		if(stage_select_window.selected_number != itemp){
 			GetComponent<UISprite>().color= new Color(0.5019608f,0.5019608f,0.5019608f,0.5019608f);
+		}else{
+			GetComponent<UISprite>().color= Color.white;
 		}
 	}
 	public void selected_stage(){

@@ -111,6 +111,7 @@ public class tapad_battle : MonoBehaviour {
 	public void HandlePlacementContentDismiss(TJPlacement placement)
 	{
 		contentIsReadyForPlacement = false;
+		directPlayPlacement.RequestContent();
 	}
 
 	private void HandleOnPurchaseRequest(TJPlacement placement, TJActionRequest request, string productId)

@@ -180,9 +180,9 @@ public class test : MonoBehaviour {
 		
 		if (directPlayPlacement == null) {
 			directPlayPlacement = TJPlacement.CreatePlacement ("infinity_ad");
-			if (directPlayPlacement != null) {
-				directPlayPlacement.RequestContent (); // 콘텐츠 요청
-			}
+		}
+		if (directPlayPlacement != null) {
+			directPlayPlacement.RequestContent (); // 콘텐츠 요청
 		}
 		
 		// video view has completed

@@ -305,13 +305,13 @@ public class victory_system : MonoBehaviour
 								case 0:
 										gamest.Instance.strb.Append (gamest.Instance.now_stage * 100);
 										gamest.Instance.strb.Append ("+");
-										gamest.Instance.strb.Append (battle_system.collected_coin * 2);
+										gamest.Instance.strb.Append (battle_system.collected_coin);
 										break;
 					
 								case 1:
 										gamest.Instance.strb.Append (gamest.Instance.now_stage * 100 * 2);
 										gamest.Instance.strb.Append ("+");
-										gamest.Instance.strb.Append (battle_system.collected_coin * 2 * 2);
+										gamest.Instance.strb.Append (battle_system.collected_coin * 2);
 										break;
 						}
 				

@@ -3,7 +3,7 @@
  * subclasses fill in. Other scripts hit the enemy through taken_damage and apply effects through
  * debuff. Each effect is a coroutine started by name. Freezes set ice_flag, which subclasses read
  * to stop moving, zero the animator speed and tint the sprites blue. Weakening effects lower
- * attack_damage for a time and then restore the saved value. die_func records the kill, removes
+ * attack_damage by a factor for a time and then divide it out again. die_func records the kill, removes
  * the collider, knocks the body away and destroys it after one second.
  */
 using UnityEngine;
@@ -113,14 +113,14 @@ public class zombie_format : MonoBehaviour {
 			sr.material.color += new Color(1f,-0.5f,1.0f, 1);
 		}	
 		
-		// Saves the current damage to restore later; an option2 of 10 gives a factor of 0.75,
+		// Keeps the factor to take out again later; an option2 of 10 gives a factor of 0.75,
 		// turning 100 into 75 for 5 + option1*0.2 seconds.
-		float temp_damage = attack_damage;
-		attack_damage = attack_damage * (0.8f- 0.005f*gamest.Instance.spell_list[6].option2);
+		float temp_rate = (0.8f- 0.005f*gamest.Instance.spell_list[6].option2);
+		attack_damage = attack_damage * temp_rate;
 		
 		yield return new WaitForSeconds(5f + gamest.Instance.spell_list[6].option1*0.2f);
 		
-		attack_damage = temp_damage;
+		attack_damage = attack_damage / temp_rate;
 		
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>()) { 
 			sr.material.color -= new Color(1f,-0.5f,1.0f, 1);
@@ -164,13 +164,13 @@ public class zombie_format : MonoBehaviour {
 			sr.material.color += new Color(1f,-0.5f,1.0f, 1);
 		}	
 		
-		// Runs 3 + skill_level rounds of 10 s each, cutting damage by 0.9 - skill_level*0.5 per
-		// round. Level 0 gives 0.9 for 30 s; level 1 gives 0.4 for 40 s.
+		// Runs 3 + skill_level rounds of 10 s each, cutting damage by 0.9 - skill_level*0.005 per
+		// round. Level 0 gives 0.9 for 30 s; level 20 gives 0.8 for 230 s.
 		for(int i=0; i<(3+gamest.Instance.unit_list[1].skill_level);i++){	
-		float temp_damage = attack_damage;
-		attack_damage = attack_damage * (0.9f- gamest.Instance.unit_list[1].skill_level*0.5f);
+		float temp_rate = (0.9f- gamest.Instance.unit_list[1].skill_level*0.005f);
+		attack_damage = attack_damage * temp_rate;
 		yield return new WaitForSeconds(10f);		
-			attack_damage = temp_damage;
+			attack_damage = attack_damage / temp_rate;
 		}
 		
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>()) { 

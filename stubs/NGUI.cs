@@ -273,6 +273,13 @@ public class EventDelegate
 		return false;
 	}
 
+	// Appends the delegate unless the list already holds one for the same target and method.
+	public static void Add(List<EventDelegate> list, EventDelegate ev)
+	{
+		foreach (EventDelegate d in list) if (d.mTarget == ev.mTarget && d.mMethodName == ev.mMethodName) return;
+		list.Add(ev);
+	}
+
 	public static void Execute(List<EventDelegate> list)
 	{
 		if (list == null) return;

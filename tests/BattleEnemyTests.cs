@@ -61,6 +61,30 @@ public class BattleEnemyTests
 		Assert.True(hero.now_hp < hp);
 	}
 
+	// A spell's poison (debuff 2) and a unit's syrup (debuff 4, unit 1 at skill level 2) overlap on a zombie and a
+	// giant: each cuts the damage while it lasts, and both over, the damage is whole again.
+	[Fact]
+	public void Overlapping_weakening_debuffs_cut_damage_and_then_restore_it()
+	{
+		Play.Battle(g => g.unit_list[1].skill_level = 2);
+		GameObject[] list = GameObject.Find("Object_Summoner(Clone)").GetComponent<Object_Summoner>().summonlist;
+		foreach (int type in new[] { 0, 3 })
+		{
+			GameObject e = (GameObject)Object.Instantiate(list[type], new Vector3(1000, 0, 0), Quaternion.identity);
+			EngineHost.Step();
+			Component ai = (Component)e.GetComponent<zombie_format>() ?? e.GetComponent<giant_zombie_format>();
+			float damage = Play.Field(ai, "attack_damage");
+			e.SendMessage("debuff", 2);
+			EngineHost.Run(1);
+			e.SendMessage("debuff", 4);
+			EngineHost.Step();
+			Assert.InRange(Play.Field(ai, "attack_damage"), 0.5f * damage, 0.8f * damage);
+			EngineHost.Run(55);
+			Assert.Equal(damage, Play.Field(ai, "attack_damage"), 2);
+			Object.Destroy(e);
+		}
+	}
+
 	// Past stage 120 (infinity) every enemy grows with the stage, and its defence (0.0025 a stage) cuts hits.
 	[Fact]
 	public void Enemies_grow_and_defend_with_the_stage()

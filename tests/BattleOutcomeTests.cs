@@ -107,6 +107,21 @@ public class BattleOutcomeTests
 		Assert.Equal(1, gamest.Instance.now_stage);
 	}
 
+	// The UFO shot down before the 30 s mark: the infinity clock runs on past it, and a 300 s timer there idles.
+	[Fact]
+	public void Infinity_clock_passes_the_meteor_mark_without_the_ufo()
+	{
+		Play.Castle();
+		GameObject.Find("infinity").GetComponent<set_able>().infinitygo();
+		EngineHost.Run(0.04f);
+		new GameObject("remain_time").AddComponent<UILabel>().gameObject.AddComponent<remain_time>();
+		Scenes.battle_hero.transform.position = new Vector3(-30, 0, 0);
+		Win();
+		EngineHost.Run(32);
+		Assert.True(infinty_remainingtime.time > 30);
+		Play.NoErrors();
+	}
+
 	[Fact]
 	public void J34_tapped_victory_ad_pays_the_bonus_and_the_video_adds_10_stars()
 	{
@@ -120,5 +135,8 @@ public class BattleOutcomeTests
 
 		victory.victory_get_ad_reward2();
 		Assert.Equal(stars + 10, gamest.Instance.star_point);
+		// The dismissed video's placement asks for the next one.
+		battle_system.battle_obj.GetComponent<tapad_battle>().playadadad();
+		Assert.Equal(stars + 20, gamest.Instance.star_point);
 	}
 }

@@ -64,6 +64,8 @@ public class BattlePlayerTests
 		hp = Hp(monster);
 		float x0 = monster.transform.position.x;
 		UICamera.Notify(button, "OnPress", false);
+		UICamera.Notify(button, "OnClick", null); // the click of that release: no normal swing besides
+		Assert.Null(GameObject.Find("hero_attack_type01(Clone)"));
 		EngineHost.Run(0.1f);
 		Assert.True(hp - Hp(monster) > tap);
 		Assert.True(Hp(monster) > 0 && monster.transform.position.x > x0);

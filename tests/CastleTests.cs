@@ -249,6 +249,9 @@ public class CastleTests
 		Assert.Equal(26, G.now_stage);
 		grid.Find("stage_022").GetComponent<stage_temp>().selected_stage();
 		Assert.Equal(23, G.now_stage);
+		EngineHost.Step(); // the chosen tile is lit, the others greyed
+		Assert.Equal(Color.white, grid.Find("stage_022").GetComponent<UISprite>().color);
+		Assert.NotEqual(Color.white, grid.Find("stage_025").GetComponent<UISprite>().color);
 
 		w.transform.Find("stage_board").GetComponent<stage_select_window>().gostage();
 		EngineHost.Step();

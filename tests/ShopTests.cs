@@ -84,6 +84,12 @@ public class ShopTests
 		Play.Load("castle");
 		EngineHost.Run(1.1f);
 		Assert.Equal(G.admob[0] + Tapjoy.offerReward, G.star_point);
+
+		// The castle's direct-play video asks for the next one when it completes.
+		test video = GameObject.Find("tapjoy").GetComponent<test>();
+		video.playadadad();
+		video.playadadad();
+		Assert.Equal(2, EngineHost.Lines.FindAll(l => l == "video shown: infinity_ad").Count);
 	}
 
 	[Fact]

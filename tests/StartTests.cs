@@ -21,6 +21,12 @@ public class StartTests
 		Assert.Equal("obnenia_logo", Application.loadedLevelName);
 		EngineHost.Run(0.2f);
 		Assert.Equal("title", Application.loadedLevelName);
+
+		// A first start on a traditional Chinese system.
+		Play.Fresh();
+		EngineHost.Language = SystemLanguage.ChineseTraditional;
+		Play.Load("obnenia_logo");
+		Assert.Equal("TRADITIONAL CHINESE", PlayerPrefs.GetString("language_type"));
 	}
 
 	[Fact]

@@ -99,7 +99,7 @@ namespace UnityEngine
 	public enum RuntimePlatform { Android = 11 }
 
 	// The languages whose names the game looks for.
-	public enum SystemLanguage { Chinese, English, Korean }
+	public enum SystemLanguage { Chinese, ChineseSimplified, ChineseTraditional, English, Korean }
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
