@@ -13,7 +13,7 @@ public class heros_power_attack : MonoBehaviour {
 		setpos = new Vector3(0,1,0);
 		
 		Destroy(this.gameObject,0.2f);
-		transform.localScale *=  (3+(0.02f*(float)(gamest.Instance.hero_equip[3])));
+		transform.localScale *=  (3+(0.02f*gamest.Instance.hero_equip[3]));
 		effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[18]);
 	}
 	

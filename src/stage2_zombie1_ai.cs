@@ -67,7 +67,7 @@ public class stage2_zombie1_ai : zombie_format
 
 		
 		if (ai_timer > gamest.Instance.ai_time) {
-			front_walled = (bool)Physics2D.OverlapCircle (front_wallCheck.position, groundRadius, whatIsFront);
+			front_walled = Physics2D.OverlapCircle (front_wallCheck.position, groundRadius, whatIsFront);
 			ai_timer = 0;
 			avata.SetBool ("insic", front_walled);
 		}

@@ -59,7 +59,7 @@ public class stage3_shield : zombie_format
 
 	void FixedUpdate ()
 	{
-		front_walled = (bool)Physics2D.OverlapCircle (front_wallCheck.position, groundRadius, whatIsFront);
+		front_walled = Physics2D.OverlapCircle (front_wallCheck.position, groundRadius, whatIsFront);
 		avata.SetBool ("insic", front_walled);
 
 		if (front_walled == false && ice_flag==false && !attacking) {
