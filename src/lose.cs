@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class lose : MonoBehaviour {
 	
-	bool keystone;
+	bool chosen;
 	public UILabel temp_label;
 	public Animator hero;
 	Camera guiCam;
 	private Vector3 pos;
 	public GameObject soundbg;
-	bool soundkey=false;
+	bool enabled_before=false;
 	// Use this for initialization
 	void Start () {
 		hero.Play("result_lose_hero");
@@ -16,14 +16,14 @@ public class lose : MonoBehaviour {
 	
 	void OnEnable(){
 		gamest.Instance.save();
-		keystone =false;
-		if(soundkey)
+		chosen =false;
+		if(enabled_before)
 		{
 			soundbg.GetComponent<AudioSource>().Stop();
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[1]);
 			
 		}
-		soundkey=true;
+		enabled_before=true;
 		temp_label.text = "0";
 		transform.position = Camera.main.transform.position;
 	}
@@ -37,7 +37,7 @@ public class lose : MonoBehaviour {
 		
 	}
 	public void gocastlefunc(){
-		if(!keystone){
+		if(!chosen){
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			switch(PlayerPrefs.GetInt("buy_2x_gold")){
 			case 0:
@@ -49,11 +49,11 @@ public class lose : MonoBehaviour {
 			}
 			
 			Application.LoadLevelAsync("castle");
-			keystone=true;
+			chosen=true;
 		}
 	}
 	public void tryagain(){
-		if(!keystone){
+		if(!chosen){
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			
 			switch(PlayerPrefs.GetInt("buy_2x_gold")){
@@ -67,7 +67,7 @@ public class lose : MonoBehaviour {
 			
 			Application.LoadLevelAsync("battle");
 			
-			keystone=true;
+			chosen=true;
 		}
 	}
 	

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class mine_battle_exit : MonoBehaviour {
-	private bool keystone;
+	private bool chosen;
 	// Use this for initialization
 	void Start () 
 	{
@@ -16,7 +16,7 @@ public class mine_battle_exit : MonoBehaviour {
 	
 	void OnEnable()
 	{
-		keystone=false;
+		chosen=false;
 		DisableSystemUI.DisableNavUI();
 	}
 
@@ -26,38 +26,38 @@ public class mine_battle_exit : MonoBehaviour {
 		DisableSystemUI.DisableNavUI();
 	}
 	public void yes(){
-		if(!keystone){
+		if(!chosen){
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			
 				    	DisableSystemUI.DisableNavUI();
 						Time.timeScale = 1.0f;
 						System.GC.Collect();
 						Application.LoadLevelAsync("castle");
-						keystone=true;
+						chosen=true;
 		}
 
 	}
 	public void no()
 	{
-		if(!keystone)
+		if(!chosen)
 		{
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			
 			DisableSystemUI.DisableNavUI();
 			Time.timeScale = 1.0f;
-			keystone=true;
+			chosen=true;
 			gameObject.SetActive(false);
 		}
 	}
 	public void retry()
 	{
-		if(!keystone){
+		if(!chosen){
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 				    	DisableSystemUI.DisableNavUI();
 						Time.timeScale = 1.0f;
 						System.GC.Collect();
 						Application.LoadLevelAsync("minebattle");
-						keystone=true;
+						chosen=true;
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Text;
 
 public class victory_system : MonoBehaviour
 {
-		private bool keystone;
+		private bool chosen;
 		public GameObject adfree_bt;
 		public GameObject soundbg;
 		public UILabel reward_gold_text;
@@ -15,7 +15,7 @@ public class victory_system : MonoBehaviour
 		Vector3 pos;
 		
 		// 최초의 한 번만 실행되기 때문에..
-		static bool key;
+		static bool enabled_before;
 		
 		public GameObject adfree_star;
 		
@@ -23,7 +23,7 @@ public class victory_system : MonoBehaviour
 
 		void Awake ()
 		{
-				key = false;
+				enabled_before = false;
 
 				if (Application.loadedLevelName == "battle") {
 						adfree_star.transform.localScale = new Vector3 (0f, 0f, 0f);
@@ -86,10 +86,10 @@ public class victory_system : MonoBehaviour
 			
 				}
 
-				keystone = false;
+				chosen = false;
 				if (Application.loadedLevelName == "battle") {
 						gamest.Instance.save ();
-						if (key) {
+						if (enabled_before) {
 								if (gamest.Instance.manapotion < 9) {
 										magicscroll_label.text = "2";
 										gamest.Instance.manapotion += 2;
@@ -124,7 +124,7 @@ public class victory_system : MonoBehaviour
 						}
 				}
 				reward_gold_text.text = gamest.Instance.strb.ToString ();
-				key = true;
+				enabled_before = true;
 		}
 	
 		void OnDisable ()
@@ -133,7 +133,7 @@ public class victory_system : MonoBehaviour
 	
 		public void yes ()
 		{
-				if (!keystone) {
+				if (!chosen) {
 			
 						if (Application.loadedLevelName == "battle") {
 								effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
@@ -146,24 +146,24 @@ public class victory_system : MonoBehaviour
 								gamest.Instance.now_stage = 1;
 								Application.LoadLevelAsync ("infinity");
 						}
-						keystone = true;
+						chosen = true;
 				}
 		}
 	
 		public void no ()
 		{
-				if (!keystone) {
+				if (!chosen) {
 						effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 			
 						gameObject.SetActive (false);
 			
-						keystone = true;
+						chosen = true;
 				}
 		}
 
 		public void go_castle ()
 		{
-				if (!keystone) {
+				if (!chosen) {
 						if (Application.loadedLevelName == "battle") {
 								effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 				
@@ -175,13 +175,13 @@ public class victory_system : MonoBehaviour
 				
 								Application.LoadLevelAsync ("castle");
 						}
-						keystone = true;
+						chosen = true;
 				}
 		}
 	
 		public void try_stage ()
 		{
-				if (!keystone) {
+				if (!chosen) {
 						if (Application.loadedLevelName == "battle") {
 								effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 
@@ -194,7 +194,7 @@ public class victory_system : MonoBehaviour
 								Application.LoadLevelAsync ("infinity");
 						}
 
-						keystone = true;
+						chosen = true;
 			
 				}
 
@@ -202,13 +202,13 @@ public class victory_system : MonoBehaviour
 	
 		public void next_stage ()
 		{
-				if (!keystone) {
+				if (!chosen) {
 						effect_sound.OBJ_effect.GetComponent<AudioSource> ().PlayOneShot (effect_sound.OBJ_effect.GetComponent<effect_sound> ().audio_list [16]);
 
 						Application.LoadLevelAsync ("battle");
 						gamest.Instance.now_stage++;
 			 
-						keystone = true;
+						chosen = true;
 				}
 		
 		}
