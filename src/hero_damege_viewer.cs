@@ -7,27 +7,27 @@ public class hero_damege_viewer : MonoBehaviour {
     public float alpha;
     public string _text;
 
-    float gogo;
-    private Vector3 temp_pos;
+    float frames;
+    private Vector3 drift;
 
     private Camera worldCam;
     private Camera guiCam;
     private Vector3 pos;
     public Vector3 font_size;
-    Vector3 temp_size;
-    Vector3 temp_point;
-    Vector3 temp_size_format;
+    Vector3 scale_step;
+    Vector3 offset;
+    Vector3 start_scale;
     // Use this for initialization
     void Start()
     {
-        temp_size_format = new Vector3(1, 1, 1);
-        temp_point = new Vector3(-0.5f, 1, -5);
-        transform.localScale = temp_size_format;
+        start_scale = new Vector3(1, 1, 1);
+        offset = new Vector3(-0.5f, 1, -5);
+        transform.localScale = start_scale;
         life = 0;
         alpha = 1;
-        gogo = 0;
+        frames = 0;
 
-        transform.position = target.transform.position + temp_point;
+        transform.position = target.transform.position + offset;
 
         GetComponent<UILabel>().text = _text;
     }
@@ -36,12 +36,12 @@ public class hero_damege_viewer : MonoBehaviour {
     {
         life = 0;
         alpha = 1;
-        gogo = 0;
-        temp_pos *= 0;
-        temp_point.x = -0.5f;
-        temp_point.y = 1;
-        temp_point.z = -5;
-        transform.localScale = temp_size_format;
+        frames = 0;
+        drift *= 0;
+        offset.x = -0.5f;
+        offset.y = 1;
+        offset.z = -5;
+        transform.localScale = start_scale;
 
     }
 
@@ -57,34 +57,34 @@ public class hero_damege_viewer : MonoBehaviour {
             pos.z = 0;
 
             life += Time.deltaTime;
-            gogo++;
+            frames++;
 
             if (life < 0.2f)
             {
 
-                temp_size.x = 0.02f;
-                temp_size.y = 0.02f;
-                transform.localScale += temp_size;
+                scale_step.x = 0.02f;
+                scale_step.y = 0.02f;
+                transform.localScale += scale_step;
 
-                temp_pos.x -= (0.01f * gogo);
-                temp_pos.y += (0.015f * gogo);
+                drift.x -= (0.01f * frames);
+                drift.y += (0.015f * frames);
 
-                transform.position = pos + temp_pos + temp_point;
+                transform.position = pos + drift + offset;
 
             }
             else
             {
 
 
-                temp_size.x = 0.03f;
-                temp_size.y = 0.03f;
-                transform.localScale -= temp_size;
+                scale_step.x = 0.03f;
+                scale_step.y = 0.03f;
+                transform.localScale -= scale_step;
 
-                temp_pos.x -= (0.01f * gogo);
-                temp_pos.y += (0.015f * gogo);
+                drift.x -= (0.01f * frames);
+                drift.y += (0.015f * frames);
 
 
-                transform.position = pos + temp_pos + temp_point;
+                transform.position = pos + drift + offset;
 
             }
 

@@ -6,7 +6,7 @@ public class hp_view_script : MonoBehaviour {
 	
 	public float alpha;
 	
-	float gogo;
+	float frames;
 	
 	Vector3 pos;
 	
@@ -14,7 +14,7 @@ public class hp_view_script : MonoBehaviour {
 	void Start () {
 		life = 0;
 		alpha =1f;
-		gogo = 0;
+		frames = 0;
 		Destroy(gameObject, 0.3f);
 	}
 	
@@ -23,21 +23,21 @@ public class hp_view_script : MonoBehaviour {
 	void Update () {
 		
 		life += Time.deltaTime;
-		gogo ++;
+		frames ++;
 		
 		if(life < 0.25f){
 			transform.localScale -= new Vector3(0.025f, 0.025f, 0f);
 			pos = transform.position;
-			pos.y += 0.03f*gogo;
-			pos.x += 0.008f*gogo;
+			pos.y += 0.03f*frames;
+			pos.x += 0.008f*frames;
 			
 			transform.position = pos;
 		}
 		else{
 			transform.localScale -= new Vector3(0.025f, 0.025f, 0f);
 			pos = transform.position;
-			pos.y -= 0.01f*gogo;
-			pos.x += 0.008f*gogo;
+			pos.y -= 0.01f*frames;
+			pos.x += 0.008f*frames;
 			transform.position = pos;
 		}
 		
@@ -51,7 +51,7 @@ public class hp_view_script : MonoBehaviour {
 		GetComponent<UILabel>().color = new Color(1,1,1,1);
 		life = 0;
 		alpha =1;
-		gogo = 0;
+		frames = 0;
 	}
 	
 	public void settext(string text_massage)
