@@ -32,19 +32,19 @@ public class giant_zombie_format : MonoBehaviour {
 	public GameObject hp_bar;
 	public GameObject coin;            
 	public Animator avata;
-	//j2変数
+	//変数
 	public int transformation;
-	private Vector3 temp_locale;
+	private Vector3 font_scale;
 
 	public void taken_damage(float _damage)
 	{
 		damage_view.GetComponent<damage_view>().target = this.gameObject;
 		damage_view.GetComponent<damage_view>()._text = ((int)_damage).ToString();
 		damage_view.GetComponent<UILabel>().color = Color.white;
-		temp_locale.x = 2;
-		temp_locale.y = 2;
-		temp_locale.z = 0;
-		damage_view.GetComponent<damage_view>().font_size = temp_locale;
+		font_scale.x = 2;
+		font_scale.y = 2;
+		font_scale.z = 0;
+		damage_view.GetComponent<damage_view>().font_size = font_scale;
 		effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[11]);
 		Instantiate(damage_view, this.transform.position, this.transform.rotation);
 		now_hp -= (_damage)*(1-defence);

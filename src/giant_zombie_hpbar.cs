@@ -7,13 +7,13 @@ public class giant_zombie_hpbar : MonoBehaviour {
 	private Camera worldCam;
 	private Camera guiCam;
 	private Vector3 pos;
-	private Vector3 temp_ponit;
-	private float tempy;
+	private Vector3 offset;
+	private float target_height;
 	// Use this for initialization
 	void Start () {
 		temp_UIProgressBar = GetComponent<UIProgressBar>();
 		transform.localScale *= 10;
-		tempy = target.GetComponent<BoxCollider2D>().size.y;
+		target_height = target.GetComponent<BoxCollider2D>().size.y;
 	}
 	
 	// Update is called once per frame
@@ -23,9 +23,9 @@ public class giant_zombie_hpbar : MonoBehaviour {
 			worldCam = NGUITools.FindCameraForLayer(target.layer);
 			guiCam = NGUITools.FindCameraForLayer(this.gameObject.layer);
 			pos = guiCam.ViewportToWorldPoint(worldCam.WorldToViewportPoint(target.transform.position));
-			temp_ponit.x = -3;
-			temp_ponit.y = tempy+5;
-			this.transform.position = (pos + temp_ponit);
+			offset.x = -3;
+			offset.y = target_height+5;
+			this.transform.position = (pos + offset);
 		}
 		else if(target == null)
 			Destroy(this.gameObject);
