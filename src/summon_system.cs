@@ -5,14 +5,14 @@ public class summon_system : MonoBehaviour {
 	public hero_control hero_velue;
 	public UIToggle autosummon;
 	GameObject summon_list_obj;
-	GameObject spell;
-	GameObject spell_model;
+	GameObject unit;
+	GameObject unit_model;
 	GameObject temp_model;
 	GameObject pos;
 	float cooltime_buffer;
 	UIProgressBar temp_UIProgressBar;
 	GameObject temp_obj;
-	Vector3 temp_v3_2;
+	Vector3 bar_scale;
 
 	// Use this for initialization
 	void Awake () { 
@@ -22,46 +22,46 @@ public class summon_system : MonoBehaviour {
 	void Start () {
 		temp_UIProgressBar = GetComponentInChildren<UIProgressBar>();
 		temp_UIProgressBar.gameObject.SetActive(false);
-		temp_v3_2 = new Vector3(0.7f,0.7f,0f);
+		bar_scale = new Vector3(0.7f,0.7f,0f);
 		summon_list_obj = transform.parent.gameObject;
 		pos = transform.FindChild("model_pos").gameObject;
 		switch (gameObject.name) {
 		case "summon_button1":
 			if (gamest.Instance.unit_summon_number[0] < 99) {
-				spell = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[0]];
-				spell_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[0]];
+				unit = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[0]];
+				unit_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[0]];
 				cooltime_buffer = gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[0]]* (1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[0]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f);
 			}
 			break;
 			
 		case "summon_button2":
 			if (gamest.Instance.unit_summon_number[1] < 99) {
-				spell = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[1]];
-				spell_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[1]];
+				unit = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[1]];
+				unit_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[1]];
 				cooltime_buffer = gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[1]]* (1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[1]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f);
 			}
 			break;
 			
 		case "summon_button3":
 			if (gamest.Instance.unit_summon_number[2] < 99) {
-				spell = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[2]];
-				spell_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[2]];
+				unit = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[2]];
+				unit_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[2]];
 				cooltime_buffer = gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[2]]* (1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[2]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f);
 			}
 			break;
 			
 		case "summon_button4":
 			if (gamest.Instance.unit_summon_number[3] < 99) {
-				spell = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[3]];
-				spell_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[3]];
+				unit = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[3]];
+				unit_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[3]];
 				cooltime_buffer = gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[3]]* (1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[3]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f);
 			}
 			break;
 			
 		case "summon_button5":
 			if (gamest.Instance.unit_summon_number[4] < 99) {
-				spell = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[4]];
-				spell_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[4]];
+				unit = summon_list_obj.GetComponent<summon_list>().summon_unit_list[gamest.Instance.unit_summon_number[4]];
+				unit_model = summon_list_obj.GetComponent<summon_list>().summon_unit_list_model[gamest.Instance.unit_summon_number[4]];
 				cooltime_buffer = gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[4]]* (1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[4]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f);
 			}
 			break;
@@ -69,8 +69,8 @@ public class summon_system : MonoBehaviour {
 		default:
 			break;
 		}
-		if(spell != null){
-		temp_model = (GameObject)Instantiate(spell_model,pos.transform.position,pos.transform.rotation);
+		if(unit != null){
+		temp_model = (GameObject)Instantiate(unit_model,pos.transform.position,pos.transform.rotation);
 		temp_model.transform.parent = pos.transform;
 		}
 		else{
@@ -82,7 +82,7 @@ public class summon_system : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(hero_velue.now_hp>0){
-			if(spell == null){
+			if(unit == null){
 				return;
 			}
 			switch (gameObject.name) {
@@ -174,8 +174,8 @@ public class summon_system : MonoBehaviour {
 				case "summon_button1":
 					if(cooltime_buffer > gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[0]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[0]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 						cooltime_buffer = 0;
-						temp_UIProgressBar.transform.localScale = temp_v3_2;
-						temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+						temp_UIProgressBar.transform.localScale = bar_scale;
+						temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 						temp_obj.transform.parent = heros_party.self.transform;
 					}
 					break;
@@ -183,8 +183,8 @@ public class summon_system : MonoBehaviour {
 				case "summon_button2":
 					if(cooltime_buffer > gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[1]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[1]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 						cooltime_buffer = 0;
-						temp_UIProgressBar.transform.localScale = temp_v3_2;
-						temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+						temp_UIProgressBar.transform.localScale = bar_scale;
+						temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 						temp_obj.transform.parent = heros_party.self.transform;
 					}
 					break;
@@ -192,8 +192,8 @@ public class summon_system : MonoBehaviour {
 				case "summon_button3":
 					if(cooltime_buffer > gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[2]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[2]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 						cooltime_buffer = 0;
-						temp_UIProgressBar.transform.localScale = temp_v3_2;
-						temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+						temp_UIProgressBar.transform.localScale = bar_scale;
+						temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 						temp_obj.transform.parent = heros_party.self.transform;
 					}
 					break;
@@ -201,8 +201,8 @@ public class summon_system : MonoBehaviour {
 				case "summon_button4":
 					if(cooltime_buffer > gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[3]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[3]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 						cooltime_buffer = 0;
-						temp_UIProgressBar.transform.localScale = temp_v3_2;
-						temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+						temp_UIProgressBar.transform.localScale = bar_scale;
+						temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 						temp_obj.transform.parent = heros_party.self.transform;
 					}
 					break;
@@ -210,8 +210,8 @@ public class summon_system : MonoBehaviour {
 				case "summon_button5":
 					if(cooltime_buffer > gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[4]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[4]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 						cooltime_buffer = 0;
-						temp_UIProgressBar.transform.localScale = temp_v3_2;
-						temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+						temp_UIProgressBar.transform.localScale = bar_scale;
+						temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 						temp_obj.transform.parent = heros_party.self.transform;
 					}
 					break;
@@ -224,15 +224,15 @@ public class summon_system : MonoBehaviour {
 	}
 	
 	void OnClick () {
-		if (spell == null) {
+		if (unit == null) {
 			return;
 		}
 		switch (gameObject.name) {
 		case "summon_button1":
 			if (cooltime_buffer >= gamest.Instance.unit_cooltime [gamest.Instance.unit_summon_number [0]] * (1 - gamest.Instance.unit_list [gamest.Instance.unit_summon_number [0]].reduce_time * 0.03f - gamest.Instance.hero_equip [3] * 0.015f)) {
 				cooltime_buffer = 0;
-				temp_UIProgressBar.transform.localScale = temp_v3_2;
-				temp_obj = (GameObject)Instantiate (spell, this_point.summon_pos, transform.rotation);
+				temp_UIProgressBar.transform.localScale = bar_scale;
+				temp_obj = (GameObject)Instantiate (unit, this_point.summon_pos, transform.rotation);
 				temp_obj.transform.parent = heros_party.self.transform;
 
 			}
@@ -241,8 +241,8 @@ public class summon_system : MonoBehaviour {
 		case "summon_button2":
 				if(cooltime_buffer >= gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[1]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[1]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 					cooltime_buffer = 0;
-					temp_UIProgressBar.transform.localScale = temp_v3_2;
-					temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+					temp_UIProgressBar.transform.localScale = bar_scale;
+					temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 					temp_obj.transform.parent = heros_party.self.transform;
 				}
 				break;
@@ -250,8 +250,8 @@ public class summon_system : MonoBehaviour {
 		case "summon_button3":
 			if(cooltime_buffer >= gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[2]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[2]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 				cooltime_buffer = 0;
-				temp_UIProgressBar.transform.localScale = temp_v3_2;
-				temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+				temp_UIProgressBar.transform.localScale = bar_scale;
+				temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 				temp_obj.transform.parent = heros_party.self.transform;
 			}
 			break;
@@ -259,8 +259,8 @@ public class summon_system : MonoBehaviour {
 		case "summon_button4":
 			if(cooltime_buffer >= gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[3]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[3]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 				cooltime_buffer = 0;
-				temp_UIProgressBar.transform.localScale = temp_v3_2;
-				temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+				temp_UIProgressBar.transform.localScale = bar_scale;
+				temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 				temp_obj.transform.parent = heros_party.self.transform;
 			}
 			break;
@@ -268,8 +268,8 @@ public class summon_system : MonoBehaviour {
 		case "summon_button5":
 			if(cooltime_buffer >= gamest.Instance.unit_cooltime[gamest.Instance.unit_summon_number[4]]*(1-gamest.Instance.unit_list[gamest.Instance.unit_summon_number[4]].reduce_time*0.03f-gamest.Instance.hero_equip[3]*0.015f)){
 				cooltime_buffer = 0;
-				temp_UIProgressBar.transform.localScale = temp_v3_2;
-				temp_obj = (GameObject)Instantiate(spell,this_point.summon_pos,transform.rotation);
+				temp_UIProgressBar.transform.localScale = bar_scale;
+				temp_obj = (GameObject)Instantiate(unit,this_point.summon_pos,transform.rotation);
 				temp_obj.transform.parent = heros_party.self.transform;
 			}
 			break;
