@@ -3,16 +3,16 @@ using UnityEngine;
 public class heal : MonoBehaviour {
 	
 	private GameObject hero;
-	private float attack_time;
+	private float heal_time;
 	
-	private ParticleSystem temp_ParticleSystem;
+	private ParticleSystem particles;
 	
 	// Use this for initialization
 	void Start () 
 	{
-		temp_ParticleSystem = GetComponent<ParticleSystem>();
+		particles = GetComponent<ParticleSystem>();
 		hero = GameObject.Find("hero_prent");
-		attack_time = 0;
+		heal_time = 0;
 		Destroy(this.gameObject, 5+gamest.Instance.spell_list[6].option1*0.5f);
 
 		transform.position = hero.transform.position + new Vector3(0,3);
@@ -22,13 +22,13 @@ public class heal : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		attack_time += Time.deltaTime;
+		heal_time += Time.deltaTime;
 
-		if(attack_time > 3-gamest.Instance.spell_list[6].option3*0.1f)
+		if(heal_time > 3-gamest.Instance.spell_list[6].option3*0.1f)
 		{
-			temp_ParticleSystem.Play();
+			particles.Play();
 			hero.SendMessage("heal", (hero.GetComponent<hero_control>().max_hp*(5+gamest.Instance.spell_list[6].option2)*0.01f));
-			attack_time = 0;
+			heal_time = 0;
 		}
 	}
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ice_element_spell02_attack : heros_attack_format {
 	
-	bool key;
+	bool hit;
 	// Use this for initialization
 	void Start () {
 		attack_speed = new Vector3(0.2f,-0.2f,0);
@@ -17,12 +17,12 @@ public class ice_element_spell02_attack : heros_attack_format {
 		if(other.CompareTag("land")){
 			GetComponent<BoxCollider2D>().enabled=false;
 			Instantiate(papyun,transform.position,transform.rotation);
-			key = true;
+			hit = true;
 			Destroy(this.gameObject,0.1f);
 		}
 		else  if(other.CompareTag("monster")){
 			GetComponent<BoxCollider2D>().enabled=false;
-			key = true;
+			hit = true;
 			Instantiate(papyun,transform.position,transform.rotation);
 			other.SendMessage("taken_damage",damage*(50+gamest.Instance.spell_list[5].option3*5)*0.01f);
 			other.SendMessage("debuff",1);
@@ -30,14 +30,14 @@ public class ice_element_spell02_attack : heros_attack_format {
 		}
 		else  if(other.CompareTag("UFO")){
 			GetComponent<BoxCollider2D>().enabled=false;
-			key = true;
+			hit = true;
 			Instantiate(papyun,transform.position,transform.rotation);
 			other.SendMessage("taken_damage",damage*(50+gamest.Instance.spell_list[5].option3*5)*0.01f);
 			Destroy(this.gameObject,0.1f);
 		}
 	}
 	void FixedUpdate () {
-		if(key==false){
+		if(hit==false){
 			transform.position+=attack_speed;
 		}
 	}

@@ -4,7 +4,7 @@ public class joystic : MonoBehaviour {
 
 	public GameObject		temp_obj;
 	public float			attacking;
-	bool					changer;
+	bool					attack_held;
 	float					soundcount;
 
 	// Use this for initialization
@@ -15,7 +15,7 @@ public class joystic : MonoBehaviour {
 			GetComponent<UISprite>().alpha = 0.5f;
 		}
 		attacking=0f;
-		changer=false;
+		attack_held=false;
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class joystic : MonoBehaviour {
 		if(temp_obj.GetComponent<hero_control>().now_hp <= 0)
 		return;
 		
-		if(this.gameObject.name=="attack_button"&&changer)
+		if(this.gameObject.name=="attack_button"&&attack_held)
 		{
 			attacking+=Time.deltaTime;
 			if(attacking>3)
@@ -90,12 +90,12 @@ public class joystic : MonoBehaviour {
 			{
 				attacking=0;
 				temp_obj.GetComponent<hero_control>().move_speed=2;
-				changer=isDown;
+				attack_held=isDown;
 				GetComponent<UISprite>().spriteName="atk_bt2";
 			}	
 			else if(!isDown)	
 			{
-				changer=isDown;
+				attack_held=isDown;
 				if(attacking>1)
 				{
 					temp_obj.transform.FindChild("hero/king/ath/hammer").GetComponent<SpriteRenderer>().color =new Color(1,1,1);

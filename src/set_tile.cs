@@ -21,8 +21,8 @@ public class set_tile : MonoBehaviour
 
             for (int i = 0; i < tile_ea; i++)
             {
-                GameObject test0 = Instantiate(tiles[((gamest.Instance.now_stage - 1) / 20) % 6 + 1]) as GameObject;
-                GetComponent<UIGrid>().AddChild(test0.transform);
+                GameObject tile = Instantiate(tiles[((gamest.Instance.now_stage - 1) / 20) % 6 + 1]) as GameObject;
+                GetComponent<UIGrid>().AddChild(tile.transform);
             }
         }
         else if (Application.loadedLevelName == "infinity")
@@ -31,8 +31,8 @@ public class set_tile : MonoBehaviour
             
             for (int i = 0; i < tile_ea; i++)
             {
-                GameObject test0 = Instantiate(tiles[0]) as GameObject;
-                GetComponent<UIGrid>().AddChild(test0.transform);
+                GameObject tile = Instantiate(tiles[0]) as GameObject;
+                GetComponent<UIGrid>().AddChild(tile.transform);
             }
         }
         GetComponent<UIGrid>().Reposition();

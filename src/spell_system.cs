@@ -3,7 +3,7 @@ using UnityEngine;
 public class spell_system : MonoBehaviour
 {
     UISprite temp_UISprite;
-    bool once = false;
+    bool cooling_down = false;
     public GameObject spell;
 
     int number;
@@ -36,23 +36,23 @@ public class spell_system : MonoBehaviour
             temp_UISprite.fillAmount = coolcount / spell_cooltime[number];
             coolcount += Time.deltaTime;
         }
-        else if (coolcount >= spell_cooltime[number] && once)
+        else if (coolcount >= spell_cooltime[number] && cooling_down)
         {
             temp_UISprite.alpha = 1.0f;
-            once = false;
+            cooling_down = false;
         }
     }
 
     void OnClick()
     {
-        if (!once && gamest.Instance.manapotion > 0 && spell_cooltime[number] <= coolcount)
+        if (!cooling_down && gamest.Instance.manapotion > 0 && spell_cooltime[number] <= coolcount)
         {
             coolcount = 0;
 
             gamest.Instance.manapotion--;
             temp_UISprite.alpha = 0.5f;
 
-            once = true;
+            cooling_down = true;
 
             Instantiate(spell);
             if (!PlayerPrefs.HasKey("spell_count"))
