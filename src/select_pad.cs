@@ -39,13 +39,12 @@ public class select_pad : MonoBehaviour {
 	}
 	public void changepad()
 	{
-        bool temp = true;
 		bool currtent_status = selfobj.value;
 		if (currtent_status == false) {
 			pads[0].SetActive(true);
 			pads[1].SetActive(false);
 		} 
-        else if (currtent_status == temp) {
+        else if (currtent_status) {
 			pads[0].SetActive(false);
 			pads[1].SetActive(true);
 		}
@@ -54,7 +53,6 @@ public class select_pad : MonoBehaviour {
 
 	IEnumerator status_save()
 	{
-        bool temp=true;
 		while(true)
 		{
 			yield return new WaitForSeconds(1f);
@@ -63,7 +61,7 @@ public class select_pad : MonoBehaviour {
 			{
 				PlayerPrefs.SetString("pad", "pad-d");
 			}
-			else if(currtent_status == temp)
+			else if(currtent_status)
 			{
 				PlayerPrefs.SetString("pad", "pad-key");
 			}

@@ -8,8 +8,7 @@ public class self_joystick:MonoBehaviour {
 	{
 		Ray ray = UICamera.currentCamera.ScreenPointToRay(UICamera.lastTouchPosition);
 
-		float depth = 0;
-		Vector3 pos = ray.GetPoint(depth);
+		Vector3 pos = ray.GetPoint(0);
 		
 		transform .position-= new Vector3(transform.position.x - pos.x,0,0);
 		

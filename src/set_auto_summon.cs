@@ -36,7 +36,6 @@ public class set_auto_summon : MonoBehaviour {
 
     IEnumerator status_save()
     {
-        bool temp = true;
         while (true)
         {
             yield return new WaitForSeconds(1f);
@@ -46,7 +45,7 @@ public class set_auto_summon : MonoBehaviour {
                 pteffect.SetActive(false);
                 PlayerPrefs.SetString("auto_mode", "off");
             }
-            else if (currtent_status == temp)
+            else if (currtent_status)
             {
                 pteffect.SetActive(true);
                 PlayerPrefs.SetString("auto_mode", "on");

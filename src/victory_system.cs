@@ -63,10 +63,9 @@ public class victory_system : MonoBehaviour
 								PlayerPrefs.SetString ("advideotime", gamest.Instance.strb.ToString ());
 								// 최초에 할레 놨을 뿐임!
 						} else {
-								string temp = PlayerPrefs.GetString ("advideotime");
-								string[] temparr = temp.Split (","[0]);
+								string[] saved_time = PlayerPrefs.GetString ("advideotime").Split (","[0]);
 				
-								System.DateTime before = new System.DateTime (int.Parse (temparr [0]), int.Parse (temparr [1]), int.Parse (temparr [2]), int.Parse (temparr [3]), int.Parse (temparr [4]), 0);
+								System.DateTime before = new System.DateTime (int.Parse (saved_time [0]), int.Parse (saved_time [1]), int.Parse (saved_time [2]), int.Parse (saved_time [3]), int.Parse (saved_time [4]), 0);
 				
 								System.DateTime now = System.DateTime.Now;
 				
