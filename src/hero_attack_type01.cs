@@ -6,12 +6,12 @@ public class hero_attack_type01 : MonoBehaviour {
 	public float damage;
 	public GameObject papyun;
 	private int hit_count;
-	private Vector3 setpos;
+	private Vector3 effect_offset;
 
 	// Use this for initialization
 	void Start () 
 	{
-		setpos = new Vector3(0,1,0);
+		effect_offset = new Vector3(0,1,0);
 		Destroy(this.gameObject, 0.05f+0);
 		transform.localScale *= 2+(0.02f*gamest.Instance.hero_equip[3]);
 		hit_count += gamest.Instance.hero_equip[4];
@@ -34,7 +34,7 @@ public class hero_attack_type01 : MonoBehaviour {
 				Destroy(this.gameObject);
 			}
 			gamest.Instance.strb = new System.Text.StringBuilder();
-			Instantiate(papyun, this.transform.position + setpos, this.transform.rotation);
+			Instantiate(papyun, this.transform.position + effect_offset, this.transform.rotation);
 			var luck = Random.Range(0,1000); 
 			if(luck<gamest.Instance.hero_equip[5]*5)
 			{	
@@ -54,7 +54,7 @@ public class hero_attack_type01 : MonoBehaviour {
 				Destroy(this.gameObject);
 			}
 			gamest.Instance.strb = new System.Text.StringBuilder();
-			Instantiate(papyun, this.transform.position + setpos, this.transform.rotation);
+			Instantiate(papyun, this.transform.position + effect_offset, this.transform.rotation);
 			var luck = Random.Range(0,1000); 
 			if(luck<gamest.Instance.hero_equip[5]*5)
 			{

@@ -5,12 +5,12 @@ public class heros_power_attack : MonoBehaviour {
 	// Use this for initialization
 	public float damage;
 	public GameObject papyun;
-	Vector3 setpos;
+	Vector3 effect_offset;
 	public float charge_power;
 
 	void Start () 
 	{
-		setpos = new Vector3(0,1,0);
+		effect_offset = new Vector3(0,1,0);
 		
 		Destroy(this.gameObject,0.2f);
 		transform.localScale *=  (3+(0.02f*gamest.Instance.hero_equip[3]));
@@ -26,7 +26,7 @@ public class heros_power_attack : MonoBehaviour {
 	{
 		if(other.CompareTag("monster"))
 		{
-			Instantiate(papyun,transform.position+setpos,transform.rotation);
+			Instantiate(papyun,transform.position+effect_offset,transform.rotation);
 
             other.SendMessage("taken_damage", (int)(damage * 2 * charge_power));
 
