@@ -12,7 +12,7 @@ public class hero_attack_type01 : MonoBehaviour {
 	void Start () 
 	{
 		effect_offset = new Vector3(0,1,0);
-		Destroy(this.gameObject, 0.05f+0);
+		Destroy(this.gameObject, 0.05f);
 		transform.localScale *= 2+(0.02f*gamest.Instance.hero_equip[3]);
 		hit_count += gamest.Instance.hero_equip[4];
 		effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[10]);
