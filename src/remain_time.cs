@@ -4,14 +4,14 @@ using UnityEngine;
 public class remain_time : MonoBehaviour {
 
     private UILabel templabel;
-    private float max_time;
+    private float time_left;
     private GameObject hero;
 
 	void Start () {
         if (Application.loadedLevelName == "battle")
         {
 		hero = GameObject.Find("hero_prent");
-        max_time = 300;
+        time_left = 300;
         templabel = GetComponent<UILabel>();
         }
 	}
@@ -19,10 +19,10 @@ public class remain_time : MonoBehaviour {
 	void Update () {
         if (hero != null && hero.GetComponent<hero_control>().now_hp > 0f)
         {
-            if (max_time > 0f)
+            if (time_left > 0f)
             {
                 gamest.Instance.strb = new StringBuilder();
-                gamest.Instance.strb.Append((int)(max_time -= Time.deltaTime));
+                gamest.Instance.strb.Append((int)(time_left -= Time.deltaTime));
                 templabel.text = gamest.Instance.strb.ToString();
             }
             else
