@@ -89,7 +89,7 @@ public class zombie1_ai : zombie_format {
 		// The overlap test runs only every ai_time seconds; between polls front_walled keeps its
 		// last value.
 		if(ai_timer > gamest.Instance.ai_time){
-			front_walled = (bool)Physics2D.OverlapCircle(front_wallCheck.position,groundRadius,whatIsFront);
+			front_walled = Physics2D.OverlapCircle(front_wallCheck.position,groundRadius,whatIsFront);
 
 		
 			ai_timer = 0;

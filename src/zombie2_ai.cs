@@ -57,8 +57,8 @@ public class Zombie2_ai : zombie_format {
 		// enamy_strong[120]*now_stage*0.01, so stage 150 uses 1.5 times the stage-120 entry and
 		// keeps growing past the table.
 		if(gamest.Instance.now_stage<61){
-			max_hp=now_hp=(800 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,1])*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
-			attack_damage=(240 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,0])*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
+			max_hp=now_hp=(800 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,1])*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage=(240 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,0])*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 			attack_speed=2.5f;
 			move_speed=1;
 		}else if(gamest.Instance.now_stage>120){
@@ -67,8 +67,8 @@ public class Zombie2_ai : zombie_format {
 			attack_speed=3;
 			move_speed=1.2f;
 		}else{
-			max_hp=now_hp=(2300 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,1])*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
-			attack_damage=(900 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,0])*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
+			max_hp=now_hp=(2300 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,1])*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage=(900 + battle_system.battle_obj.GetComponent<battle_system>().zombie_status_list[transformation,0])*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 			attack_speed=2;
 			move_speed=1.2f;
 		}

@@ -24,7 +24,7 @@ public class Zombie3_ai : zombie_format {
 		temp_hp_bar = (GameObject)Instantiate(hp_bar);
 		temp_hp_bar.GetComponent<hp_bar_script>().target=gameObject;
 		// 3000 base health times the stage multiplier; no damage or stage bands are set here.
-		max_hp=now_hp=3000*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
+		max_hp=now_hp=3000*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 		attack_speed=1;
 		move_speed=0.2f;
 		ice_flag=false;

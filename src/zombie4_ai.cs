@@ -39,8 +39,8 @@ public class Zombie4_ai : zombie_format {
 		// Damage is cast to int, dropping the fraction: a multiplier of 1.5 below stage 61 gives
 		// 110*1.5 = 165.
 		if(gamest.Instance.now_stage<61){
-			max_hp=now_hp=250*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
-			attack_damage=(int)(110*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage]);
+			max_hp=now_hp=250*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage=(int)(110*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
 			attack_speed=2.5f;
 			move_speed=0.8f;
 		}else if(gamest.Instance.now_stage>120){
@@ -51,8 +51,8 @@ public class Zombie4_ai : zombie_format {
 			attack_speed=2;
 			move_speed=1.6f*0.7f;
 		}else{
-			max_hp=now_hp=1000*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
-			attack_damage=(int)(500*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage]);
+			max_hp=now_hp=1000*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
+			attack_damage=(int)(500*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
 			attack_speed=2;
 			// Slightly slower than the 1.12 used above stage 120.
 			move_speed=0.96000004f;

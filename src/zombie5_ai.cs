@@ -22,7 +22,7 @@ public class Zombie5_ai : zombie_format {
 		temp_hp_bar = (GameObject)Instantiate(hp_bar);
 		temp_hp_bar.GetComponent<hp_bar_script>().target=gameObject;
 		// Health scales with the stage, but attack_damage stays at 1000 on every stage.
-		max_hp=now_hp=5000*gamest.Instance.enamy_strong[(int)gamest.Instance.now_stage];
+		max_hp=now_hp=5000*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 		// Defence grows by 0.5 per 30 overall stages counted as (stage_page-1)*10+now_stage: page
 		// 1 stage 30 gives 0.5, and page 2 stage 10 gives 0.5*20/30 ≈ 0.33.
 		defence=0+0.5f*((gamest.Instance.stage_page-1)*10+gamest.Instance.now_stage)/30;

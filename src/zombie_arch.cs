@@ -79,7 +79,7 @@ public class zombie_arch : zombie_format {
 		attack_time +=  Time.deltaTime;
 		
 		if(ai_timer > gamest.Instance.ai_time){
-		front_walled = (bool)Physics2D.OverlapCircle(front_wallCheck.position, groundRadius, whatIsFront);
+		front_walled = Physics2D.OverlapCircle(front_wallCheck.position, groundRadius, whatIsFront);
 		ai_timer = 0f;
 		avata.SetBool("insic",front_walled);
 		}

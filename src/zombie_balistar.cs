@@ -51,7 +51,7 @@ public class zombie_balistar : zombie_format
 	void zombie_formating()
 	{
 		if (gamest.Instance.now_stage < 101) {
-			max_hp = now_hp = (float)(1500f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 1500f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 2.5f;
 			move_speed = 0.9f;
@@ -61,7 +61,7 @@ public class zombie_balistar : zombie_format
 			attack_speed = 1.25f;
 			move_speed = 1.08f;
 		} else {
-			max_hp = now_hp = (float)(3100f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 3100f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(1300f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 2f;
 			move_speed = 1.08f;

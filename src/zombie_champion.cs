@@ -50,7 +50,7 @@ public class zombie_champion : zombie_format
 	{
 		// 일반 좀비
 		if (gamest.Instance.now_stage < 101) {
-			max_hp = now_hp = (float)(2600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 2600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(570f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 2f;
 			move_speed = 0.8f;
@@ -62,7 +62,7 @@ public class zombie_champion : zombie_format
 			move_speed = 1.2f;
 		// 중간 진화
 		} else {
-			max_hp = now_hp = (float)(4600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 4600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(1200f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 1.6f;
 			move_speed = 1.2f * 0.8f;

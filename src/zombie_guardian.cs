@@ -49,7 +49,7 @@ public class zombie_guardian : zombie_format
 	void zombie_formating()
 	{
 		if (gamest.Instance.now_stage < 101) {
-			max_hp = now_hp = (float)(5000f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 5000f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_speed = 1.5f;
 			move_speed = 0.8f;
 		} else if (gamest.Instance.now_stage > 120) {
@@ -57,7 +57,7 @@ public class zombie_guardian : zombie_format
 			attack_speed = 0.75f;
 			move_speed = 1.2f * 0.8f;
 		} else {
-			max_hp = now_hp = (float)(6200f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 6200f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_speed = 1.2f;
 			move_speed = 1.2f * 0.8f;
 		}

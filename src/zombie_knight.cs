@@ -49,7 +49,7 @@ public class zombie_knight : zombie_format
 	void zombie_formating()
 	{
 		if (gamest.Instance.now_stage < 101) {
-			max_hp = now_hp = (float)(1600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 1600f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(520f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 1.5f;
 			move_speed = 1f;
@@ -59,7 +59,7 @@ public class zombie_knight : zombie_format
 			attack_speed = 0.75f;
 			move_speed = 2.4f;
 		} else {
-			max_hp = now_hp = (float)(3700f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
+			max_hp = now_hp = 3700f * gamest.Instance.enamy_strong [gamest.Instance.now_stage];
 			attack_damage = (int)(1000f * gamest.Instance.enamy_strong [gamest.Instance.now_stage]);
 			attack_speed = 1.2f;
 			move_speed = 1.2f;

@@ -88,7 +88,7 @@ public class zombie_sheep_ai : zombie_format {
 	void FixedUpdate(){
 		
 		// Checked every physics step, so front_walled is current when Update tests it.
-		front_walled = (bool)Physics2D.OverlapCircle(front_wallCheck.position,groundRadius,whatIsFront);
+		front_walled = Physics2D.OverlapCircle(front_wallCheck.position,groundRadius,whatIsFront);
 		avata.SetBool("insic",front_walled);
 		
 		if(!front_walled && !ice_flag){
