@@ -23,7 +23,6 @@ public class viking_skill : MonoBehaviour {
 	
 	void FixedUpdate(){
 		
-		const bool LEFT = true;
 		 
 		if(target == null) { Destroy(gameObject); return; }
 		switch (move_direction) {
@@ -42,7 +41,7 @@ public class viking_skill : MonoBehaviour {
 			}
 			
 			break;
-		case LEFT:
+		case true:
 			 
 			 GetComponent<SpriteRenderer>().sortingOrder = 10;
 			 

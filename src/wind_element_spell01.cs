@@ -21,7 +21,6 @@ public class wind_element_spell01 : MonoBehaviour
 	
 		void FixedUpdate ()
 		{
-				const bool TRUE = true;
 		
 		
 				switch (move_direction) {
@@ -33,7 +32,7 @@ public class wind_element_spell01 : MonoBehaviour
 						if (count > 1f)
 								move_direction = !move_direction;
 						break;
-				case TRUE:
+				case true:
 						GetComponent<SpriteRenderer> ().sortingOrder = 150;
 			
 						transform.position = hero.transform.position + new Vector3 (count -= 0.1f, 1, 0);
