@@ -55,7 +55,7 @@ public class Zombie4_ai : zombie_format {
 			attack_damage=(int)(500*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
 			attack_speed=2;
 			// Slightly slower than the 1.12 used above stage 120.
-			move_speed=0.96000004f;
+			move_speed=1.2f*0.8f;
 		}
 		// The attack spawns from this offset relative to the body, left and up, not at
 		// front_wallCheck.

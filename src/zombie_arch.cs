@@ -69,7 +69,7 @@ public class zombie_arch : zombie_format {
 			max_hp = now_hp = 3200f*gamest.Instance.enamy_strong[gamest.Instance.now_stage];
 			attack_damage = (int)(700*gamest.Instance.enamy_strong[gamest.Instance.now_stage]);
 			attack_speed = 1.2f;
-			move_speed = 0.96000004f;
+			move_speed = 1.2f * 0.8f;
 		}
 	}
 	
