@@ -7,7 +7,7 @@ public class viking_ai : heros_format
 		float groundRadius = 0.1f;
 	
 		GameObject temp_hp_bar;
-		GameObject temp_obj;
+		GameObject skill_obj;
 		int hit_count;
 		bool die;
 		float attack_time;
@@ -79,7 +79,7 @@ public class viking_ai : heros_format
 
 		void OnDisable ()
 		{
-				Destroy (temp_obj);
+				Destroy (skill_obj);
 		}
 
 		void FixedUpdate ()
@@ -94,11 +94,11 @@ public class viking_ai : heros_format
 		
 		public override void taken_damage (float _damage)
 		{
-				if (temp_obj != null && hit_count > 0) {
+				if (skill_obj != null && hit_count > 0) {
 						now_hp -= 1f;
 						hit_count--;
 						if (hit_count == 1)
-								Destroy (temp_obj);
+								Destroy (skill_obj);
 				} else {
 						now_hp -= _damage * (1 - defence);
 				}
@@ -124,8 +124,8 @@ public class viking_ai : heros_format
 		
 				yield return new WaitForSeconds (0.5f);
 				unit_skill.GetComponent<viking_skill> ().target = this.gameObject;
-				if (temp_obj == null) {
-						temp_obj = (GameObject)Instantiate (unit_skill, transform.position + temp_attack_point, transform.rotation);
+				if (skill_obj == null) {
+						skill_obj = (GameObject)Instantiate (unit_skill, transform.position + temp_attack_point, transform.rotation);
 				}
 		
 				attack_time = 0;

@@ -5,7 +5,7 @@ public class wind_element_spell01_obj : MonoBehaviour
 		GameObject hero;	
 		bool move_direction;
 		public float count;
-		Vector3 v3_pos_temp;
+		Vector3 hero_offset;
 		void Start ()
 		{
 				hero = GameObject.Find ("hero_prent");
@@ -20,8 +20,8 @@ public class wind_element_spell01_obj : MonoBehaviour
 	
 		void FixedUpdate ()
 		{
-				v3_pos_temp.y = 1;
-				transform.position = hero.transform.position + v3_pos_temp;
+				hero_offset.y = 1;
+				transform.position = hero.transform.position + hero_offset;
 		}
 		public void taken_damage (float _damage)
 		{

@@ -3,7 +3,7 @@ using UnityEngine;
 public class wizard_skill_attack : MonoBehaviour
 {
 		public GameObject hit_effect;
-		bool key;
+		bool hit;
 
 		// Use this for initialization
 		void Start ()
@@ -19,7 +19,7 @@ public class wizard_skill_attack : MonoBehaviour
 	
 		void FixedUpdate ()
 		{
-				if (!key)
+				if (!hit)
 						transform.position += new Vector3 (0.2f, -0.2f, 0f);
 		}
 	
@@ -28,17 +28,17 @@ public class wizard_skill_attack : MonoBehaviour
 				if (other.CompareTag ("land")) {
 						GetComponent<BoxCollider2D> ().enabled = false;
 						Instantiate (hit_effect, transform.position, transform.rotation);
-						key = true;
+						hit = true;
 						Destroy (this.gameObject, 0.1f);
 				} else if (other.CompareTag ("monster")) {
 						GetComponent<BoxCollider2D> ().enabled = false;
-						key = true;
+						hit = true;
 						Instantiate (hit_effect, transform.position, transform.rotation);
 						other.SendMessage ("taken_damage", (int)(85f * gamest.Instance.unit_strong [gamest.Instance.unit_list [5].unit_grade]) * (0.5f + gamest.Instance.unit_list [5].skill_level * 0.05f));
 						Destroy (this.gameObject, 0.1f);
 				} else if (other.CompareTag ("UFO")) {
 						GetComponent<BoxCollider2D> ().enabled = false;
-						key = true;
+						hit = true;
 						Instantiate (hit_effect, transform.position, transform.rotation);
 						other.SendMessage ("taken_damage", (int)(85f * gamest.Instance.unit_strong [gamest.Instance.unit_list [5].unit_grade]) * (0.5f + gamest.Instance.unit_list [5].skill_level * 0.05f));
 						Destroy (this.gameObject, 0.1f);
