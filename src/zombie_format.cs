@@ -115,12 +115,12 @@ public class zombie_format : MonoBehaviour {
 		
 		// Keeps the factor to take out again later; an option2 of 10 gives a factor of 0.75,
 		// turning 100 into 75 for 5 + option1*0.2 seconds.
-		float temp_rate = (0.8f- 0.005f*gamest.Instance.spell_list[6].option2);
-		attack_damage = attack_damage * temp_rate;
+		float damage_rate = (0.8f- 0.005f*gamest.Instance.spell_list[6].option2);
+		attack_damage = attack_damage * damage_rate;
 		
 		yield return new WaitForSeconds(5f + gamest.Instance.spell_list[6].option1*0.2f);
 		
-		attack_damage = attack_damage / temp_rate;
+		attack_damage = attack_damage / damage_rate;
 		
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>()) { 
 			sr.material.color -= new Color(1f,-0.5f,1.0f, 1);
@@ -167,10 +167,10 @@ public class zombie_format : MonoBehaviour {
 		// Runs 3 + skill_level rounds of 10 s each, cutting damage by 0.9 - skill_level*0.005 per
 		// round. Level 0 gives 0.9 for 30 s; level 20 gives 0.8 for 230 s.
 		for(int i=0; i<(3+gamest.Instance.unit_list[1].skill_level);i++){	
-		float temp_rate = (0.9f- gamest.Instance.unit_list[1].skill_level*0.005f);
-		attack_damage = attack_damage * temp_rate;
+		float damage_rate = (0.9f- gamest.Instance.unit_list[1].skill_level*0.005f);
+		attack_damage = attack_damage * damage_rate;
 		yield return new WaitForSeconds(10f);		
-			attack_damage = attack_damage / temp_rate;
+			attack_damage = attack_damage / damage_rate;
 		}
 		
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>()) { 
