@@ -11,7 +11,7 @@ public class tap1_text : MonoBehaviour {
 		for (int i = 0; i <5; ++i) {
 			switch (i) {
 			case 0:
-				gamest.Instance.autotextsetup (text_list [(int)i],str_list [(int)i]);
+				gamest.Instance.autotextsetup (text_list [i],str_list [i]);
 				break;
 			case 1:
 				break;
@@ -35,7 +35,7 @@ public class tap1_text : MonoBehaviour {
 				
 				gamest.Instance.strb = new System.Text.StringBuilder ();
 				gamest.Instance.strb.Append(gamest.Instance.mileage[i-5]);
-				text_list [(int)i].text = gamest.Instance.strb.ToString();
+				text_list [i].text = gamest.Instance.strb.ToString();
 				break;
 			}
 		}
