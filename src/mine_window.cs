@@ -3,7 +3,7 @@ using UnityEngine;
 public class mine_window:MonoBehaviour {
 
 	void Start () {
-		press_key_able = false;
+		level_loading = false;
 	}
 
 	void Update () {
@@ -11,12 +11,12 @@ public class mine_window:MonoBehaviour {
 	}
     public void gomime()
     {
-        if (!press_key_able)
+        if (!level_loading)
         {
             Application.LoadLevel("minebattle");
-            press_key_able = true;
+            level_loading = true;
         }
     }
 
-    private bool press_key_able;
+    private bool level_loading;
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class opning_logo : MonoBehaviour {
-    private bool keystone;
+    private bool level_loading;
     void Awake()
     {
         if (!PlayerPrefs.HasKey("bgsound"))
@@ -21,7 +21,7 @@ public class opning_logo : MonoBehaviour {
         }
     }
 	void Start () {
-        keystone = false;
+        level_loading = false;
 	}
 
 	void Update () {
@@ -30,10 +30,10 @@ public class opning_logo : MonoBehaviour {
 
     public void openingtocastle()
     {
-        if (!keystone)
+        if (!level_loading)
         {
             Application.LoadLevel("castle");
-            keystone = true;
+            level_loading = true;
         }
     }
 }

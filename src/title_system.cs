@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public class title_system : MonoBehaviour
 {
-	bool keystone;
+	bool game_starting;
 	public Animator tempani;
 	static Dictionary<string, int> adc;
 	void Awake()
@@ -54,7 +54,7 @@ public class title_system : MonoBehaviour
 	}	
 	void Start ()
 	{
-		keystone = false;		
+		game_starting = false;		
 
 	}
 
@@ -63,9 +63,9 @@ public class title_system : MonoBehaviour
 		DisableSystemUI.DisableNavUI();
 	}
 	public void go_castle(){
-		if(!keystone){
+		if(!game_starting){
 			StartCoroutine("gamestart");
-			keystone = true;
+			game_starting = true;
 		}
 	}
 	void OnApplicationFocus(bool focusStatus) 
