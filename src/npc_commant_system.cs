@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class npc_commant_system : MonoBehaviour
 {
-    UILabel temp;
+    UILabel label;
     public int number;
     float count;
 
-    int[] str_temp = new int[6] { 10079, 10099, 10131, 10002, 10168, 10378 };
+    int[] text_ids = new int[6] { 10079, 10099, 10131, 10002, 10168, 10378 };
 
     void Start()
     {
-        temp = GetComponent<UILabel>(); 
-        gamest.Instance.autotextsetup(temp, str_temp[number]);
+        label = GetComponent<UILabel>(); 
+        gamest.Instance.autotextsetup(label, text_ids[number]);
     }
 
     void Update()
@@ -22,20 +22,20 @@ public class npc_commant_system : MonoBehaviour
         }
         else if (count <= 0)
         {
-            gamest.Instance.autotextsetup(temp, str_temp[number]);
+            gamest.Instance.autotextsetup(label, text_ids[number]);
         } 
     }
 
-    public void receive_massage(string _str_temp)
+    public void receive_massage(string message)
     {
-        temp.text = _str_temp;
+        label.text = message;
 
         count = 3f;
     }
 
-    public void info_massage(string _str_temp)
+    public void info_massage(string message)
     {
-        temp.text = _str_temp;
+        label.text = message;
 
         count = 0.1f;
     }

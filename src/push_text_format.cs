@@ -6,13 +6,13 @@ using UnityEngine;
 
 public class push_text_format : MonoBehaviour {
 	
-	UILabel temp_UIlabel;
+	UILabel label;
 	public int number;
 	
 	//===============================
 	void Start () {
-		temp_UIlabel = GetComponent<UILabel>();
-		gamest.Instance.autotextsetup(temp_UIlabel,number);
+		label = GetComponent<UILabel>();
+		gamest.Instance.autotextsetup(label,number);
 	}
 	
 	//===============================

@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class sign_script : MonoBehaviour
 {
-    UILabel temp;
+    UILabel label;
     public int sign_nember;
-    string[] _name = new string[] { "서기관", "대장장이", "채광 책임자", "교관", "상인", "마법사", "입구", "출구" }; 
+    string[] sign_names = new string[] { "서기관", "대장장이", "채광 책임자", "교관", "상인", "마법사", "입구", "출구" }; 
 
     void Start()
     {
-        temp = GetComponent<UILabel>();
-        temp.text = _name[sign_nember];
+        label = GetComponent<UILabel>();
+        label.text = sign_names[sign_nember];
     }
 }

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class stage_viewer : MonoBehaviour
 {
-	private UILabel temp_UILabel;
+	private UILabel label;
 	
 	// Use this for initialization
 	void Start ()
 	{
-		temp_UILabel = GetComponent<UILabel> ();
+		label = GetComponent<UILabel> ();
 		gamest.Instance.strb = new System.Text.StringBuilder ();
 		gamest.Instance.strb.Append (gamest.Instance.now_stage - stage_select_window.world_global*20);
-		temp_UILabel.text = gamest.Instance.strb.ToString ();
+		label.text = gamest.Instance.strb.ToString ();
 	}
 	
 	// Update is called once per frame

@@ -2,10 +2,10 @@ using UnityEngine;
 using System.Collections;
 
 public class star_label : MonoBehaviour {
-	private UILabel temp_label;
+	private UILabel label;
 
 	void Awake () {
-		temp_label = GetComponent<UILabel>();
+		label = GetComponent<UILabel>();
 	}
 	
 	void OnEnable(){
@@ -16,7 +16,7 @@ public class star_label : MonoBehaviour {
 	}
 	IEnumerator refresh () {
 		while(true){
-		temp_label.text = gamest.Instance.star_point.ToString();
+		label.text = gamest.Instance.star_point.ToString();
 		yield return new WaitForSeconds (0.3f);	
 		}
 	}

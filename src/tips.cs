@@ -5,9 +5,9 @@ public class tips : MonoBehaviour {
 	
 	// Use this for initialization
 	IEnumerator  Start () {
-		UILabel templabel =GetComponent<UILabel>();
+		UILabel label =GetComponent<UILabel>();
 		while(true){
-		gamest.Instance.autotextsetup(templabel,Random.Range (10012,10069)) ;
+		gamest.Instance.autotextsetup(label,Random.Range (10012,10069)) ;
 		
 			
 		yield return new WaitForSeconds (4f);	
