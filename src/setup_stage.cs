@@ -10,7 +10,7 @@ public class setup_stage:MonoBehaviour {
 	
 	}
 	public void stage_formating(int world_number){
-		GameObject temp = (GameObject)(Instantiate(stage_seed));
-		GetComponent<UIGrid>().AddChild(temp.transform);
+		GameObject stage = (GameObject)(Instantiate(stage_seed));
+		GetComponent<UIGrid>().AddChild(stage.transform);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class stage_select : MonoBehaviour
 {
-	private GameObject temp_obj;
+	private GameObject hero_chess;
 	private string[] stage_info = {"당신의 나라에 좀비가 출현했습니다.\n당신은 좀비를 무찌르고\n영지민들을 구해야 합니다."
 	};
 
@@ -11,15 +11,15 @@ public class stage_select : MonoBehaviour
 	}
 
 	void OnEnable() {
-		temp_obj = GameObject.Find ("hero_chess(Clone)");
-		if (temp_obj != null) {
-			temp_obj.SetActive (false);
+		hero_chess = GameObject.Find ("hero_chess(Clone)");
+		if (hero_chess != null) {
+			hero_chess.SetActive (false);
 		}
 	}
 
 	void OnDisable() {
-		if (temp_obj != null) {
-			temp_obj.SetActive (true);
+		if (hero_chess != null) {
+			hero_chess.SetActive (true);
 		}
         
 	}

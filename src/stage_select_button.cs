@@ -10,9 +10,9 @@ public class stage_select_button : MonoBehaviour
 
 	public GameObject chess;
 
-	private UILabel temp_UILabel_stage_count;
+	private UILabel stage_count_label;
 
-	private GameObject temp_obj;
+	private GameObject chess_obj;
 
 	// Use this for initialization
 	void Start ()
@@ -21,35 +21,35 @@ public class stage_select_button : MonoBehaviour
 	}
 
 	void OnDisable() {
-		Destroy (temp_obj);
+		Destroy (chess_obj);
 	}
 
 	void OnEnable() {
 
-		if (temp_obj != null && temp_obj.activeSelf==true) {
-			Destroy (temp_obj);
+		if (chess_obj != null && chess_obj.activeSelf==true) {
+			Destroy (chess_obj);
 		}
 
 		if (gamest.Instance.max_stage < 120) {
 			if (stage_phase*10+number == gamest.Instance.max_stage+1) {
-				temp_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
-				temp_obj.transform.parent = transform;
+				chess_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
+				chess_obj.transform.parent = transform;
 			} else if(gamest.Instance.max_stage == 0 && stage_phase*10+number == 1) { 
-				temp_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
-				temp_obj.transform.parent = transform;
+				chess_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
+				chess_obj.transform.parent = transform;
 			}
 		} else if (gamest.Instance.max_stage >= 120) {
 			if (stage_phase*10+number == 120) {
-				temp_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
-				temp_obj.transform.parent = transform;
+				chess_obj = (GameObject)(Instantiate (chess, transform.position, transform.rotation));
+				chess_obj.transform.parent = transform;
 			}
 		}
 
 		GetComponent<UISprite> ().spriteName = "stage_round0";
-		temp_UILabel_stage_count = transform.FindChild ("stage_number").GetComponent<UILabel> ();
+		stage_count_label = transform.FindChild ("stage_number").GetComponent<UILabel> ();
 		gamest.Instance.strb = new System.Text.StringBuilder ();
 		gamest.Instance.strb.Append (stage_phase*10+number);
-		temp_UILabel_stage_count.text = gamest.Instance.strb.ToString ();
+		stage_count_label.text = gamest.Instance.strb.ToString ();
 	}
 
 

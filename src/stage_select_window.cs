@@ -34,27 +34,27 @@ public class stage_select_window:MonoBehaviour {
 
 		if(gamest.Instance.max_stage>=world_type)
 		{
-			int mans = Mathf.Min(20, gamest.Instance.max_stage + 1 - (world_type * 20));
+			int stage_count = Mathf.Min(20, gamest.Instance.max_stage + 1 - (world_type * 20));
 			
-			for (int i = 0; i < mans; i++)
+			for (int i = 0; i < stage_count; i++)
 			{
-				GameObject temp = NGUITools.AddChild(temp_grid.gameObject, stage_seed);
-			temp.name = string.Format("stage_{0:D3}", world_type*20 + i);
+				GameObject stage = NGUITools.AddChild(temp_grid.gameObject, stage_seed);
+			stage.name = string.Format("stage_{0:D3}", world_type*20 + i);
 			}
-			if (mans == 1)
+			if (stage_count == 1)
 			{
 				selected_number = world_type*20 +1;
 				gamest.Instance.now_stage = world_type*20 +1;
 			}
-			else if (mans == 20)
+			else if (stage_count == 20)
 			{
 				selected_number = world_type*20 +20;
 				gamest.Instance.now_stage = world_type*20 +20;
 			}
 			else
 			{	
-				selected_number = world_type*20 + mans;
-				gamest.Instance.now_stage = world_type*20 + mans;
+				selected_number = world_type*20 + stage_count;
+				gamest.Instance.now_stage = world_type*20 + stage_count;
 			}
 			
 		}
