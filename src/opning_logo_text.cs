@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class opning_logo_text:MonoBehaviour {
-	private string strtemp = @"우주의 가장 거대한 연합
+	private string story = @"우주의 가장 거대한 연합
 아마르띠...
 아마르띠 우주연합의 목표는 우월한 전투력를 바탕으로
 전 우주를 지배하는 통치제국이 되는 것이었다.
@@ -22,7 +22,7 @@ public class opning_logo_text:MonoBehaviour {
 좀비 소탕에 나서게 되었다...";
 
 	void Awake(){
-		gameObject.GetComponent<UILabel>().text = strtemp;
+		gameObject.GetComponent<UILabel>().text = story;
 	}
 	void Start () {
 

@@ -5,7 +5,7 @@ public class shoting_star : MonoBehaviour
     public GameObject[] stars;
     float star1_time;
     float star2_time;
-    GameObject temp_obj;
+    GameObject star;
 	 
 	void Start ()
     {
@@ -20,14 +20,14 @@ public class shoting_star : MonoBehaviour
 
         if (star1_time <= 0)
         {
-            temp_obj = Instantiate(stars[0], transform.position + new Vector3(Random.Range(-5, 15), 5, 0), transform.rotation) as GameObject;
-            temp_obj.transform.parent = gameObject.transform;
+            star = Instantiate(stars[0], transform.position + new Vector3(Random.Range(-5, 15), 5, 0), transform.rotation) as GameObject;
+            star.transform.parent = gameObject.transform;
             star1_time = Random.Range(1, 3);
         }
         if (star2_time <= 0)
         {
-            temp_obj = Instantiate(stars[1], transform.position + new Vector3(Random.Range(-5, 15), 5, 0), transform.rotation) as GameObject;
-            temp_obj.transform.parent = gameObject.transform;
+            star = Instantiate(stars[1], transform.position + new Vector3(Random.Range(-5, 15), 5, 0), transform.rotation) as GameObject;
+            star.transform.parent = gameObject.transform;
             star2_time = Random.Range(2, 8);
         }
 	}

@@ -3,9 +3,9 @@ using System.Collections;
 
 public class test_fade : MonoBehaviour
 {
-	bool option;
-	float timetime = 1;
-	bool key = true;
+	bool fading_out;
+	float cutoff = 1;
+	bool fading_in = true;
 
 	void Start ()
 	{
@@ -13,30 +13,30 @@ public class test_fade : MonoBehaviour
 	}
     void OnEnable()
     {
-		key = true;
+		fading_in = true;
 	}
 	void Update ()
 	{
-		if(key){
-			if(timetime <= 0){
-				key = false;
+		if(fading_in){
+			if(cutoff <= 0){
+				fading_in = false;
 				StartCoroutine("sleep");
 			}
-			timetime -= Time.smoothDeltaTime * 5;
-			GetComponent<Renderer>().material.SetFloat("_Cutoff", timetime);
-		}else if(option){
-			if(timetime >= 1){
-				timetime = 1;
-				option = false;
+			cutoff -= Time.smoothDeltaTime * 5;
+			GetComponent<Renderer>().material.SetFloat("_Cutoff", cutoff);
+		}else if(fading_out){
+			if(cutoff >= 1){
+				cutoff = 1;
+				fading_out = false;
 				gameObject.SetActive(false);
 			}
-			timetime += Time.smoothDeltaTime * 5;
-			GetComponent<Renderer>().material.SetFloat("_Cutoff", timetime);		
+			cutoff += Time.smoothDeltaTime * 5;
+			GetComponent<Renderer>().material.SetFloat("_Cutoff", cutoff);		
 		}
 	}
 	IEnumerator sleep()
 	{
 		yield return new WaitForSeconds(1);
-		option = true;
+		fading_out = true;
 	}
 }
