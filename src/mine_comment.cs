@@ -12,7 +12,7 @@ public class mine_comment : MonoBehaviour {
 
 	public GameObject[] pause;
 
-    string[] ttkka =
+    string[] talk_lines =
         {
 		"hero=에릭: 헉..",
 		"npc=비서: 화면을 마구 터치해주십시오!!"
@@ -32,7 +32,7 @@ public class mine_comment : MonoBehaviour {
 		                }
 
 		i=0;
-		dehwa(ttkka[0]);
+		dehwa(talk_lines[0]);
 		i++;
 
 
@@ -45,15 +45,15 @@ public class mine_comment : MonoBehaviour {
     //=========================================================
 
 	public void dehwa(string _talk){
-	    string[] _talk_ = _talk.Split('=');
-		switch(_talk_[0])
+	    string[] talk_parts = _talk.Split('=');
+		switch(talk_parts[0])
 		{
 		case "npc":
 				hero.transform.localScale=new Vector3(-0.7f,0.7f,0);	    	
 				npc.transform.localScale=new Vector3(1.0f,1.0f,0);	 
 						
 				npc_mouth.speed =1;
-				npc_label.text = _talk_[1];
+				npc_label.text = talk_parts[1];
 				hero_mouth.Rebind();
 				hero_mouth.speed =0;
 				break;
@@ -61,7 +61,7 @@ public class mine_comment : MonoBehaviour {
 				npc.transform.localScale=new Vector3(0.7f,0.7f,0);
 				hero.transform.localScale=new Vector3(-1.0f,1.0f,0);	    						
 				hero_mouth.speed =1;
-				hero_label.text = _talk_[1];
+				hero_label.text = talk_parts[1];
 				npc_mouth.Rebind();
 				npc_mouth.speed =0;
 				break;
@@ -76,13 +76,13 @@ public class mine_comment : MonoBehaviour {
 	}
 
 	void OnClick(){
-		if(i<ttkka.Length)
+		if(i<talk_lines.Length)
 		{
-			dehwa(ttkka[i]);
+			dehwa(talk_lines[i]);
 			i++;
 		}
 
-		else if(i==ttkka.Length)
+		else if(i==talk_lines.Length)
 		{
 			for(int a=0;a<pause.Length;a++)
 			                {

@@ -6,7 +6,7 @@ public class spell_has : MonoBehaviour
     public GameObject buy_call;
     public UILabel temp_UILabel_info;
     public UILabel temp_UILabel_cost;
-    Vector3 v3_size_temp;
+    Vector3 scale;
 
     int[] magic_buy_cost = new int[8] { 100, 300, 200, 500, 1000, 500, 100, 1000 };
     int[] magic_info = new int[9] { 10356, 10357, 10358, 10359, 10360, 10361, 10362, 10363, 10364 };
@@ -20,16 +20,16 @@ public class spell_has : MonoBehaviour
         if (!gamest.Instance.spell_but_list[magic_system.spell_number])
         {
             buy_call.SetActive(true);
-            v3_size_temp.x = v3_size_temp.y = v3_size_temp.z = 0.0f;
-            transform.localScale = v3_size_temp;
+            scale.x = scale.y = scale.z = 0.0f;
+            transform.localScale = scale;
             temp_UILabel_cost.text = magic_buy_cost[magic_system.spell_number].ToString();
             gamest.Instance.autotextsetup(temp_UILabel_info, magic_info[magic_system.spell_number]);
         }
         else if (gamest.Instance.spell_but_list[magic_system.spell_number])
         {
             buy_call.SetActive(false);
-            v3_size_temp.x=v3_size_temp.y=v3_size_temp.z=1.0f;
-            transform.localScale = v3_size_temp;
+            scale.x=scale.y=scale.z=1.0f;
+            transform.localScale = scale;
         }
     }
 
@@ -42,16 +42,16 @@ public class spell_has : MonoBehaviour
         if (!gamest.Instance.spell_but_list[magic_system.spell_number])
         {
             buy_call.SetActive(true);
-            v3_size_temp.x = v3_size_temp.y = v3_size_temp.z = 0.0f;
-            transform.localScale = v3_size_temp;
+            scale.x = scale.y = scale.z = 0.0f;
+            transform.localScale = scale;
             temp_UILabel_cost.text = magic_buy_cost[magic_system.spell_number].ToString();
             gamest.Instance.autotextsetup(temp_UILabel_info, magic_info[magic_system.spell_number]);
         }
         else if (gamest.Instance.spell_but_list[magic_system.spell_number])
         {
             buy_call.SetActive(false);
-            v3_size_temp.x = v3_size_temp.y = v3_size_temp.z = 1.0f;
-            transform.localScale = v3_size_temp;
+            scale.x = scale.y = scale.z = 1.0f;
+            transform.localScale = scale;
         }
     }
 
