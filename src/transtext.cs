@@ -14,9 +14,9 @@ public class transtext : MonoBehaviour {
 		stream_read = new StreamReader (file_path+"before.csv") ;
 		
 		while( stream_read.Peek() > -1 ){
-		string tempstr = "{"+stream_read.ReadLine()+"},";
+		string line = "{"+stream_read.ReadLine()+"},";
 		
-		stream_write.WriteLine (tempstr);
+		stream_write.WriteLine (line);
 			 
 		}
 		
