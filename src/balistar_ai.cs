@@ -19,7 +19,7 @@ public class balistar_ai : heros_format {
 		temp_hp_bar.transform.FindChild("Foreground").GetComponent<UISprite>().SetDimensions(100, 17);
 		max_hp = 200f * gamest.Instance.unit_strong [gamest.Instance.unit_list[4].unit_grade] * (1+ gamest.Instance.hero_equip[7]*0.02f);
 		now_hp = max_hp;
-		defence = 0f + (float)0.005f * (Mathf.Min (100, gamest.Instance.unit_list [4].unit_grade)) + gamest.Instance.hero_equip [7] * 0.0025f;
+		defence = 0f + 0.005f * (Mathf.Min (100, gamest.Instance.unit_list [4].unit_grade)) + gamest.Instance.hero_equip [7] * 0.0025f;
 		attack_speed = 2.5f;
 		move_speed = 1f;
 		attacking = false;

@@ -49,7 +49,7 @@ public class giant_zombie_ai : giant_zombie_format {
 		{
 			front_walled = (Physics2D.OverlapCircle(front_wallCheck.position, groundRadius, whatIsFront)!=null);
 			ai_timer = 0;
-			avata.SetBool("insic", (bool)front_walled);
+			avata.SetBool("insic", front_walled);
 		}
 
 		if(temp_hp_bar != null && temp_hp_bar.activeSelf)
