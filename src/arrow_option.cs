@@ -6,7 +6,6 @@
  */
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class arrow_option : MonoBehaviour
 {
@@ -14,14 +13,12 @@ public class arrow_option : MonoBehaviour
 
     
 
-    private UIToggle selfobj;
-
-    private static Dictionary<string, int> ait;
+    private UIToggle toggle;
 
     void Start()
     {
         
-        selfobj = GetComponent<UIToggle>();
+        toggle = GetComponent<UIToggle>();
 
         // Seeding the key first means a fresh install starts with the toggle on.
         if (!PlayerPrefs.HasKey("joy"))
@@ -33,10 +30,10 @@ public class arrow_option : MonoBehaviour
         switch (PlayerPrefs.GetString("joy"))
         {
             case "op1":
-                selfobj.value = true;
+                toggle.value = true;
                 break;
             case "op2":
-                selfobj.value = false;
+                toggle.value = false;
                 break;
         }
 
@@ -55,15 +52,14 @@ public class arrow_option : MonoBehaviour
 
     public void change_joy()
     {
-        bool b = true;
-        bool a = selfobj.value;
+        bool on = toggle.value;
         // Off shows the second layout and on shows the first.
-        if (!a)
+        if (!on)
         {
             joys[0].SetActive(false);
             joys[1].SetActive(true);
         }
-        else if (a == b)
+        else if (on)
         {
             joys[0].SetActive(true);
             joys[1].SetActive(false);
@@ -73,16 +69,15 @@ public class arrow_option : MonoBehaviour
 
     IEnumerator status_save()
     {
-        bool b = true;
         while (true)
         {
             yield return new WaitForSeconds(1f);
-            bool a = selfobj.value;
-            if (!a)
+            bool on = toggle.value;
+            if (!on)
             {
                 PlayerPrefs.SetString("joy", "op2");
             }
-            else if (a == b)
+            else if (on)
             {
                 PlayerPrefs.SetString("joy", "op1");
             }

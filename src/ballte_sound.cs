@@ -3,7 +3,7 @@ using UnityEngine;
 public class ballte_sound : MonoBehaviour {
 	AudioSource temp_AudioSource;
 	UIButton temp_UIButton;
-	bool size_key;
+	bool hidden;
 	// Use this for initialization
 	void Awake () {
 		temp_AudioSource = GetComponent<AudioSource> ();
@@ -31,13 +31,12 @@ public class ballte_sound : MonoBehaviour {
 	}
 
 	public void resize(){
-		bool key = true;
-		if (size_key == false) {
+		if (hidden == false) {
 			transform.localScale = new Vector3(0, 0, 0);
-			size_key = !size_key;
-		} else if (size_key == key) {
+			hidden = !hidden;
+		} else if (hidden) {
 			transform.localScale = new Vector3(1, 1, 1);
-			size_key = !size_key;
+			hidden = !hidden;
 		}
 	}
 
