@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class battle_exit : MonoBehaviour {
-	bool keystone = false;
+	bool chosen = false;
 	// Use this for initialization
 	void Start () {
 		DisableSystemUI.DisableNavUI ();
@@ -12,7 +12,7 @@ public class battle_exit : MonoBehaviour {
 
 	}
 	void OnEnable(){
-		keystone = false;
+		chosen = false;
 		gamest.Instance.save ();
 		transform.position = Camera.main.transform.position;
 		DisableSystemUI.DisableNavUI ();
@@ -21,32 +21,32 @@ public class battle_exit : MonoBehaviour {
 		DisableSystemUI.DisableNavUI ();
 	}
 	public void yes(){
-		if (keystone == false) {
+		if (chosen == false) {
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			DisableSystemUI.DisableNavUI ();
 						Time.timeScale = 1;
 						Application.LoadLevelAsync ("castle");
 						System.GC.Collect ();
-						keystone = true;		
+						chosen = true;		
 						
 				}
 	}
 	public void no(){
-		if (keystone == false) {
+		if (chosen == false) {
 			effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			DisableSystemUI.DisableNavUI ();
 						Time.timeScale = 1;
 						gameObject.SetActive (false);
-						keystone = true;
+						chosen = true;
 				}
 	}
 
 	public void tryagain(){
-		if (keystone == false) {
+		if (chosen == false) {
 				effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[16]);
 			gamest.Instance.now_stage = 1;
 			Application.LoadLevelAsync ("infinity");
-			keystone = true;
+			chosen = true;
 		}
 	}
 }
