@@ -1,12 +1,11 @@
 /*
- * Runs the tutorial dialogue for early stages: the current stage picks one script from ttkka, and
+ * Runs the tutorial dialogue for early stages: the current stage picks one of the scripts, and
  * each click shows its next line. Each line is a speaker tag and text joined by '='. dehwa
  * enlarges the speaking portrait, shrinks the other, writes the text into the speaker's label and
  * animates only the speaker's mouth. After the last line the next click hides destory and the
  * object two levels up; from max_stage 5 on, that object is hidden at once.
  */
 using UnityEngine;
-using System.Collections.Generic;
 
 public class battle_comment : MonoBehaviour
 {
@@ -27,10 +26,8 @@ public class battle_comment : MonoBehaviour
     int i = 0;
     public GameObject destory;
 
-    private static Dictionary<string, int> aja;
-
     //5개의 배열 선언..
-    private string[][] ttkka = new string[][]{
+    private string[][] scripts = new string[][]{
                                         new string[] {"npc=비서: 조작법을 안내해드리겠습니다.", "npc=비서: 화면 좌측 하단의 좌우 이동버튼으로 이동, \n우측 하단의 공격버튼으로 공격을 할 수 있습니다.", "npc=비서: 공격버튼을 연타하면 빠른 공격을,\n누르고 있으면 초당 4회의 공격을 합니다.\n자동 소환 우측 키패드 변환을 누르시면 키패드와 디패드의 조작방식중 고르실수 있습니다.","hero=에릭: 이 정도는 나도 알쥐.. 게임광이니까!","npc=비서: 튜토리얼 동안은 신의 가호를 받아 아무런 피해도 입지 않고 제한 시간도 무제한입니다." },
                                         new string[] { "npc=비서: 가볍게 좀비를 상대하세요.", "hero=에릭: ㅇㅇ~"},
                                         new string[] { "npc=비서: 오토 버튼을 활성화하면 파티원들이 자동으로 소환됩니다. 하지만 전술적인 이점을 얻기 위해서는 직접 소환 하셔야 할때도 있습니다."},
@@ -44,11 +41,11 @@ public class battle_comment : MonoBehaviour
         
 
         // Only players whose max_stage is below 5 see it; now_stage must then lie between 1 and 5
-        // to index ttkka.
+        // to index scripts.
         if (gamest.Instance.max_stage < 5)
         {
             i=0;
-            dehwa(ttkka[(gamest.Instance.now_stage-1)][0]);
+            dehwa(scripts[(gamest.Instance.now_stage-1)][0]);
             destory.SetActive(true);
             // i now points at the second line, which the first click shows.
             i++;
@@ -108,12 +105,12 @@ public class battle_comment : MonoBehaviour
         // Clicks advance the dialogue only in the scene named battle.
         if (Application.loadedLevelName == "battle")
         {
-            if (i < ttkka[(gamest.Instance.now_stage - 1)].Length)
+            if (i < scripts[(gamest.Instance.now_stage - 1)].Length)
             {
-                dehwa(ttkka[(gamest.Instance.now_stage - 1)][i]);
+                dehwa(scripts[(gamest.Instance.now_stage - 1)][i]);
                 i++;
             }
-            else if (i == ttkka[(gamest.Instance.now_stage - 1)].Length)
+            else if (i == scripts[(gamest.Instance.now_stage - 1)].Length)
             {
 
                 destory.SetActive(false);
