@@ -11,17 +11,17 @@ public class Meteor_Swarm_attacker : MonoBehaviour
     private Vector3 attack_speed;
 
     public GameObject papyun;
-    private bool key;
+    private bool holding;
 
     IEnumerator Start()
     {
-        key = true;
+        holding = true;
 
         attack_speed = new Vector3(-0.2f, -0.2f, 0);
         transform.localScale = new Vector3(10, 10, 0);
 
         yield return new WaitForSeconds(2.5f);
-        key = false;
+        holding = false;
     }
 
     void Update()
@@ -31,7 +31,7 @@ public class Meteor_Swarm_attacker : MonoBehaviour
 
     void FixedUpdate()
     {
-        if (!key)
+        if (!holding)
         {
             transform.position += attack_speed;
         }
@@ -46,7 +46,7 @@ public class Meteor_Swarm_attacker : MonoBehaviour
             effect_sound.OBJ_effect.GetComponent<AudioSource>().PlayOneShot(effect_sound.OBJ_effect.GetComponent<effect_sound>().audio_list[6]);
             // Stops movement for the 0.1 seconds before destruction so the meteor stays where it
             // hit.
-            key = true;
+            holding = true;
             Destroy(gameObject, 0.1f);
             
         }

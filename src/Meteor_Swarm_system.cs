@@ -15,7 +15,7 @@ public class Meteor_Swarm_system : MonoBehaviour
     
     Vector3 temp_attack_point;
     int index;
-    int random_number;
+    int column;
     ArrayList list = new ArrayList();
 
     /// <summary>
@@ -44,13 +44,13 @@ public class Meteor_Swarm_system : MonoBehaviour
             // position in list.
             index = UnityEngine.Random.Range(0, list.Count);
 
-            random_number = (int)list[index];
+            column = (int)list[index];
             list.RemoveAt(index);
             
-            warning_poss.SendMessage("call_warning", random_number);
+            warning_poss.SendMessage("call_warning", column);
 
-            temp_attack_point.x = target_list[random_number, 0];
-            temp_attack_point.y = target_list[random_number, 1];
+            temp_attack_point.x = target_list[column, 0];
+            temp_attack_point.y = target_list[column, 1];
 
             Instantiate(attack, gameObject.transform.position + temp_attack_point, gameObject.transform.rotation);
            
