@@ -18,7 +18,7 @@ public class breakon_ufo : MonoBehaviour
 		/// 120 (121 rows). Each row of a stage's array describes one summoner: column 0 goes to its
 		/// _type, column 1 to its unit_name and column 2 to its cooltime. For example, stage 1 has
 		/// rows {0,0,10} and {0,1,10}, which give two type-0 summoners with unit names 0 and 1 and
-		/// a cooltime of 10 each. A stage may have 1 to 8 rows, because temp_obj has only 8 slots.
+		/// a cooltime of 10 each. A stage may have 1 to 8 rows, because summoners holds only 8 slots.
 		/// </summary>
 		private int[][,] stage_Monster_List = new int[][,] { 
 				new int[1, 3]{{0, 0, 5}}, //0
@@ -209,7 +209,7 @@ public class breakon_ufo : MonoBehaviour
 		/// Offset added to this object's position for every summoner, set in OnEnable to (-0.7,
 		/// -0.2, 0).
 		/// </summary>
-		private Vector3 repair_point;
+		private Vector3 summon_offset;
 
 		/// <summary>
 		/// Starting health, kept so the bar can show now_hp as a fraction of it.
@@ -224,7 +224,7 @@ public class breakon_ufo : MonoBehaviour
 		/// Summoners spawned for this stage, with slot i holding row i; Start later destroys the
 		/// same number of slots.
 		/// </summary>
-		private GameObject[] temp_obj = new GameObject[8];
+		private GameObject[] summoners = new GameObject[8];
 		/// <summary>
 		/// Unity runs this as a coroutine, so the spawning, the health checks and the death
 		/// sequence happen in order across many frames within this one call.
@@ -235,13 +235,13 @@ public class breakon_ufo : MonoBehaviour
 				// stage, and always runs to the end even if health drops to zero meanwhile.
 				for (int i=0; i<stage_Monster_List[gamest.Instance.now_stage].GetLength(0); i++) {
 						// Every summoner appears at the same spot, offset from the boss by
-						// repair_point.
-						temp_obj [i] = (GameObject)Instantiate (summoner_obj, transform.position + repair_point, transform.rotation);
+						// summon_offset.
+						summoners [i] = (GameObject)Instantiate (summoner_obj, transform.position + summon_offset, transform.rotation);
 						// Copies the row's three columns onto the new summoner in the same frame
 						// it is created, before the next wait.
-						temp_obj [i].GetComponent<Object_Summoner> ()._type = stage_Monster_List [gamest.Instance.now_stage] [i, 0];
-						temp_obj [i].GetComponent<Object_Summoner> ().unit_name = stage_Monster_List [gamest.Instance.now_stage] [i, 1];
-						temp_obj [i].GetComponent<Object_Summoner> ().cooltime = stage_Monster_List [gamest.Instance.now_stage] [i, 2];
+						summoners [i].GetComponent<Object_Summoner> ()._type = stage_Monster_List [gamest.Instance.now_stage] [i, 0];
+						summoners [i].GetComponent<Object_Summoner> ().unit_name = stage_Monster_List [gamest.Instance.now_stage] [i, 1];
+						summoners [i].GetComponent<Object_Summoner> ().cooltime = stage_Monster_List [gamest.Instance.now_stage] [i, 2];
 						yield return new WaitForSeconds (1.0f);
 				}
 				// Health checks begin only after every summoner has been spawned; damage taken
@@ -268,7 +268,7 @@ public class breakon_ufo : MonoBehaviour
 				// is destroyed here; now_stage must not change in between, or the two counts would
 				// differ.
 				for (int i=0; i<stage_Monster_List[gamest.Instance.now_stage].GetLength(0); i++) {
-						Destroy (temp_obj [i]);
+						Destroy (summoners [i]);
 				}
 				// SendMessage calls its receivers right away, so both stage-end messages are
 				// handled before this object is destroyed.
@@ -298,7 +298,7 @@ public class breakon_ufo : MonoBehaviour
 				// Health scales with the stage's enamy_strong entry; a multiplier of 2 gives 8000
 				// for both max_hp and now_hp.
 				max_hp =now_hp= 4000 * gamest.Instance.enamy_strong[gamest.Instance.now_stage];
-				repair_point = new Vector3 (-0.7f, -0.2f, 0);
+				summon_offset = new Vector3 (-0.7f, -0.2f, 0);
 
 		}
 		void Update ()
