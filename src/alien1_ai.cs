@@ -96,8 +96,8 @@ public class alien1_ai : MonoBehaviour {
 	public void taken_damage(string _damage){
 		// The string must hold an underscore followed by text float.Parse accepts; "cri_100" with
 		// defence 0.25 removes 75 health.
-		string[] temp = _damage.Split ('_');
-		switch(temp[0]){
+		string[] parts = _damage.Split ('_');
+		switch(parts[0]){
 			case "cri":
 				// The colour is set on the damage_view prefab before cloning, so each label picks
 				// up the colour of its own hit.
@@ -109,12 +109,12 @@ public class alien1_ai : MonoBehaviour {
 		}
 		GameObject temp_damage_view = (GameObject)Instantiate(damage_view,transform.position,transform.rotation);
 		temp_damage_view.GetComponent<damage_view>().target=gameObject;
-		if(temp[0]=="nocri"){
+		if(parts[0]=="nocri"){
 			temp_damage_view.GetComponent<UILabel>().fontSize=250;
 		}
-		temp_damage_view.SendMessage("settext",temp[1]);
+		temp_damage_view.SendMessage("settext",parts[1]);
 
-		now_hp-=float.Parse(temp[1])*(1-defence);
+		now_hp-=float.Parse(parts[1])*(1-defence);
 	}
 
 //상태이상 처리

@@ -4,7 +4,7 @@ public class dungeon_claer_window : MonoBehaviour {
 
     public UILabel reward   ;
 
-    private bool press_able_key;
+    private bool pressed;
 
     int[] win_reward = new int[10] { 500, 1000, 1500, 2000, 2500, 3000, 3500, 4000, 4500, 5000 };
 
@@ -15,7 +15,7 @@ public class dungeon_claer_window : MonoBehaviour {
     void OnEnable()
     {
         reward.text = win_reward[gamest.Instance.now_mine].ToString();
-        this.press_able_key = false;
+        this.pressed = false;
         Dungeon_hero.battle_able = false;
     }
     
@@ -26,11 +26,11 @@ public class dungeon_claer_window : MonoBehaviour {
 
     public void win()
     {
-        if (!press_able_key)
+        if (!pressed)
         {
             gamest.Instance.crystal_plus(win_reward[gamest.Instance.now_mine]); 
             gamest.Instance.mine_floor[gamest.Instance.now_mine] = true;
-            press_able_key = true;
+            pressed = true;
             Application.LoadLevel("castle");
         }
     }

@@ -12,7 +12,7 @@ public class earth_element_spell01 : MonoBehaviour
 	float max_hp;
 	float now_hp;
 	
-	Vector3 temp_ponit;
+	Vector3 grow_scale;
 	private float defence;
 	
 	void Start ()
@@ -53,9 +53,9 @@ public class earth_element_spell01 : MonoBehaviour
 		while(i<10)
 		{
 			yield return new WaitForSeconds(0.1f);
-			temp_ponit.x = i*0.6f;
-			temp_ponit.y = i*0.6f;
-			transform.localScale = temp_ponit;
+			grow_scale.x = i*0.6f;
+			grow_scale.y = i*0.6f;
+			transform.localScale = grow_scale;
 			
 			i++;
 		}
