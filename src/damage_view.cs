@@ -7,7 +7,7 @@ public class damage_view : MonoBehaviour
 	public float life;
 	public float alpha;
 	public string _text;
-	private float gogo;
+	private float frames;
 	
 	private Vector3 temp_pos;
 
@@ -26,7 +26,7 @@ public class damage_view : MonoBehaviour
 		transform.localScale = font_size;
 		life = 0;
 		alpha = 1f;
-		gogo=0;	
+		frames=0;	
 		transform.position = target.transform.position+temp_point;
 		Destroy(gameObject,0.3f);
 		GetComponent<UILabel>().text = _text;
@@ -42,15 +42,15 @@ public class damage_view : MonoBehaviour
             pos = guiCam.ViewportToWorldPoint(worldCam.WorldToViewportPoint(target.transform.position));
             pos.z = 0;
 			life+= Time.deltaTime;
-			gogo += 1;
+			frames += 1;
 			if(life < 0.25f)
 			{
 				temp_size.x = 0.05f;
 				temp_size.y = 0.05f;
 				transform.localScale -= temp_size;
 	
-				temp_pos.x += 0.01f*gogo;
-				temp_pos.y += 0.016f*gogo;
+				temp_pos.x += 0.01f*frames;
+				temp_pos.y += 0.016f*frames;
 				transform.position = pos+temp_pos+temp_point;
 			}
 			else
@@ -59,8 +59,8 @@ public class damage_view : MonoBehaviour
 				temp_size.y = 0.05f;
 				transform.localScale -= temp_size;
 	
-				temp_pos.x += 0.01f*gogo;
-				temp_pos.y += -0.016f*gogo;
+				temp_pos.x += 0.01f*frames;
+				temp_pos.y += -0.016f*frames;
 				transform.position = pos+temp_pos+temp_point;
 			}
 		

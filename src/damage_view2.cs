@@ -6,7 +6,7 @@ public class damage_view2 : MonoBehaviour
 	
 	public float life;
 	public float alpha;
-	private float gogo;
+	private float frames;
 	
 	private Vector3 temp_pos;
 
@@ -22,7 +22,7 @@ public class damage_view2 : MonoBehaviour
 		temp_point.y = target.GetComponent<BoxCollider2D>().size.y+0.5f;
 		life = 0;
 		alpha = 1f;
-		gogo=0;	
+		frames=0;	
 		
 		transform.position = target.transform.position+new Vector3(0,1.3f,0);
 		
@@ -39,15 +39,15 @@ public class damage_view2 : MonoBehaviour
             pos = guiCam.ViewportToWorldPoint(worldCam.WorldToViewportPoint(target.transform.position));
             pos.z = 0;
 			life+= Time.deltaTime;
-			gogo += 1;
+			frames += 1;
 			if(life < 0.25f)
 			{
 				temp_size.x = 0.025f;
 				temp_size.y = 0.025f;
 				transform.localScale -= temp_size;
 	
-				temp_pos.x += -0.005f*gogo;
-				temp_pos.y += 0.008f*gogo;
+				temp_pos.x += -0.005f*frames;
+				temp_pos.y += 0.008f*frames;
 				transform.position = pos+temp_pos+temp_point;
 			}
 			else
@@ -56,8 +56,8 @@ public class damage_view2 : MonoBehaviour
 				temp_size.y = 0.025f;
 				transform.localScale -= temp_size;
 	
-				temp_pos.x += -0.005f*gogo;
-				temp_pos.y += -0.008f*gogo;
+				temp_pos.x += -0.005f*frames;
+				temp_pos.y += -0.008f*frames;
 				transform.position = pos+temp_pos+temp_point;
 			}
 		

@@ -7,7 +7,7 @@ public class dungeon_damage_viwer : MonoBehaviour {
     public  float       alpha       ;
     public  string      _text       ;
 
-    private float       gogo        ;
+    private float       frames      ;
     private Vector3     temp_pos    ;
     private Camera      worldCam    ;
     private Camera      guiCam      ;
@@ -27,7 +27,7 @@ public class dungeon_damage_viwer : MonoBehaviour {
         this.transform.localScale = temp_size_format;
         life = 0;
         alpha = 1;
-        gogo = 0;
+        frames = 0;
         this.transform.position         = target.transform.position     + temp_point ;
 
         this.GetComponent<UILabel>().text = _text;
@@ -38,7 +38,7 @@ public class dungeon_damage_viwer : MonoBehaviour {
 
         life = 0;
         alpha = 1;
-        gogo = 0;
+        frames = 0;
         temp_pos = Vector3.zero;
         temp_point.x = 0;
         temp_point.y = 2;
@@ -60,7 +60,7 @@ public class dungeon_damage_viwer : MonoBehaviour {
 
             
             life += Time.deltaTime;
-            gogo += 1;
+            frames += 1;
 
             if (life < 0.25f)
             {
@@ -69,8 +69,8 @@ public class dungeon_damage_viwer : MonoBehaviour {
 
                 this.transform.localScale += temp_size;
 
-                temp_pos.x += 0.01f * gogo;
-                temp_pos.y += 0.016f * gogo;
+                temp_pos.x += 0.01f * frames;
+                temp_pos.y += 0.016f * frames;
 
                 this.transform.position = pos + temp_pos + temp_point;
             }
@@ -81,8 +81,8 @@ public class dungeon_damage_viwer : MonoBehaviour {
 
                 this.transform.localScale -= temp_size;
 
-                temp_pos.x += 0.01f * gogo;
-                temp_pos.y += -0.016f * gogo;
+                temp_pos.x += 0.01f * frames;
+                temp_pos.y += -0.016f * frames;
 
                 this.transform.position = pos + temp_pos + temp_point;
             }
