@@ -1,4 +1,4 @@
-// J13–J16: tutorial and talk, the castle camera and mine view, the back key, the remembered toggles.
+// Tutorial and talk, the castle camera and mine view, the back key, the remembered toggles.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -17,7 +17,7 @@ public class CastleFlowTests
 	}
 
 	[Fact]
-	public void J13_tutorial_lines_skip_to_the_battle_notice_and_tips()
+	public void Tutorial_lines_skip_to_the_battle_notice_and_tips()
 	{
 		Random.InitState(1);
 		Play.Castle();
@@ -54,7 +54,7 @@ public class CastleFlowTests
 	}
 
 	[Fact]
-	public void J14_drag_and_pinch_move_the_camera_within_bounds_and_the_mine_view()
+	public void Drag_and_pinch_move_the_camera_within_bounds_and_the_mine_view()
 	{
 		Play.Castle();
 		Camera cam = Camera.main;
@@ -86,7 +86,7 @@ public class CastleFlowTests
 	}
 
 	[Fact]
-	public void J15_back_key_closes_the_open_window_else_shows_the_exit_popup()
+	public void Back_key_closes_the_open_window_else_shows_the_exit_popup()
 	{
 		Play.Castle();
 		GameObject control = Camera.main.GetComponent<Android_quit_macro>().control_windows[1];
@@ -117,7 +117,7 @@ public class CastleFlowTests
 	}
 
 	[Fact]
-	public void J16_toggles_are_kept_and_restored_on_the_next_load()
+	public void Toggles_are_kept_and_restored_on_the_next_load()
 	{
 		Play.Fresh();
 		Play.Load("obnenia_logo");

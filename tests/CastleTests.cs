@@ -1,4 +1,4 @@
-// J6-J12: hiring and upgrading units, the party, spells, the smithy, information and the stage choice.
+// Hiring and upgrading units, the party, spells, the smithy, information and the stage choice.
 using System;
 using UnityEngine;
 using Xunit;
@@ -28,7 +28,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J6_hire_a_unit_with_gold()
+	public void Hire_a_unit_with_gold()
 	{
 		Play.Title();
 		G.gold = 700;
@@ -52,7 +52,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J7_unit_upgrades_cost_gold_or_crystal_up_to_their_caps()
+	public void Unit_upgrades_cost_gold_or_crystal_up_to_their_caps()
 	{
 		Play.Title();
 		G.gold = 1000;
@@ -92,7 +92,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J8_party_slots()
+	public void Party_slots()
 	{
 		Play.Title();
 		G.unit_but_list[0] = G.unit_but_list[1] = true;
@@ -112,7 +112,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J9_buy_a_spell_and_upgrade_its_options()
+	public void Buy_a_spell_and_upgrade_its_options()
 	{
 		Play.Title();
 		G.gold = 150;
@@ -143,7 +143,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J10_smithy_upgrade()
+	public void Smithy_upgrade()
 	{
 		Play.Title();
 		PlayerPrefs.SetInt("free_upgrade", 1);
@@ -186,7 +186,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J11_information_labels()
+	public void Information_labels()
 	{
 		Play.Title();
 		G.hero_status = new[] { 2, 1, 0, 3 };
@@ -214,7 +214,7 @@ public class CastleTests
 	}
 
 	[Fact]
-	public void J12_stage_choice_starts_the_battle()
+	public void Stage_choice_starts_the_battle()
 	{
 		Play.Title();
 		G.max_stage = 12;

@@ -1,4 +1,4 @@
-// J21-J23: the mine battle that opens a floor, hiring miners, the store that fills over time.
+// The mine battle that opens a floor, hiring miners, the store that fills over time.
 using System;
 using UnityEngine;
 using Xunit;
@@ -8,7 +8,7 @@ public class MineTests
 	static gamest G { get { return gamest.Instance; } }
 
 	[Fact]
-	public void J21_mine_battle_opens_a_floor()
+	public void Mine_battle_opens_a_floor()
 	{
 		Play.Title();
 		G.max_stage = 10;
@@ -38,7 +38,7 @@ public class MineTests
 	}
 
 	[Fact]
-	public void J22_hiring_miners_costs_gold_up_to_five()
+	public void Hiring_miners_costs_gold_up_to_five()
 	{
 		Play.Title();
 		G.mine_floor[2] = true;
@@ -55,7 +55,7 @@ public class MineTests
 	}
 
 	[Fact]
-	public void J23_mine_fills_to_its_cap_and_is_collected()
+	public void Mine_fills_to_its_cap_and_is_collected()
 	{
 		Play.Title();
 		G.mine_floor_woker[0] = 5;

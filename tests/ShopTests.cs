@@ -1,4 +1,4 @@
-// Shop and services: sign-in (J5), star packs (J17), stars earned (J18) and spent (J19), free rewards (J20).
+// Shop and services: sign-in, star packs, stars earned and spent, free rewards.
 using System;
 using System.Reflection;
 using GooglePlayGames;
@@ -18,7 +18,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J5_sign_in_at_the_title_reports_and_shows_google_buttons()
+	public void Sign_in_at_the_title_reports_and_shows_google_buttons()
 	{
 		Play.Castle();
 		Assert.True(Social.localUser.authenticated);
@@ -41,7 +41,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J17_star_pack_stays_unpaid_and_only_a_success_awards_its_stars()
+	public void Star_pack_stays_unpaid_and_only_a_success_awards_its_stars()
 	{
 		Play.Castle();
 		shop_option shop = OpenShop();
@@ -66,7 +66,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J18_castle_interstitial_and_offerwall_reach_star_point_and_are_kept()
+	public void Castle_interstitial_and_offerwall_reach_star_point_and_are_kept()
 	{
 		Play.Castle();
 		GameObject.Find("mine").SendMessage("adon", "castle");
@@ -93,7 +93,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J19_star_items_are_given_only_for_enough_stars()
+	public void Star_items_are_given_only_for_enough_stars()
 	{
 		Play.Castle();
 		shop_option shop = OpenShop();
@@ -122,7 +122,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J20_free_scroll_and_protection_through_an_ad_while_the_day_allows()
+	public void Free_scroll_and_protection_through_an_ad_while_the_day_allows()
 	{
 		Play.Castle();
 		magic_scroll_system scrolls = GameObject.Find("magic_scroll").GetComponent<magic_scroll_system>();

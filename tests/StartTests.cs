@@ -1,4 +1,4 @@
-// J1–J4: the start, from the logo through the title into the castle; language choice; save and load.
+// The start, from the logo through the title into the castle; language choice; save and load.
 using UnityEngine;
 using Xunit;
 
@@ -11,7 +11,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void J1_logo_loads_the_language_then_the_title()
+	public void Logo_loads_the_language_then_the_title()
 	{
 		Play.Fresh();
 		Play.Load("obnenia_logo");
@@ -30,7 +30,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void J2_first_run_values_daily_counters_and_tap_to_castle()
+	public void First_run_values_daily_counters_and_tap_to_castle()
 	{
 		Play.Fresh();
 		PlayerPrefs.SetString("before_time", "2000,1,1");
@@ -51,7 +51,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void J3_chosen_language_shows_after_the_restart()
+	public void Chosen_language_shows_after_the_restart()
 	{
 		Play.Fresh();
 		ToTitle();
@@ -68,7 +68,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void J4_autosave_then_a_new_run_loads_the_progress()
+	public void Autosave_then_a_new_run_loads_the_progress()
 	{
 		Play.Fresh();
 		ToTitle();
