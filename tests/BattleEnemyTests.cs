@@ -1,4 +1,4 @@
-// J27: the UFO's waves through Object_Summoner; a zombie walks, fights, freezes, dies and drops a coin; a giant's
+// The UFO's waves through Object_Summoner; a zombie walks, fights, freezes, dies and drops a coin; a giant's
 // swing reaches the hero it stopped at.
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// J29, J30, J31, J32, J34: win, lose, pause, infinity and the bonus after a victory.
+// Win, lose, pause, infinity and the bonus after a victory.
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +18,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J29_ufo_down_pays_the_stage_and_next_stage_loads()
+	public void Ufo_down_pays_the_stage_and_next_stage_loads()
 	{
 		Battle(2);
 		int gold = gamest.Instance.gold;
@@ -37,7 +37,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J30_hero_down_opens_lose_and_leaving_pays_the_coins()
+	public void Hero_down_opens_lose_and_leaving_pays_the_coins()
 	{
 		Battle(1);
 		Assert.False(GameObject.Find("lose"));
@@ -53,7 +53,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J31_escape_pauses_no_resumes_yes_goes_to_castle()
+	public void Escape_pauses_no_resumes_yes_goes_to_castle()
 	{
 		Battle(1);
 		EngineHost.PressKey(KeyCode.Escape);
@@ -71,7 +71,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J32_infinity_rises_every_10_s_sends_meteors_at_30_s_pays_crystals_and_retries_at_1()
+	public void Infinity_rises_every_10_s_sends_meteors_at_30_s_pays_crystals_and_retries_at_1()
 	{
 		Play.Castle();
 		gamest.Instance.now_stage = 7;
@@ -123,7 +123,7 @@ public class BattleOutcomeTests
 	}
 
 	[Fact]
-	public void J34_tapped_victory_ad_pays_the_bonus_and_the_video_adds_10_stars()
+	public void Tapped_victory_ad_pays_the_bonus_and_the_video_adds_10_stars()
 	{
 		Battle(1);
 		victory_system victory = Win();

@@ -1,4 +1,4 @@
-// J19 (auto attack), J24, J25, J26, J28, J33: the battle's player side (hero, summons, units, spells, battlefield).
+// The battle's player side (hero, auto attack, summons, units, spells, battlefield).
 using System;
 using UnityEngine;
 using Xunit;
@@ -28,7 +28,7 @@ public class BattlePlayerTests
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
-	public void J24_hero_moves_attacks_and_power_attacks(bool dpad)
+	public void Hero_moves_attacks_and_power_attacks(bool dpad)
 	{
 		hero_control hero = Play.Battle(g => g.now_stage = 30); // a monster that outlives the power attack
 		float x = hero.transform.position.x;
@@ -72,7 +72,7 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void J19_auto_attack_costs_2_stars_and_swings_by_itself()
+	public void Auto_attack_costs_2_stars_and_swings_by_itself()
 	{
 		hero_control hero = Play.Battle(g => { });
 		freeauto auto = GameObject.Find("freeauto").GetComponent<freeauto>();
@@ -90,7 +90,7 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void J25_slot_summons_its_unit_after_the_cooldown()
+	public void Slot_summons_its_unit_after_the_cooldown()
 	{
 		Play.Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
 		GameObject slot = GameObject.Find("summon_button1");
@@ -108,7 +108,7 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void J26_unit_walks_hits_a_monster_and_dies()
+	public void Unit_walks_hits_a_monster_and_dies()
 	{
 		Play.Battle(g => { g.unit_but_list[0] = true; g.unit_summon_number[0] = 0; });
 		UICamera.Notify(GameObject.Find("summon_button1"), "OnClick", null);
@@ -128,7 +128,7 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void J28_spell_costs_a_scroll_and_heal_raises_hp()
+	public void Spell_costs_a_scroll_and_heal_raises_hp()
 	{
 		hero_control hero = Play.Battle(g => { for (int i = 0; i < 8; i++) g.spell_but_list[i] = true; g.manapotion = 1; });
 		hero.SendMessage("taken_damage", hero.max_hp / 2);
@@ -147,7 +147,7 @@ public class BattlePlayerTests
 	}
 
 	[Fact]
-	public void J33_tiles_by_stage_and_camera_follows_the_hero()
+	public void Tiles_by_stage_and_camera_follows_the_hero()
 	{
 		hero_control hero = Play.Battle(g => g.now_stage = 30);
 		set_tile field = GameObject.Find("set_tile").GetComponent<set_tile>();
