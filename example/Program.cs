@@ -1,4 +1,4 @@
-// The start: does the engine's part. Sets the data folder, loads obnenia_logo, builds each scene the game loads,
+// The console host: does the engine's part. Sets the data folder, loads obnenia_logo, builds each scene the game loads,
 // steps frames of 0.02 s for a number of seconds, taps the title 1 s after it is shown, then prints the progress.
 // dotnet run --project example [data-folder (./data)] [seconds (15)]
 using System.Globalization;

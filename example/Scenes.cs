@@ -20,7 +20,7 @@ public static partial class Scenes
 
 	static partial void Logo();
 	static partial void Title();
-	static partial void CastleBase();     // the start issue: what the castle needs to load, and its NPCs
+	static partial void CastleBase();     // the shared objects the castle needs to load, and its NPCs
 	static partial void CastleUnits();    // units, party, spells, smithy, information, stage choice
 	static partial void CastleFlow();     // tutorial, talk, camera, back key, toggles
 	static partial void CastleShop();     // shop and services

@@ -1,4 +1,4 @@
-// The start's scenes. obnenia_logo: the logo (obnenia_logo) with the language loader (language).
+// The opening scenes. obnenia_logo: the logo (obnenia_logo) with the language loader (language).
 // title: title_system (its click sound, tempani = the tap label's Animator), the tap label "title" that
 // title_summon_system hides while the language box is open, the language box "language_box" (langyage_box; open
 // at load, closed by set_disable at Start; reopened as its button would: SetActive(true)), and login.

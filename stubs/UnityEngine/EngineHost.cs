@@ -45,7 +45,7 @@ namespace UnityEngine
 			Lines.Clear();
 		}
 
-		// Loads a scene at once (the start, and tests): destroys what is not kept, then builds it.
+		// Loads a scene at once (the host's first scene, and tests): destroys what is not kept, then builds it.
 		public static void LoadScene(string name) { Engine.LoadLevelNow(name); }
 
 		// A new object kept out of the scene: no messages, not found by GameObject.Find, copied by Instantiate.

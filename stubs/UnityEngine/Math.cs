@@ -125,7 +125,7 @@ namespace UnityEngine
 
 	public struct LayerMask
 	{
-		// Fixed indices: the built-ins, then the game's layers (notes: UFO, magic, magic_character, monster, hero,
+		// Fixed indices: the built-ins, then the layers the game names (UFO, magic, magic_character, monster, hero,
 		// Mercenary, attack, Monster_Barrier, Mercenary_Barrier, coin).
 		static readonly string[] names = {
 			"Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
