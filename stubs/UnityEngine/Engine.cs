@@ -12,7 +12,7 @@ namespace UnityEngine
 		internal enum Wait { Frame, Seconds, Fixed, EndOfFrame, Async, Inner }
 		internal enum Phase { Outside, Start, Fixed, Triggers, Update, Coroutines, Invokes, EndOfFrame, Destroy, Load }
 
-		class Invocation { public MonoBehaviour owner; public string name; public double due; public long readyFrame; public bool cancelled; }
+		class Invocation { public MonoBehaviour owner; public string name; public double due; public long readyFrame; public bool done; }
 		struct Doomed { public Object obj; public double due; }
 
 		internal static long frame;
@@ -26,7 +26,7 @@ namespace UnityEngine
 		static readonly List<MonoBehaviour> startQueue = new List<MonoBehaviour>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Doomed> doomed = new List<Doomed>();
-		const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+		const BindingFlags DeclaredInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 		static readonly Dictionary<(Type, string), MethodInfo[]> methodCache = new Dictionary<(Type, string), MethodInfo[]>();
 
 		internal static void Register(GameObject go) { objects.Add(go); }
@@ -57,7 +57,7 @@ namespace UnityEngine
 			if (methodCache.TryGetValue(key, out r)) return r;
 			var list = new List<MethodInfo>();
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
-				foreach (MethodInfo m in t.GetMethods(All))
+				foreach (MethodInfo m in t.GetMethods(DeclaredInstance))
 					if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length <= 1
 						&& !list.Exists(x => x.GetBaseDefinition() == m.GetBaseDefinition())) list.Add(m);
 			r = list.ToArray();
@@ -297,14 +297,14 @@ namespace UnityEngine
 		{
 			foreach (Invocation i in invokes.ToArray())
 			{
-				if (i.owner.destroyed) { i.cancelled = true; continue; }
+				if (i.owner.destroyed) { i.done = true; continue; }
 				if (i.readyFrame > frame || Time.timeD + 1e-5 < i.due) continue;
-				i.cancelled = true;
+				i.done = true;
 				MethodInfo m = FindCallback(i.owner.GetType(), i.name);
 				if (m == null) EngineHost.Print("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.name + " couldn't be called.");
 				else Call(i.owner, m, null);
 			}
-			invokes.RemoveAll(i => i.cancelled);
+			invokes.RemoveAll(i => i.done);
 		}
 
 		// ---- destruction ----

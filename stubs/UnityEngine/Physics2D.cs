@@ -21,31 +21,31 @@ namespace UnityEngine
 	{
 		public bool isTrigger;
 		public Vector2 offset;
-		internal Vector2 c, h;   // world centre; half extents (box) or radius in h.x (circle)
+		internal Vector2 centre, extent;   // world centre; half extents (box) or radius in extent.x (circle)
 		internal abstract bool IsCircle { get; }
 
 		internal void Measure()
 		{
 			Vector3 s = transform.lossyScale, p = transform.position;
-			c = new Vector2(p.x + offset.x * s.x, p.y + offset.y * s.y);
+			centre = new Vector2(p.x + offset.x * s.x, p.y + offset.y * s.y);
 			BoxCollider2D b = this as BoxCollider2D;
-			if (b != null) h = new Vector2(Math.Abs(b.size.x * s.x) / 2, Math.Abs(b.size.y * s.y) / 2);
-			else h = new Vector2(((CircleCollider2D)this).radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)), 0);
+			if (b != null) extent = new Vector2(Math.Abs(b.size.x * s.x) / 2, Math.Abs(b.size.y * s.y) / 2);
+			else extent = new Vector2(((CircleCollider2D)this).radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)), 0);
 		}
 
 		// Distance from a point to the measured shape (0 inside).
 		internal float Distance(Vector2 p)
 		{
-			if (IsCircle) return Math.Max((p - c).magnitude - h.x, 0);
-			float dx = Math.Max(Math.Abs(p.x - c.x) - h.x, 0), dy = Math.Max(Math.Abs(p.y - c.y) - h.y, 0);
+			if (IsCircle) return Math.Max((p - centre).magnitude - extent.x, 0);
+			float dx = Math.Max(Math.Abs(p.x - centre.x) - extent.x, 0), dy = Math.Max(Math.Abs(p.y - centre.y) - extent.y, 0);
 			return (float)Math.Sqrt(dx * dx + dy * dy);
 		}
 
 		internal bool Overlaps(Collider2D o)
 		{
-			if (IsCircle) return o.Distance(c) <= h.x;
-			if (o.IsCircle) return Distance(o.c) <= o.h.x;
-			return Math.Abs(c.x - o.c.x) <= h.x + o.h.x && Math.Abs(c.y - o.c.y) <= h.y + o.h.y;
+			if (IsCircle) return o.Distance(centre) <= extent.x;
+			if (o.IsCircle) return Distance(o.centre) <= o.extent.x;
+			return Math.Abs(centre.x - o.centre.x) <= extent.x + o.extent.x && Math.Abs(centre.y - o.centre.y) <= extent.y + o.extent.y;
 		}
 
 		internal bool Live { get { return enabled && gameObject != null && !destroyed && gameObject.activeInHierarchy && !gameObject.IsPrefabPart; } }
@@ -103,7 +103,7 @@ namespace UnityEngine
 				if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				c.Measure();
 				if (c.Distance(point) > radius) continue;
-				float d = (c.c - point).magnitude;
+				float d = (c.centre - point).magnitude;
 				if (d < bestD) { best = c; bestD = d; }
 			}
 			return best;
