@@ -77,8 +77,7 @@ public static partial class Scenes
 			p.arrow_img = arrow_img;
 		}
 		party.SetActive(false);
-		GameObject party_button = Child(ui, "unit_party");
-		party_button.AddComponent<unit_party>().unitadd = party;
+		Child(ui, "unit_party").AddComponent<unit_party>().unitadd = party;
 
 		// Spells.
 		GameObject magic = Child(ui, "magic_window");
