@@ -17,7 +17,7 @@ public static class Play
 		NewRun();
 	}
 
-	// A new run of the app on the same data folder: a new gamest, the app session's statics cleared, the
+	// A new run of the app on the same data folder: a new gamest, the last run's statics cleared, the
 	// star account read again.
 	public static void NewRun()
 	{
