@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 public class mine_comment : MonoBehaviour {
 	public GameObject hero;
 	public GameObject npc;
@@ -21,7 +20,6 @@ public class mine_comment : MonoBehaviour {
 	int i=0;
 
 
-	static Dictionary <string ,int>ama;
 
 
 	void Start()

@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class title_system : MonoBehaviour
 {
 	bool game_starting;
 	public Animator tempani;
-	static Dictionary<string, int> adc;
 	void Awake()
 	{				
 		gamest.Instance.time_judgment();
