@@ -23,10 +23,10 @@ public class comment_text : MonoBehaviour {
 	}
 	
 	//====================================
-	public void change(string _tempstr){
+	public void change(string message){
 		// The prefix is an NGUI colour tag. The collider's centre sits half the label's width to
 		// the right and half its height below the origin.
-		GetComponent<UILabel>().text = "[FF00FF]"+_tempstr;
+		GetComponent<UILabel>().text = "[FF00FF]"+message;
 		GetComponent<BoxCollider>().size = new Vector2(GetComponentInChildren<UISprite>().width,GetComponentInChildren<UISprite>().height);
 		GetComponent<BoxCollider>().center = new Vector2(GetComponent<UILabel>().width/2,-GetComponent<UILabel>().height/2);
 	}	

@@ -4,12 +4,12 @@ using System.Collections;
 
 public class dynamic_fix : MonoBehaviour
 {
-	UILabel temp_label;
-	string temp_str;
+	UILabel label;
+	string all_words;
 	
 	void OnEnable ()
 	{
-		temp_label = GetComponent<UILabel>();
+		label = GetComponent<UILabel>();
 		gamest.Instance.strb = new System.Text.StringBuilder();
 		gamest.Instance.strb.Append("1234567890/+-*");
 		for(int a=0; a<gamest.Instance.lanlist.Count; a++)
@@ -17,7 +17,7 @@ public class dynamic_fix : MonoBehaviour
 			gamest.Instance.strb.Append(gamest.Instance.lanlist[a].text_word); 
 		}
 	
-		temp_str = gamest.Instance.strb.ToString().Trim();
+		all_words = gamest.Instance.strb.ToString().Trim();
 		StopCoroutine("refresh");
 		StartCoroutine("refresh");
 	}
@@ -26,15 +26,15 @@ public class dynamic_fix : MonoBehaviour
 	{
 		while(true)
 		{
-			temp_label.text = temp_str;
+			label.text = all_words;
 			yield return new WaitForSeconds(1);
 		}
 	}
 	
 	public void call_refrash()
 	{
-		temp_label.text = string.Empty;
-		temp_label.text = temp_str;
+		label.text = string.Empty;
+		label.text = all_words;
 	}
 	
 }

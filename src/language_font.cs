@@ -7,10 +7,10 @@ public class language_font : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		
-		UILabel[] temp_label = GameObject.Find("UI Root").GetComponentsInChildren<UILabel>(true);
-		foreach(UILabel temp_word in temp_label)
+		UILabel[] labels = GameObject.Find("UI Root").GetComponentsInChildren<UILabel>(true);
+		foreach(UILabel label in labels)
 		{
-			temp_word.trueTypeFont = ngui_namum;
+			label.trueTypeFont = ngui_namum;
 		}
 	}
 

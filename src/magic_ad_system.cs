@@ -7,11 +7,11 @@ using System.Collections;
 
 public class magic_ad_system : MonoBehaviour {
 
-	UILabel UIlabel_temp;
+	UILabel label;
 	
 
 	void Awake () {
-		UIlabel_temp = GetComponent<UILabel>();
+		label = GetComponent<UILabel>();
 	}
 
 	void OnEnable() {
@@ -35,11 +35,11 @@ public class magic_ad_system : MonoBehaviour {
 	/// </summary>
 	IEnumerator refresh() {
 			while(true) {
-			UIlabel_temp.text = string.Empty;
+			label.text = string.Empty;
 			gamest.Instance.strb = new System.Text.StringBuilder();
 			gamest.Instance.strb.Append(PlayerPrefs.GetInt("free_magic_get"));
 			gamest.Instance.strb.Append("/19");
-			UIlabel_temp.text = gamest.Instance.strb.ToString();
+			label.text = gamest.Instance.strb.ToString();
 			yield return new WaitForSeconds(0.3f);
 			}
 	 }
