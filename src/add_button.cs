@@ -9,7 +9,7 @@ using UnityEngine;
 public class add_button : MonoBehaviour {
 	public int order_number;
 	public GameObject models;
-	private GameObject temp_model;
+	private GameObject preview_model;
 	void Start () {
 	}
 
@@ -17,16 +17,16 @@ public class add_button : MonoBehaviour {
 	void OnEnable(){
 		// No preview is made when the slot holds 99 or more, or holds unit_but_list.Length+1.
 		if(gamest.Instance.unit_summon_number[order_number]!=gamest.Instance.unit_but_list.Length+1&&gamest.Instance.unit_summon_number[order_number]<99){
-			temp_model= (GameObject)Instantiate(models.GetComponent<summon_add>().summon_unit_list_model[gamest.Instance.unit_summon_number[order_number]],transform.position+new Vector3(0f,0.03f,0f),transform.rotation);
+			preview_model= (GameObject)Instantiate(models.GetComponent<summon_add>().summon_unit_list_model[gamest.Instance.unit_summon_number[order_number]],transform.position+new Vector3(0f,0.03f,0f),transform.rotation);
 			// Scaled to a quarter size with zero depth.
-			temp_model.transform.localScale=new Vector3(0.25f,0.25f,0.0f);
+			preview_model.transform.localScale=new Vector3(0.25f,0.25f,0.0f);
 		}
 	}
 
 	//해당 유닛들 모두 제거
 	void OnDisable(){
-		if(temp_model!=null){
-			Destroy(temp_model);
+		if(preview_model!=null){
+			Destroy(preview_model);
 		}
 	}
 	

@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class castle_unit_idle : MonoBehaviour
 {
-	private Animator temp_Animator;	
+	private Animator animator;	
 	
 	void Start ()
 	{
-		temp_Animator = transform.GetComponentInChildren<Animator>();
-		temp_Animator.SetBool("insic",true);
+		animator = transform.GetComponentInChildren<Animator>();
+		animator.SetBool("insic",true);
 	}
 	
 	void OnEnable ()
 	{
-		temp_Animator = transform.GetComponentInChildren<Animator>();
-		temp_Animator.SetBool("insic",true);
+		animator = transform.GetComponentInChildren<Animator>();
+		animator.SetBool("insic",true);
 	}
 	void Update ()
 	{

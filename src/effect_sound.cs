@@ -5,14 +5,14 @@ public class effect_sound : MonoBehaviour
 	public  AudioClip[] audio_list;
 	public static GameObject OBJ_effect;
 	
-	UIButton temp_UIButton;
-	private AudioSource temp_AudioSource;
+	UIButton button;
+	private AudioSource audio_source;
 	
 	void Start ()
 	{
 		OBJ_effect = gameObject;
-		temp_AudioSource = GetComponent<AudioSource>();
-		temp_UIButton = GetComponent<UIButton>();
+		audio_source = GetComponent<AudioSource>();
+		button = GetComponent<UIButton>();
 	
 		if(!PlayerPrefs.HasKey("sound"))
 		{
@@ -22,32 +22,32 @@ public class effect_sound : MonoBehaviour
 		switch(PlayerPrefs.GetString("sound"))
 		{
 			case "on":
-				temp_AudioSource.GetComponent<AudioSource>().volume = 1;
-				temp_UIButton.normalSprite = "soundefecto";
-				temp_AudioSource.GetComponent<AudioSource>().Play();
+				audio_source.GetComponent<AudioSource>().volume = 1;
+				button.normalSprite = "soundefecto";
+				audio_source.GetComponent<AudioSource>().Play();
 			break;
 			case "off":
-				temp_AudioSource.GetComponent<AudioSource>().volume = 0;
-				temp_UIButton.normalSprite = "soundefectx";
-				temp_AudioSource.GetComponent<AudioSource>().Stop();
+				audio_source.GetComponent<AudioSource>().volume = 0;
+				button.normalSprite = "soundefectx";
+				audio_source.GetComponent<AudioSource>().Stop();
 			break;
 		}
 	}
 
 	public void sound_onoff()
 	{
-		if(temp_AudioSource.GetComponent<AudioSource>().volume > 0)
+		if(audio_source.GetComponent<AudioSource>().volume > 0)
 		{
-			temp_AudioSource.GetComponent<AudioSource>().volume = 0;
-			temp_AudioSource.GetComponent<AudioSource>().Pause();
-			temp_UIButton.normalSprite = "soundefectx";
+			audio_source.GetComponent<AudioSource>().volume = 0;
+			audio_source.GetComponent<AudioSource>().Pause();
+			button.normalSprite = "soundefectx";
 			PlayerPrefs.SetString("sound", "off");
 		}
 		else
 		{
-			temp_AudioSource.GetComponent<AudioSource>().Play();
-			temp_AudioSource.GetComponent<AudioSource>().volume = 1;
-			temp_UIButton.normalSprite = "soundefecto";
+			audio_source.GetComponent<AudioSource>().Play();
+			audio_source.GetComponent<AudioSource>().volume = 1;
+			button.normalSprite = "soundefecto";
 			PlayerPrefs.SetString("sound", "on");
 		}
 	}
