@@ -8,7 +8,7 @@ public class google_admob : MonoBehaviour {
 
 	InterstitialAd interstitial;
 
-	string strtemp = string.Empty;
+	string ad_place = string.Empty;
 	
 	void Awake()
 	{ 
@@ -28,7 +28,7 @@ public class google_admob : MonoBehaviour {
 
 	public void adon(string str_option)	
 	{
-		strtemp = str_option;
+		ad_place = str_option;
 		#if UNITY_EDITOR
 
 		#else
@@ -66,7 +66,7 @@ public class google_admob : MonoBehaviour {
 	void HandleInterstitialClosing(object sender, EventArgs args)
 	{
 	
-		switch(strtemp)
+		switch(ad_place)
 		{
 		case "victory" :
 		case "lose" :
@@ -95,12 +95,12 @@ public class google_admob : MonoBehaviour {
 
 	public void HandleInterstitialLeftApplication(object sender, EventArgs args)
 	{
-		switch(strtemp)
+		switch(ad_place)
 		{
 		case "victory" :
 		case "lose" :
 		case "reward":
-			GameObject.Find(strtemp).SendMessage("reward");
+			GameObject.Find(ad_place).SendMessage("reward");
 			break;
 			
 		case "autoattack" :
@@ -115,12 +115,12 @@ public class google_admob : MonoBehaviour {
 		default :
 			break;
 		}
-		strtemp = string.Empty;
+		ad_place = string.Empty;
 	}
 
-	IEnumerator waittoast(int adnumber)
+	IEnumerator waittoast(int amount)
 	{
 		yield return new WaitForSeconds(2);
-		UnityAndroidExtras.instance.makeToast("+ "+adnumber+" ☆", 5);
+		UnityAndroidExtras.instance.makeToast("+ "+amount+" ☆", 5);
 	}
 }
