@@ -64,29 +64,29 @@ public class auto_mine : MonoBehaviour
 
         // savetime is parsed as six comma-separated integers in DateTime constructor order: year,
         // month, day, hour, minute, second.
-        string[] temptime = timestr.Split(","[0]);
+        string[] time_parts = timestr.Split(","[0]);
 
-        System.DateTime savdtime = new System.DateTime(int.Parse(temptime[0]), int.Parse(temptime[1]), int.Parse(temptime[2]), int.Parse(temptime[3]), int.Parse(temptime[4]), int.Parse(temptime[5]));
+        System.DateTime savdtime = new System.DateTime(int.Parse(time_parts[0]), int.Parse(time_parts[1]), int.Parse(time_parts[2]), int.Parse(time_parts[3]), int.Parse(time_parts[4]), int.Parse(time_parts[5]));
 
 
         // Example: saved 90.5 minutes ago with workers summing to 12 gives 90 times 12 = 1080, or
         // 2160 with the 2x purchase; the cast drops the partial minute.
         System.TimeSpan DateDiff = System.DateTime.Now - savdtime;
 
-        int minestat = 0;
+        int worker_total = 0;
 
         for(int i = 0; i<10; i++){
-            minestat += PlayerPrefs.GetInt("mine_floor_woker" + i + "ea");
+            worker_total += PlayerPrefs.GetInt("mine_floor_woker" + i + "ea");
         }
 
 
         switch (PlayerPrefs.GetInt("buy_2x_crystal"))
         {
             case 0:
-                total_cristal += (int)DateDiff.TotalMinutes * (minestat);
+                total_cristal += (int)DateDiff.TotalMinutes * (worker_total);
                 break;
             case 1:
-                total_cristal += 2 * (int)DateDiff.TotalMinutes * (minestat);
+                total_cristal += 2 * (int)DateDiff.TotalMinutes * (worker_total);
                 break;
         }
 
