@@ -12,8 +12,8 @@ public class camera_zoom : MonoBehaviour
     public UILabel testlabel;
 
     Vector2 finger_first;
-    Vector2 finger_first_distance;
-    Vector2 finger_second_distance;
+    Vector2 finger_distance;
+    Vector2 last_finger_distance;
 
     float finger_delta;
 
@@ -71,11 +71,11 @@ public class camera_zoom : MonoBehaviour
 #region 확대 축소.....
                 // Compares the current finger spacing with last frame's, rebuilt by subtracting
                 // each touch's deltaPosition.
-                finger_first_distance = Input.GetTouch(0).position - Input.GetTouch(1).position;
-                finger_second_distance = (Input.GetTouch(0).position - Input.GetTouch(0).deltaPosition) - (Input.GetTouch(1).position - Input.GetTouch(1).deltaPosition);
+                finger_distance = Input.GetTouch(0).position - Input.GetTouch(1).position;
+                last_finger_distance = (Input.GetTouch(0).position - Input.GetTouch(0).deltaPosition) - (Input.GetTouch(1).position - Input.GetTouch(1).deltaPosition);
                 // Positive when the fingers spread, which shrinks the size and zooms in; negative
                 // when they close, which grows it.
-                finger_delta = (finger_first_distance.magnitude) - (finger_second_distance.magnitude);
+                finger_delta = (finger_distance.magnitude) - (last_finger_distance.magnitude);
                 if (finger_delta < 0)
                 {
                     // Example: closing by 20 pixels in a 1/60 s frame adds about 0.17 to the size,
