@@ -85,9 +85,6 @@ public class gamest  {
 
     public void save()
     {
-        bool tru;
-
-        tru = true;
         strb = new System.Text.StringBuilder();  
         strb.Append(DateTime.Now.Year);
         strb.Append(",");
@@ -125,7 +122,7 @@ public class gamest  {
         for (int i = 0; i < unit_but_list.Length; i++ ) {
             if(!unit_but_list[i]) {
                 PlayerPrefs.SetInt("unit"+i+"buy",0);
-            }else if(unit_but_list[i]==tru) {
+            }else if(unit_but_list[i]==true) {
                 PlayerPrefs.SetInt("unit"+i+"buy",1);
             }
         }
@@ -137,7 +134,7 @@ public class gamest  {
         for (int i = 0; i < spell_but_list.Length; i++ ) {
             if(!spell_but_list[i]) {
                 PlayerPrefs.SetInt("spell"+i+"buy",0);
-            }else if(spell_but_list[i]==tru) {
+            }else if(spell_but_list[i]==true) {
                 PlayerPrefs.SetInt("spell"+i+"buy",1);
             }
         } 
@@ -151,7 +148,7 @@ public class gamest  {
         for (int i = 0; i < mine_floor.Length; i++ ) {
             if(!mine_floor[i]) {
                 PlayerPrefs.SetInt("mine_floor"+i+"get",0);
-            }else if(mine_floor[i]==tru) {
+            }else if(mine_floor[i]==true) {
                 PlayerPrefs.SetInt("mine_floor"+i+"get",1);
             }
         }  
