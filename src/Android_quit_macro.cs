@@ -56,9 +56,9 @@ public class Android_quit_macro : MonoBehaviour {
 		
 		if(Input.GetKeyDown(KeyCode.Escape)) {
 			// Any active toggle in group 1 is switched off before the window handling below.
-			UIToggle isToggled = UIToggle.GetActiveToggle(1);
-			if(isToggled != null){
-				isToggled.Set(false);
+			UIToggle active_toggle = UIToggle.GetActiveToggle(1);
+			if(active_toggle != null){
+				active_toggle.Set(false);
 			}
 			// Most cases close their windows and return to 0. Case 3 drops to 2, so the next press
 			// closes the window beneath it. Case 7 is ignored while mine_move is set and leaves

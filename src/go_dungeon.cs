@@ -13,9 +13,9 @@ public class go_dungeon : MonoBehaviour {
 	public GameObject miners_grid;
 	public GameObject miner;
 
-	int i=0;
+	int shown_miners=0;
 
-	private Color tempcolor = new Color(80/255.0f, 80/255.0f, 80/255.0f);
+	private Color locked_color = new Color(80/255.0f, 80/255.0f, 80/255.0f);
 	private int[] bossfloor=new int []{5,10,15,20,25,30,40,50,60,70};
 
 
@@ -30,19 +30,19 @@ public class go_dungeon : MonoBehaviour {
 		if(!gamest.Instance.mine_floor[_number]  && gamest.Instance.max_stage<bossfloor[_number]){
 			taiho.SetActive(false);
 			foreach(UISprite a in GetComponentsInChildren<UISprite>()){
-				a.color = tempcolor;
+				a.color = locked_color;
 			}
 		}
 		
 		else if(gamest.Instance.mine_floor[_number]){
 
-			while(i<gamest.Instance.mine_floor_woker[_number]){
+			while(shown_miners<gamest.Instance.mine_floor_woker[_number]){
 				GameObject obj =(GameObject) Instantiate(miner,transform.position,transform.rotation);
 				obj.transform.parent = miners_grid.transform;
 				
 				
 				miners_grid.GetComponent<UIGrid>().Reposition();
-				i++;
+				shown_miners++;
 			}
 			taiho.SetActive(false);
 			
