@@ -44,13 +44,12 @@ public class language : MonoBehaviour {
 		{
 			slanguage = PlayerPrefs.GetString("language_type");
 		}
-		TextAsset recipe_xml =(TextAsset) Resources.Load("xml/"+slanguage);
+		TextAsset language_xml =(TextAsset) Resources.Load("xml/"+slanguage);
 		XmlDocument xml_doc = new XmlDocument();
 		xml_doc.XmlResolver = null;
-		xml_doc.LoadXml(recipe_xml.text);
+		xml_doc.LoadXml(language_xml.text);
 		foreach (XmlNode node in xml_doc.SelectNodes("language/index")) {
-			text_group create =new text_group(int.Parse(node.Attributes.GetNamedItem("id").Value),int.Parse(node.SelectSingleNode("size").InnerText),node.SelectSingleNode("sort").InnerText,node.SelectSingleNode("word").InnerText);
-			gamest.Instance.lanlist.Add(create);
+			gamest.Instance.lanlist.Add(new text_group(int.Parse(node.Attributes.GetNamedItem("id").Value),int.Parse(node.SelectSingleNode("size").InnerText),node.SelectSingleNode("sort").InnerText,node.SelectSingleNode("word").InnerText));
 		}
 		System.GC.Collect();
 	}

@@ -23,8 +23,7 @@ public class magic_scroll_system : MonoBehaviour {
 
 	public void ad_on(){
 		CUnityAdsManager.InitUnityAds();
-		int a = PlayerPrefs.GetInt("free_magic_get");
-		if(a>0)
+		if(PlayerPrefs.GetInt("free_magic_get")>0)
 		{
 			if(!gamest.Instance.internet())
 			{
