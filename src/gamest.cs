@@ -122,7 +122,7 @@ public class gamest  {
         for (int i = 0; i < unit_but_list.Length; i++ ) {
             if(!unit_but_list[i]) {
                 PlayerPrefs.SetInt("unit"+i+"buy",0);
-            }else if(unit_but_list[i]==true) {
+            }else if(unit_but_list[i]) {
                 PlayerPrefs.SetInt("unit"+i+"buy",1);
             }
         }
@@ -134,7 +134,7 @@ public class gamest  {
         for (int i = 0; i < spell_but_list.Length; i++ ) {
             if(!spell_but_list[i]) {
                 PlayerPrefs.SetInt("spell"+i+"buy",0);
-            }else if(spell_but_list[i]==true) {
+            }else if(spell_but_list[i]) {
                 PlayerPrefs.SetInt("spell"+i+"buy",1);
             }
         } 
@@ -148,7 +148,7 @@ public class gamest  {
         for (int i = 0; i < mine_floor.Length; i++ ) {
             if(!mine_floor[i]) {
                 PlayerPrefs.SetInt("mine_floor"+i+"get",0);
-            }else if(mine_floor[i]==true) {
+            }else if(mine_floor[i]) {
                 PlayerPrefs.SetInt("mine_floor"+i+"get",1);
             }
         }  

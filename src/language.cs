@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Xml;
-using System.Collections.Generic;
 
 
 public class language : MonoBehaviour {
@@ -11,7 +10,6 @@ public class language : MonoBehaviour {
 	private int[] language_text_list = {10343,10344,10345,10346};
 	string[] languges = {"ENGLISH","KOREAN","SIMPLIFIED CHINESE","TRADITIONAL CHINESE"};
 	
-	static Dictionary<string, int> abq;
 	// Use this for initialization
 	void Awake () {
 
