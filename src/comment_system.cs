@@ -16,7 +16,7 @@ public class comment_system : MonoBehaviour {
 
     public static bool eventkey = false;
 
-    private string[][] ttkka = new string[][]{    
+    private string[][] scripts = new string[][]{    
         new string[]{"npc=비서: 군주님 가까운 영토부터 좀비를 몰아내야 합니다. \n지금부터 군주님을 좀비 출몰지역으로 안내하겠습니다."
             ,"npc=비서:  화면 우측의 '토벌'버튼을 눌러 좀비 토벌을 시작하세요."
             , "hero=에릭: 설명이 귀찮지만, 굳이 들어야 하는 상황이니 어쩔수 없군.."
@@ -73,14 +73,14 @@ public class comment_system : MonoBehaviour {
             }
 
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString()) {
-                dehwa(ttkka[7][0]);
+                dehwa(scripts[7][0]);
             } else if (PlayerPrefs.GetString("tutorial") == "final") {
-                dehwa(ttkka[6][0]);
+                dehwa(scripts[6][0]);
             } else {
-                dehwa(ttkka[gamest.Instance.max_stage][0]);
+                dehwa(scripts[gamest.Instance.max_stage][0]);
             }
         } else if (gamest.Instance.max_stage == 120 && PlayerPrefs.GetString("tutorial") != "last") {
-            dehwa(ttkka[8][0]);
+            dehwa(scripts[8][0]);
         } else if(PlayerPrefs.GetString("tutorial") == "end" || PlayerPrefs.GetString("tutorial") == "last")
         {
             base.gameObject.transform.parent.parent.gameObject.SetActive(false);
@@ -126,12 +126,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -140,12 +140,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -157,12 +157,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -171,12 +171,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -188,12 +188,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -202,12 +202,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -219,12 +219,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -233,12 +233,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -250,12 +250,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -264,12 +264,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -281,12 +281,12 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") == gamest.Instance.max_stage.ToString())
             {
-                if (i < ttkka[7].Length)
+                if (i < scripts[7].Length)
                 {
-                    dehwa(ttkka[7][i]);
+                    dehwa(scripts[7][i]);
                     i++;
                 }
-                else if (i == ttkka[7].Length)
+                else if (i == scripts[7].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -295,12 +295,12 @@ public class comment_system : MonoBehaviour {
             }
             else
             {
-                if (i < ttkka[gamest.Instance.max_stage].Length)
+                if (i < scripts[gamest.Instance.max_stage].Length)
                 {
-                    dehwa(ttkka[gamest.Instance.max_stage][i]);
+                    dehwa(scripts[gamest.Instance.max_stage][i]);
                     i++;
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length)
+                else if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     hero.SetActive(false);
                     npc.SetActive(false);
@@ -310,12 +310,12 @@ public class comment_system : MonoBehaviour {
         }
         else if (gamest.Instance.max_stage == 5 && PlayerPrefs.GetString("tutorial") == "final")
         {
-            if (i < ttkka[6].Length)
+            if (i < scripts[6].Length)
             {
-                dehwa(ttkka[6][i]);
+                dehwa(scripts[6][i]);
                 i++;
             }
-            else if (i == ttkka[6].Length)
+            else if (i == scripts[6].Length)
             {
                 PlayerPrefs.SetString("tutorial", "end");
                 npcs.SetActive(true);
@@ -324,12 +324,12 @@ public class comment_system : MonoBehaviour {
         }
         else if (gamest.Instance.max_stage == 120 && PlayerPrefs.GetString("tutorial") != "last")
         {
-            if (i < ttkka[8].Length)
+            if (i < scripts[8].Length)
             {
-                dehwa(ttkka[8][i]);
+                dehwa(scripts[8][i]);
                 i++;
             }
-            else if (i == ttkka[8].Length)
+            else if (i == scripts[8].Length)
             {
                 PlayerPrefs.SetString("tutorial", "last");
                 base.gameObject.transform.parent.parent.gameObject.SetActive(false);
@@ -355,22 +355,22 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") != gamest.Instance.max_stage.ToString())
             {
-                if (i == ttkka[gamest.Instance.max_stage].Length + 1)
+                if (i == scripts[gamest.Instance.max_stage].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 2)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
             }
             else
             {
-                if (i == ttkka[7].Length + 1)
+                if (i == scripts[7].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[7].Length + 2)
+                else if (i == scripts[7].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
@@ -380,34 +380,34 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") != gamest.Instance.max_stage.ToString())
             {
-                if (i == ttkka[gamest.Instance.max_stage].Length)
+                if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     arrow_list[4].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 2)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 2)
                 {
                     arrow_list[5].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 3)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 3)
                 {
                     arrow_list[0].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 4)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 4)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 5)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 5)
                 {
                     arrow_list[2].SetActive(true);
                 }
             }
             else
             {
-                if (i == ttkka[7].Length + 1)
+                if (i == scripts[7].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[7].Length + 2)
+                else if (i == scripts[7].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
@@ -417,57 +417,57 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") != gamest.Instance.max_stage.ToString())
             {
-                if (i == ttkka[gamest.Instance.max_stage].Length)
+                if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     arrow_list[7].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 2)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 2)
                 {
                     arrow_list[8].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 3)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 3)
                 {
                     arrow_list[9].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 4)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 4)
                 {
                     arrow_list[13].SetActive(true);
                     arrow_list[10].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 5)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 5)
                 {
                     arrow_list[11].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 6)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 6)
                 {
                     arrow_list[12].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 7)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 7)
                 {
                     arrow_list[13].SetActive(false);
                     arrow_list[0].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 8)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 8)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 9)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 9)
                 {
                     arrow_list[2].SetActive(true);
                 }
             }
             else
             {
-                if (i == ttkka[7].Length + 1)
+                if (i == scripts[7].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[7].Length + 2)
+                else if (i == scripts[7].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
@@ -477,37 +477,37 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") != gamest.Instance.max_stage.ToString())
             {
-                if (i == ttkka[gamest.Instance.max_stage].Length + 1)
+                if (i == scripts[gamest.Instance.max_stage].Length + 1)
                 {
                     arrow_list[15].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 2)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 2)
                 {
                     arrow_list[16].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 3)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 3)
                 {
                     arrow_list[0].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 4)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 4)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 5)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 5)
                 {
                     arrow_list[2].SetActive(true);
                 }
             }
             else
             {
-                if (i == ttkka[7].Length + 1)
+                if (i == scripts[7].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[7].Length + 2)
+                else if (i == scripts[7].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
@@ -517,39 +517,39 @@ public class comment_system : MonoBehaviour {
         {
             if (PlayerPrefs.GetString("tutorial") != gamest.Instance.max_stage.ToString())
             {
-                if (i == ttkka[gamest.Instance.max_stage].Length)
+                if (i == scripts[gamest.Instance.max_stage].Length)
                 {
                     arrow_list[17].SetActive(true);
 
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 1)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 1)
                 {
                     arrow_list[18].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 2)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 2)
                 {
                     StartCoroutine("nextgogo");
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 3)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 3)
                 {
                     arrow_list[0].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 4)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 4)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[gamest.Instance.max_stage].Length + 5)
+                else if (i == scripts[gamest.Instance.max_stage].Length + 5)
                 {
                     arrow_list[2].SetActive(true);
                 }
             }
             else
             {
-                if (i == ttkka[7].Length + 1)
+                if (i == scripts[7].Length + 1)
                 {
                     arrow_list[1].SetActive(true);
                 }
-                else if (i == ttkka[7].Length + 2)
+                else if (i == scripts[7].Length + 2)
                 {
                     arrow_list[2].SetActive(true);
                 }
