@@ -2,16 +2,16 @@ using System.Collections;
 using UnityEngine;
 
 public class select_pad : MonoBehaviour {
-    private UIToggle selfobj;
+    private UIToggle toggle;
     public GameObject[] pads;
     void Start () {
-        selfobj = GetComponent<UIToggle>();
+        toggle = GetComponent<UIToggle>();
         if (!PlayerPrefs.HasKey("pad"))
         {
             PlayerPrefs.SetString("pad", "pad-key");
             pads[0].SetActive(false);
             pads[1].SetActive(true);
-            selfobj.value = true;
+            toggle.value = true;
         }
         else
         {
@@ -21,12 +21,12 @@ public class select_pad : MonoBehaviour {
 		case "pad-d":
 			pads[0].SetActive(true);
 			pads[1].SetActive(false);
-			selfobj.value = false;
+			toggle.value = false;
 			break;
 		case "pad-key" :
 			pads[0].SetActive(false);
 			pads[1].SetActive(true);
-			selfobj.value = true;
+			toggle.value = true;
 			break;
 
 		}
@@ -39,7 +39,7 @@ public class select_pad : MonoBehaviour {
 	}
 	public void changepad()
 	{
-		bool currtent_status = selfobj.value;
+		bool currtent_status = toggle.value;
 		if (currtent_status == false) {
 			pads[0].SetActive(true);
 			pads[1].SetActive(false);
@@ -56,7 +56,7 @@ public class select_pad : MonoBehaviour {
 		while(true)
 		{
 			yield return new WaitForSeconds(1f);
-			bool currtent_status = selfobj.value;
+			bool currtent_status = toggle.value;
 			if (currtent_status == false)
 			{
 				PlayerPrefs.SetString("pad", "pad-d");

@@ -2,12 +2,12 @@ using System.Collections;
 using UnityEngine;
 
 public class set_auto_summon : MonoBehaviour {
-    private UIToggle selfobj;
+    private UIToggle toggle;
     public GameObject pteffect;
 
 	void Start () {
         pteffect.SetActive(false);
-        selfobj = GetComponent<UIToggle>();
+        toggle = GetComponent<UIToggle>();
 	    if(!PlayerPrefs.HasKey("auto_mode"))
 	    {
             PlayerPrefs.SetString("auto_mode", "off");
@@ -19,11 +19,11 @@ public class set_auto_summon : MonoBehaviour {
 
                 case "on":
 				pteffect.SetActive(true);
-                selfobj.value = true;
+                toggle.value = true;
 				break;
 			case "off" :
 				pteffect.SetActive(false);
-                selfobj.value = false;
+                toggle.value = false;
 				break;
 
 		    }
@@ -39,7 +39,7 @@ public class set_auto_summon : MonoBehaviour {
         while (true)
         {
             yield return new WaitForSeconds(1f);
-            bool currtent_status = selfobj.value;
+            bool currtent_status = toggle.value;
             if (currtent_status == false)
             {
                 pteffect.SetActive(false);
