@@ -89,10 +89,10 @@ public class giant_zombie_format : MonoBehaviour {
 			sr.material.color += new Color(1f, -0.5f, 1f, 1f);
 		for (int i=0; i<3+gamest.Instance.spell_list[7].option1; i++)
 		{
-			var temp_rate = 0.8f-(0.005f*gamest.Instance.spell_list[6].option2);
-			attack_damage *=temp_rate;
+			var damage_rate = 0.8f-(0.005f*gamest.Instance.spell_list[6].option2);
+			attack_damage *=damage_rate;
 			yield return new WaitForSeconds(5+gamest.Instance.spell_list[6].option1*0.2f);
-			attack_damage /= temp_rate;
+			attack_damage /= damage_rate;
 		}
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>())
 			sr.material.color -= new Color(1f, -0.5f, 1f, 1f);
@@ -125,10 +125,10 @@ public class giant_zombie_format : MonoBehaviour {
 			sr.material.color += new Color(1f, -0.5f, 1f, 1f);
 		for (int i=0; i<3+gamest.Instance.unit_list[1].skill_level; i++)
 		{
-			var temp_rate = 0.9f-gamest.Instance.unit_list[1].skill_level*0.005f;
-			attack_damage *=temp_rate;
+			var damage_rate = 0.9f-gamest.Instance.unit_list[1].skill_level*0.005f;
+			attack_damage *=damage_rate;
 			yield return new WaitForSeconds(10);
-			attack_damage /= temp_rate;
+			attack_damage /= damage_rate;
 		}
 		foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>())
 			sr.material.color -= new Color(1f, -0.5f, 1f, 1f);
